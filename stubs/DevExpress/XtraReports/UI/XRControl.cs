@@ -11,7 +11,7 @@ namespace DevExpress.XtraReports.UI
     public class XRControl : Component
     {
         public string Name { get; set; }
-        public virtual string Text { get; set; }
+        public string Text { get; set; }
         public Font Font { get; set; }
         public Color BackColor { get; set; }
         public Color BorderColor { get; set; }
