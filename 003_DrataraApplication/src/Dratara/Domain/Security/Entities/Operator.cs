@@ -14,5 +14,7 @@ namespace Dratara.Domain.Security.Entities
         public string Name { get; set; }
 
         public bool HasSystemAdministratorScope { get; set; }
+
+        public int Scope { get; set; }
     }
 }

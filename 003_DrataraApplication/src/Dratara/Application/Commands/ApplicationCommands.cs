@@ -1,0 +1,7 @@
+namespace Dratara.Application.Commands
+{
+    public enum ApplicationCommands : short
+    {
+        OpenDocument = 12
+    }
+}

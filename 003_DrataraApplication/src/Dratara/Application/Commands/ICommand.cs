@@ -1,0 +1,7 @@
+namespace Dratara.Application.Commands
+{
+    public interface ICommand
+    {
+        int CommandCode { get; }
+    }
+}

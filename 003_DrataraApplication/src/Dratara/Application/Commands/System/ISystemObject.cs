@@ -1,0 +1,6 @@
+namespace Dratara.Application.Commands.System
+{
+    public interface ISystemObject
+    {
+    }
+}

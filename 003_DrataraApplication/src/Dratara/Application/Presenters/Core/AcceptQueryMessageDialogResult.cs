@@ -1,0 +1,10 @@
+namespace Dratara.Application.Presenters.Core
+{
+    public enum AcceptQueryMessageDialogResult
+    {
+        Accepted,
+        Rejected,
+        Yes = Accepted,
+        No = Rejected
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Application.Presenters.Core
+{
+    public enum AddViewDialogResult
+    {
+        Success,
+        Canceled,
+        Error
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dratara.Application.Presenters.Core
+{
+    public enum DeletingTransactionExceptionViewDialogResult
+    {
+        UnlinkRelatedObjectsAndContinueDeleting,
+        Cancel
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dratara.Application.Presenters.Core
+{
+    public enum EditViewDialogResult
+    {
+        Success,
+        Canceled,
+        Error,
+        NodeDataNotExistsInDatasourceAnymore
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dratara.Application.Presenters.Core
+{
+    public enum OptimisticConcurrencyViewDialogResult
+    {
+        DeleteNode,
+        Cancel
+    }
+}

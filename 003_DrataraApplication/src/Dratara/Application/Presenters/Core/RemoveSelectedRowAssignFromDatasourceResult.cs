@@ -1,0 +1,9 @@
+namespace Dratara.Application.Presenters.Core
+{
+    public enum RemoveSelectedRowAssignFromDatasourceResult
+    {
+        Success,
+        Error,
+        NotExistsInDatasource
+    }
+}

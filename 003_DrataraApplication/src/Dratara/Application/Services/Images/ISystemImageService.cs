@@ -1,0 +1,6 @@
+namespace Dratara.Application.Services.Images
+{
+    public interface ISystemImageService
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dratara.Application.Services.ObservableManagerService
+{
+    public interface IObserver
+    {
+        void Update(int key, ObservableEventType observableEventType);
+    }
+}
