@@ -176,7 +176,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
     /// <summary>
     /// Members shared by root, ordinary and assignment node presenters.
     /// </summary>
-    public interface IBaseTreeNodeViewPresenter : ICommandTarget, ISystemObject, IDisposable
+    public interface IBaseTreeNodeViewPresenter : ICommandTarget, ISystemObject, IDisposable, IBaseTreeNodeViewEvents
     {
         /// <summary>
         /// Filling, filled and filling-error events let the tree track child loading on each node.

@@ -12,7 +12,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Application.Presenters.TreeView.Core
 {
-    public abstract class RootTreeNodeViewPresenter<T> : BaseTreeNodeViewPresenter<T>, IRootTreeNodeViewPresenter
+    public abstract class RootTreeNodeViewPresenter<T> : BaseTreeNodeViewPresenter<T>, IRootTreeNodeViewPresenter, IRootTreeNodeViewPresenterFSM, IRootTreeNodeViewPresenterActions, IRootTreeNodeViewPresenterCommandStates
         where T : IRootTreeNodeView
     {
         #region Constructors region

@@ -1,3 +1,4 @@
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 
 namespace Dratara.Application.Presenters.TreeView.Core

@@ -21,7 +21,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
   /// to be represented in its own way, CRUD executors gets called only by certain states. The differences between models of data
   /// are done by overriding of state transition methods that occur as consequences of actions.
   /// </summary>
-  public abstract class TreeNodeViewPresenter<T> : BaseTreeNodeViewPresenter<T>, ITreeNodeViewPresenter where T : ITreeNodeView
+  public abstract class TreeNodeViewPresenter<T> : BaseTreeNodeViewPresenter<T>, ITreeNodeViewPresenter, ITreeNodeViewPresenterFSM, ITreeNodeViewPresenterActions, ITreeNodeViewPresenterCommandStates where T : ITreeNodeView
   {
     private DeletingTransactionExceptionViewDialogResult _deletingTransactionExceptionViewDialogResult;
 
@@ -59,6 +59,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
     protected virtual int LastDeletedRowId { get; set; }
 
     protected bool DeleteWithAutoUnlink { get; set; }
+    protected bool IsSelectedNodeHasData => NodeData != null;
 
 
 

@@ -18,7 +18,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
     /// selection, right-click and collapse-all through the current tree state.
     /// </summary>
     public abstract class TreeViewPresenter<T>
-        : ViewPresenter<T>, ITreeViewPresenter
+        : ViewPresenter<T>, ITreeViewPresenter, ITreeViewPresenterFSM, ITreeViewPresenterActions, ITreeViewPresenterCommandStates, ITreeViewEvents
         where T: IBaseView
     {
         private IBaseTreeNodeViewPresenter[] _nodePresenters;

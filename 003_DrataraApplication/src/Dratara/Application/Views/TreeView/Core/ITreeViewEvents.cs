@@ -1,12 +1,12 @@
-using Dratara.Application.Views.Core;
-
 namespace Dratara.Application.Views.TreeView.Core
 {
-    public interface ITreeViewEvents : IBaseViewEvents
+    /// <summary>
+    /// The tree's own events; refresh comes as a command.
+    /// </summary>
+    public interface ITreeViewEvents
     {
         void OnSelectedNodeChanged();
         void OnMouseRightClick();
         void OnCollapseAllCommand();
-        void OnRefreshCommand();
     }
 }
