@@ -1,10 +1,11 @@
 using System;
+using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 
 namespace Dratara.Application.Views.TreeView.Core
 {
-    public interface ITreeView : IView
+    public interface ITreeView : IView, ICommandSource
     {
         string ChildNodesLoadingText { set; }
         string ButtonRefreshText { set; }
