@@ -1,0 +1,9 @@
+namespace Dratara.Infrastructure.Licensing
+{
+    public class LicensingServiceStatus
+    {
+        public bool IsAvailable { get; set; }
+
+        public string ServiceAddress { get; set; }
+    }
+}

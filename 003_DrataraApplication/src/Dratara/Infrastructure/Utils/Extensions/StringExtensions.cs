@@ -1,0 +1,12 @@
+using System.Globalization;
+
+namespace Dratara.Infrastructure.Utils.Extensions
+{
+    public static class StringExtensions
+    {
+        public static string FormatWith(this string format, params object[] args)
+        {
+            return string.Format(CultureInfo.CurrentCulture, format, args);
+        }
+    }
+}
