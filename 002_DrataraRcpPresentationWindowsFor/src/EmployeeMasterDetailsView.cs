@@ -7,7 +7,7 @@ using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Rcp.Application.Views.StandardView;
-using Dratara.Rcp.Domain.Enumerations.WorkMode;
+using static Dratara.Rcp.Domain.Enumerations.WorkMode;
 
 namespace Dratara.Rcp.Presentation.WindowsForms.Views
 {

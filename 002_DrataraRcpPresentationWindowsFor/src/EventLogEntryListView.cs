@@ -20,7 +20,7 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Collections;
 using Dratara.Rcp.Domain.Entities;
-using Dratara.Rcp.Domain.Enumerations.WorkMode;
+using static Dratara.Rcp.Domain.Enumerations.WorkMode;
 using Dratara.Rcp.Presentation.WindowsForms.Properties;
 
 namespace Dratara.Rcp.Presentation.WindowsForms.Views

@@ -11,5 +11,7 @@ namespace Dratara.Domain.Core.Entities
         public byte State { get; set; }
 
         public int Version { get; set; }
+
+        public byte ConcurrencyState { get; set; }
     }
 }

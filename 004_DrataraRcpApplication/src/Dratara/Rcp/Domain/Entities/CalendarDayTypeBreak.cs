@@ -1,0 +1,12 @@
+using System;
+using Dratara.Domain.Core.Entities;
+
+namespace Dratara.Rcp.Domain.Entities
+{
+    public class CalendarDayTypeBreak : Entity
+    {
+        public int CalendarDayTypeID { get; set; }
+        public TimeValue From { get; set; }
+        public TimeValue To { get; set; }
+    }
+}

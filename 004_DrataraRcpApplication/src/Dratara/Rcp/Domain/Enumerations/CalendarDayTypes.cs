@@ -1,0 +1,7 @@
+namespace Dratara.Rcp.Domain.Enumerations
+{
+    public enum CalendarDayTypes : byte
+    {
+        WorkingDay, AdditionalWorkingDay, FreeDay, Holiday
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dratara.Rcp.Domain.Enumerations
+{
+    public enum ConfirmationResult
+    {
+        Yes, No, Cancel
+    }
+}

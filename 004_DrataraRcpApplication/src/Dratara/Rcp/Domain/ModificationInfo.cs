@@ -1,0 +1,7 @@
+namespace Dratara.Rcp.Domain
+{
+    public class ModificationInfo
+    {
+        public bool Deleted { get; set; }
+    }
+}
