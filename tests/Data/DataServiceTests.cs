@@ -1,11 +1,13 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using Dratara.Domain.Core.Extensions;
 using Dratara.Infrastructure.Data.Transaction;
 using Dratara.Rcp.Domain;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Domain.Exceptions;
+using Dratara.Rcp.Domain.SearchParameters;
 using Dratara.Rcp.Infrastructure.Data;
 using Xunit;
 
@@ -54,6 +56,7 @@ namespace Dratara.Tests.Data
             Assert.Equal(new DateTime(2020, 3, 1), read[0].EmploymentDate);
             Assert.Equal(new byte[] { 1, 2 }, read[0].Photo);
             Assert.Equal(2, read[0].Version);
+            Assert.Equal("Office", read[0].GroupDisplay);
             var readType = dayTypes.Get(dayType.ID);
             Assert.Equal("08:00", readType.WorkTime.From.ToString());
             Assert.Equal(1320, readType.NightHoursRange.From.Minutes);
@@ -105,6 +108,23 @@ namespace Dratara.Tests.Data
             var e = Assert.Throws<DatabaseDeleteTransactionException>(() => groups.Delete(group));
             Assert.Equal(new[] { "Employee (1)", "OperatorGroup (1)" }, e.DeleteTransactionLog.GetEntries());
             Assert.NotNull(groups.Get(group.ID));
+        }
+
+        [Fact]
+        public void EventsAreFoundByEmployeeAndTime()
+        {
+            var employee = new Employee { LastName = "Kowal" };
+            new EmployeeDataService(_db).Add(employee);
+            var type = new EventType { Code = "IN", Name = "Entry" };
+            new DataService<EventType>(_db).Add(type);
+            var events = new EventLogEntryDataService(_db);
+            foreach (var day in new[] { 3, 1, 2 })
+                events.Add(new EventLogEntry { EmployeeID = employee.ID, EventTypeID = type.ID, LoggedOn = new DateTime(2024, 5, day, 8, 0, 0) });
+
+            var found = events.Find(new EventLogEntrySearchParameters { EmployeeID = employee.ID, From = new DateTime(2024, 5, 2) });
+            Assert.Equal(new[] { 2, 3 }, found.Select(e => e.LoggedOn.Day));
+            Assert.Equal("Entry", found[0].EventTypeName);
+            Assert.Equal("Kowal", found[0].EmployeeLastName);
         }
 
         private int InsertOperator() => _db.Insert("INSERT INTO [Operator] ([Login], [HasSystemAdministratorScope], [Version]) VALUES (@p0, @p1, 1)", "admin", true);

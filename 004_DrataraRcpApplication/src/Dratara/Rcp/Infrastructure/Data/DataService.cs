@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Transaction;
 using Dratara.Rcp.Domain.Exceptions;
@@ -15,6 +16,11 @@ namespace Dratara.Rcp.Infrastructure.Data
     public class DataService<T> where T : Entity, new()
     {
         private static readonly List<EntityColumn> Columns = EntityColumn.For(typeof(T));
+
+        /// <summary>Each property that holds a referenced entity, with the property that holds its ID.</summary>
+        private static readonly List<Tuple<PropertyInfo, PropertyInfo>> References = typeof(T).GetProperties()
+            .Where(p => p.CanWrite && typeof(Entity).IsAssignableFrom(p.PropertyType))
+            .Select(p => Tuple.Create(p, typeof(T).GetProperty(p.Name + "ID"))).Where(r => r.Item2 != null).ToList();
 
         protected readonly Database Db;
 
@@ -77,7 +83,20 @@ namespace Dratara.Rcp.Infrastructure.Data
                 throw new DeletedByAnotherUserException(Table, id);
         }
 
-        protected List<T> Query(string sql, params object[] values) => Db.Read(sql, Map, values);
+        /// <summary>The rows, each with the entities it refers to (its Group, Calendar, ...).</summary>
+        protected List<T> Query(string sql, params object[] values)
+        {
+            var rows = Db.Read(sql, Map, values);
+            foreach (var reference in References)
+            {
+                var service = Activator.CreateInstance(typeof(DataService<>).MakeGenericType(reference.Item1.PropertyType), Db, null);
+                var get = service.GetType().GetMethod(nameof(Get));
+                var byId = rows.Select(r => reference.Item2.GetValue(r)).Where(id => id != null).Distinct().ToDictionary(id => id, id => get.Invoke(service, new[] { id }));
+                foreach (var row in rows.Where(r => reference.Item2.GetValue(r) != null))
+                    reference.Item1.SetValue(row, byId[reference.Item2.GetValue(row)]);
+            }
+            return rows;
+        }
 
         private static T Map(IDataRecord record)
         {
