@@ -18,12 +18,15 @@ namespace Dratara.Rcp.Domain.Entities
         public bool IsFotoExist { get; set; }
         [NotStored]
         public int LP { get; set; }
+        [NotStored]
+        public int Status { get; set; }
         public string EmployeeFirstName => Employee?.FirstName;
         public string EmployeeLastName => Employee?.LastName;
         public string EmployeeRcpId => Employee?.RcpID;
         public int? EmployeeGroupId => Employee?.GroupID;
         public string EventTypeCode => EventType?.Code;
         public string EventTypeName => EventType?.Name;
+        public string EventTypeCodeAndName => EventType?.CodeAndName;
         public string TerminalName => Terminal?.Name;
     }
 }

@@ -7,5 +7,6 @@ namespace Dratara.Rcp.Domain.Entities
     {
         public string Code { get; set; }
         public string Name { get; set; }
+        public string CodeAndName => $"{Code} - {Name}";
     }
 }
