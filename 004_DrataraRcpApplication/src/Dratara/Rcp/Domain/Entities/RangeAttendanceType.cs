@@ -1,4 +1,3 @@
-using System;
 using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Rcp.Domain.Entities
