@@ -267,10 +267,17 @@ namespace Dratara.Tests.TreeView
             Assert.DoesNotContain("RemoveNode", f.NodeView.Calls);
         }
 
+        private static TransactionLog Log(params string[] entries)
+        {
+            var log = new TransactionLog();
+            foreach (var entry in entries) log.Add(entry);
+            return log;
+        }
+
         [Fact]
         public void Related_records_can_be_unlinked_and_the_delete_retried()
         {
-            f.Node.Failure = new DatabaseDeleteTransactionException("related", new TransactionLog("Employee 1"));
+            f.Node.Failure = new DatabaseDeleteTransactionException(Log("Employee 1"));
             f.Node.DeleteResults.Enqueue(DeleteSelectedRowDataFromDatasourceResult.RelatedObjectExist);
             f.Node.DeleteResults.Enqueue(DeleteSelectedRowDataFromDatasourceResult.Success);
             f.Dialog.Result = DeletingTransactionExceptionViewDialogResult.UnlinkRelatedObjectsAndContinueDeleting;
@@ -285,7 +292,7 @@ namespace Dratara.Tests.TreeView
         [Fact]
         public void Related_records_left_linked_cancel_the_delete()
         {
-            f.Node.Failure = new DatabaseDeleteTransactionException("related", new TransactionLog());
+            f.Node.Failure = new DatabaseDeleteTransactionException(Log());
             f.Node.DeleteResults.Enqueue(DeleteSelectedRowDataFromDatasourceResult.RelatedObjectExist);
 
             Execute(AppCommandID.Delete);
@@ -297,7 +304,7 @@ namespace Dratara.Tests.TreeView
         [Fact]
         public void A_failed_unlink_shows_its_log()
         {
-            f.Node.Failure = new UnlinkRelatedObjectsException("unlink", new TransactionLog("Group 2"));
+            f.Node.Failure = new UnlinkRelatedObjectsException(Log("Group 2"));
             f.Node.DeleteResults.Enqueue(DeleteSelectedRowDataFromDatasourceResult.UnlinkRelatedObjectsError);
 
             Execute(AppCommandID.Delete);

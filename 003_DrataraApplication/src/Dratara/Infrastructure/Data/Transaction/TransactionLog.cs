@@ -9,6 +9,6 @@ namespace Dratara.Infrastructure.Data.Transaction
 
         public void Add(string entry) => _entries.Add(entry);
 
-        public IList<string> GetEntries() => _entries;
+        public string[] GetEntries() => _entries.ToArray();
     }
 }

@@ -70,7 +70,7 @@ namespace Dratara.Rcp.Infrastructure.Data
                 if (count > 0)
                     log.Add($"{reference.Item1} ({count})");
             }
-            if (log.GetEntries().Count > 0)
+            if (log.GetEntries().Length > 0)
                 throw new DatabaseDeleteTransactionException(log);
             if (Db.Execute($"DELETE FROM [{Table}] WHERE [ID] = @p0 AND [Version] = @p1", entity.ID, entity.Version) == 0)
                 ThrowConflict(entity);
