@@ -1,0 +1,31 @@
+// Stand-in for DevExpress.Utils.ImageCollection and ImageCollectionStreamer: a list of images.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public class ImageCollection : Component, ISupportInitialize
+    {
+        readonly ImageList list = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container.Add(this); }
+        public ImageList.ImageCollection Images => list.Images;
+        public ImageList ImageList => list;
+        public Size ImageSize { get => list.ImageSize; set => list.ImageSize = value; }
+        public ImageCollectionStreamer ImageStream { get => null; set { if (value?.Stream != null) list.ImageStream = value.Stream; } }
+        public void InsertGalleryImage(string name, string uri, Image image, int index) => list.Images.Add(name, image ?? new Bitmap(16, 16));
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    [Serializable]
+    public class ImageCollectionStreamer : ISerializable
+    {
+        internal ImageListStreamer Stream;
+        protected ImageCollectionStreamer(SerializationInfo info, StreamingContext context) { }
+        public void GetObjectData(SerializationInfo info, StreamingContext context) { }
+    }
+}

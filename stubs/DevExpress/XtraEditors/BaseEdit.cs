@@ -1,0 +1,106 @@
+// Stand-in for DevExpress.XtraEditors.BaseControl, BaseEdit and IStyleController: a control that hosts a WinForms editor and holds EditValue and Properties.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public interface IStyleController { }
+
+    public class BaseControl : Control
+    {
+        static readonly ToolTip tips = new ToolTip();
+        SuperToolTip superTip; string toolTip;
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; SetTip(value); } }
+        public SuperToolTip SuperTip { get => superTip; set { superTip = value; SetTip(value?.ToString()); } }
+        public ToolTipController ToolTipController { get; set; }
+        public string ToolTipTitle { get; set; }
+        protected virtual void SetTip(string text) { tips.SetToolTip(this, text); foreach (Control c in Controls) tips.SetToolTip(c, text); }
+    }
+
+    public class BaseEdit : BaseControl, ISupportInitialize
+    {
+        readonly RepositoryItem properties;
+        object editValue;
+        bool fromInner;
+        protected bool Pushing;
+        protected Control Inner;
+
+        public BaseEdit()
+        {
+            properties = CreateProperties();
+            properties.OwnerEdit = this;
+            properties.Changed += () => { ApplyProperties(); ShowValue(); };
+            Inner = CreateInner();
+            if (Inner != null)
+            {
+                Inner.Dock = DockStyle.Fill;
+                Controls.Add(Inner);
+                Inner.KeyDown += (s, e) => OnKeyDown(e);
+                Inner.KeyUp += (s, e) => OnKeyUp(e);
+                Inner.KeyPress += (s, e) => OnKeyPress(e);
+                Inner.Click += (s, e) => OnClick(e);
+                Inner.DoubleClick += (s, e) => OnDoubleClick(e);
+                Inner.MouseDown += (s, e) => OnMouseDown(e);
+                Inner.MouseUp += (s, e) => OnMouseUp(e);
+            }
+            Size = new Size(100, 20);
+            ApplyProperties();
+        }
+
+        protected virtual RepositoryItem CreateProperties() => new RepositoryItem();
+        protected virtual Control CreateInner() => null;
+        protected virtual void ApplyProperties() { }
+        protected virtual void ShowValue() { }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RepositoryItem Properties => properties;
+        public virtual object EditValue
+        {
+            get => editValue;
+            set
+            {
+                if (Equals(editValue, value)) { if (!fromInner) ShowValue(); return; }
+                var e = new ChangingEventArgs(editValue, value);
+                OnEditValueChanging(e);
+                if (e.Cancel) { ShowValue(); return; }
+                OldEditValue = editValue;
+                editValue = e.NewValue;
+                IsModified = true;
+                if (!fromInner) ShowValue();
+                OnEditValueChanged();
+            }
+        }
+        public object OldEditValue { get; private set; }
+        public bool IsModified { get; set; }
+        public string ErrorText { get; set; }
+        public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
+        public bool IsEditorActive => ContainsFocus;
+        public virtual string EditorTypeName => GetType().Name;
+        public override string Text { get => Properties.GetDisplayText(EditValue); set => EditValue = value; }
+        public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
+
+        protected void SetValueFromInner(object value)
+        {
+            if (Pushing) return;
+            fromInner = true;
+            try { EditValue = value; } finally { fromInner = false; }
+        }
+        protected void Push(Action a) { Pushing = true; try { a(); } finally { Pushing = false; } }
+        protected virtual void OnEditValueChanging(ChangingEventArgs e) { EditValueChanging?.Invoke(this, e); properties.RaiseEditValueChanging(this, e); }
+        protected virtual void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); properties.RaiseEditValueChanged(this); OnTextChanged(EventArgs.Empty); }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner?.Focus(); }
+        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); ApplyProperties(); }
+        public virtual void SelectAll() { }
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { ApplyProperties(); ShowValue(); }
+    }
+}

@@ -1,0 +1,54 @@
+// Stand-in for DevExpress.XtraEditors.Controls.EditorButton, EditorButtonCollection, EditorButtonImageOptions and ButtonPredefines.
+using System.Drawing;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ButtonPredefines { Glyph, Ellipsis, Combo, Delete, Redo, Close, Right, Left, Up, Down, OK, Plus, Minus, Undo, DropDown, Search, Clear, Separator }
+
+    public class EditorButton
+    {
+        public EditorButton() : this(ButtonPredefines.Ellipsis) { }
+        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
+        {
+            Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft;
+            ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip;
+        }
+        public ButtonPredefines Kind { get; set; }
+        public string Caption { get; set; }
+        public int Width { get; set; } = -1;
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public bool IsLeft { get; set; }
+        public EditorButtonImageOptions ImageOptions { get; private set; } = new EditorButtonImageOptions();
+        public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
+        public KeyShortcut Shortcut { get; set; }
+        public string ToolTip { get; set; }
+        public object Tag { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        internal string Glyph => Kind switch
+        {
+            ButtonPredefines.Combo => "▼", ButtonPredefines.DropDown => "▼", ButtonPredefines.Ellipsis => "…", ButtonPredefines.Delete => "✕",
+            ButtonPredefines.Close => "✕", ButtonPredefines.Clear => "✕", ButtonPredefines.Redo => "↻", ButtonPredefines.Undo => "↺",
+            ButtonPredefines.Plus => "+", ButtonPredefines.Minus => "−", ButtonPredefines.OK => "✓", ButtonPredefines.Up => "▲",
+            ButtonPredefines.Down => "▼", ButtonPredefines.Left => "◄", ButtonPredefines.Right => "►", ButtonPredefines.Search => "?",
+            _ => Caption ?? ""
+        };
+    }
+
+    public class EditorButtonImageOptions
+    {
+        public EditorButtonImageOptions() { }
+        public EditorButtonImageOptions(Image image) { Image = image; }
+        public Image Image { get; set; }
+        public ImageLocation Location { get; set; }
+    }
+
+    public class EditorButtonCollection : NotifyList<EditorButton> { }
+}
+namespace DevExpress.XtraEditors
+{
+    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+}
