@@ -1,0 +1,171 @@
+// Stand-in for DevExpress.XtraLayout.LayoutControl: places each item's caption and control from the design bounds, scaled to the control's size; groups are GroupBoxes, tabbed groups TabControls.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace DevExpress.XtraLayout
+{
+    public class LayoutControl : ContainerControl, ISupportInitialize, IStyleController
+    {
+        LayoutControlGroup root;
+        readonly Dictionary<BaseLayoutItem, Control> visuals = new Dictionary<BaseLayoutItem, Control>();
+        readonly Dictionary<Control, int> heights = new Dictionary<Control, int>();
+        int updating;
+        bool placing;
+
+        public LayoutControlGroup Root
+        {
+            get => root;
+            set { root = value; if (value != null) value.owner = this; PerformLayout(); }
+        }
+        public bool AllowCustomization { get; set; }
+        public bool AllowCustomizationMenu { get; set; }
+        public bool UseLocalBindingContext { get; set; }
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+        public LayoutControlOptionsView OptionsView { get; } = new LayoutControlOptionsView();
+        public LayoutAppearanceCollection Appearance { get; } = new LayoutAppearanceCollection();
+        public void BeginInit() => updating++;
+        public void EndInit() { updating--; PerformLayout(); }
+        public void BeginUpdate() => updating++;
+        public void EndUpdate() { updating--; PerformLayout(); }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (updating > 0 || placing || root == null || Width <= 0 || Height <= 0) return;
+            placing = true;
+            SuspendLayout();
+            try
+            {
+                Place(root, ClientRectangle, true, 0);
+                foreach (var v in visuals.OrderByDescending(v => Depth(v.Key))) v.Value.SendToBack();
+            }
+            finally { ResumeLayout(false); placing = false; }
+        }
+
+        static int Depth(BaseLayoutItem i) { int d = 0; for (var p = i.Parent; p != null; p = p.Parent) d++; return d + (i is TabbedGroup ? 0 : 1); }
+
+        T Visual<T>(BaseLayoutItem item) where T : Control, new()
+        {
+            if (!visuals.TryGetValue(item, out var c) || !(c is T))
+            {
+                c = new T();
+                visuals[item] = c;
+                Controls.Add(c);
+                if (c is TabControl tc) tc.SelectedIndexChanged += (s, e) =>
+                {
+                    if (!placing && item is TabbedGroup t && tc.SelectedTab?.Tag is LayoutGroup g) t.SelectedTabPage = g;
+                };
+            }
+            return (T)c;
+        }
+
+        void Hide(BaseLayoutItem item) { if (visuals.TryGetValue(item, out var c)) c.Visible = false; }
+
+        void Place(BaseLayoutItem item, Rectangle r, bool visible, int depth)
+        {
+            visible &= item.Shown;
+            switch (item)
+            {
+                case LayoutControlItem ci: PlaceItem(ci, r, visible); break;
+                case TabbedGroup t: PlaceTabs(t, r, visible, depth); break;
+                case LayoutGroup g:
+                    var client = r;
+                    if (g.GroupBordersVisible && g != root)
+                    {
+                        var box = Visual<GroupBox>(g);
+                        box.Text = g.TextVisible ? g.Text : "";
+                        box.Bounds = r;
+                        box.Visible = visible;
+                        client = new Rectangle(r.X + 6, r.Y + (g.TextVisible ? 20 : 8), r.Width - 12, r.Height - (g.TextVisible ? 26 : 14));
+                    }
+                    else Hide(g);
+                    PlaceChildren(g.Items, client, visible, depth);
+                    break;
+                default: Hide(item); break;
+            }
+        }
+
+        void PlaceChildren(IList<BaseLayoutItem> items, Rectangle client, bool visible, int depth)
+        {
+            if (items.Count == 0) return;
+            int w = Math.Max(1, items.Max(i => i.Location.X + i.Size.Width)), h = Math.Max(1, items.Max(i => i.Location.Y + i.Size.Height));
+            double sx = (double)client.Width / w, sy = (double)client.Height / h;
+            foreach (var i in items)
+            {
+                int x = client.X + (int)Math.Round(i.Location.X * sx), y = client.Y + (int)Math.Round(i.Location.Y * sy);
+                int r = client.X + (int)Math.Round((i.Location.X + i.Size.Width) * sx), b = client.Y + (int)Math.Round((i.Location.Y + i.Size.Height) * sy);
+                Place(i, new Rectangle(x, y, Math.Max(0, r - x), Math.Max(0, b - y)), visible, depth + 1);
+            }
+        }
+
+        void PlaceTabs(TabbedGroup t, Rectangle r, bool visible, int depth)
+        {
+            var pages = t.TabPages.Cast<LayoutGroup>().Where(p => p.Shown).ToList();
+            var sel = pages.Contains(t.SelectedTabPage) ? t.SelectedTabPage : pages.FirstOrDefault();
+            var client = r;
+            if (t.ShowTabHeader != DevExpress.Utils.DefaultBoolean.False)
+            {
+                var tc = Visual<TabControl>(t);
+                tc.Bounds = r;
+                tc.Visible = visible;
+                if (!tc.TabPages.Cast<TabPage>().Select(p => p.Tag).SequenceEqual(pages))
+                {
+                    tc.TabPages.Clear();
+                    foreach (var p in pages) tc.TabPages.Add(new TabPage(p.Text) { Tag = p });
+                }
+                foreach (TabPage tp in tc.TabPages) tp.Text = ((LayoutGroup)tp.Tag).Text;
+                if (sel != null) tc.SelectedIndex = pages.IndexOf(sel);
+                client = new Rectangle(r.X + 4, r.Y + 24, r.Width - 8, r.Height - 28);
+            }
+            else Hide(t);
+            foreach (var p in t.TabPages.Cast<LayoutGroup>())
+            {
+                Hide(p);
+                PlaceChildren(p.Items, client, visible && p == sel && p.Shown, depth + 1);
+            }
+        }
+
+        void PlaceItem(LayoutControlItem ci, Rectangle r, bool visible)
+        {
+            var c = ci.Control;
+            var pad = ci.Padding;
+            var inner = new Rectangle(r.X + pad.Left, r.Y + pad.Top, Math.Max(0, r.Width - pad.Left - pad.Right), Math.Max(0, r.Height - pad.Top - pad.Bottom));
+            if (ci.TextVisible)
+            {
+                var label = Visual<Label>(ci);
+                label.Text = ci.Text;
+                label.AutoSize = false;
+                label.Visible = visible;
+                if (ci.AppearanceItemCaption.Options.UseFont && ci.AppearanceItemCaption.Font != null) label.Font = ci.AppearanceItemCaption.Font;
+                if (ci.TextLocation == DevExpress.Utils.Locations.Top)
+                {
+                    int th = Math.Max(ci.TextSize.Height, label.PreferredHeight);
+                    label.Bounds = new Rectangle(inner.X, inner.Y, inner.Width, th);
+                    inner = new Rectangle(inner.X, inner.Y + th + 2, inner.Width, Math.Max(0, inner.Height - th - 2));
+                }
+                else
+                {
+                    int tw = ci.TextSize.Width > 0 ? ci.TextSize.Width : label.PreferredWidth;
+                    label.TextAlign = ContentAlignment.MiddleLeft;
+                    label.Bounds = new Rectangle(inner.X, inner.Y, tw, Math.Min(inner.Height, Math.Max(20, ci.TextSize.Height)));
+                    int dist = tw + ci.TextToControlDistance;
+                    inner = new Rectangle(inner.X + dist, inner.Y, Math.Max(0, inner.Width - dist), inner.Height);
+                }
+            }
+            else Hide(ci);
+            if (c == null) return;
+            if (c.Parent != this) Controls.Add(c);
+            if (!heights.ContainsKey(c)) heights[c] = c.Height;
+            if (FixedHeight(c)) inner.Height = Math.Min(inner.Height, heights[c]);
+            c.Bounds = inner;
+            c.Visible = visible;
+        }
+
+        static bool FixedHeight(Control c) => c is TextEdit && !(c is MemoEdit) || c is CheckEdit || c is Button || c is Label;
+    }
+}

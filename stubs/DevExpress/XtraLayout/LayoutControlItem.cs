@@ -1,0 +1,32 @@
+// Stand-in for DevExpress.XtraLayout.LayoutControlItem, EmptySpaceItem and SplitterItem.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraLayout
+{
+    public class LayoutControlItem : BaseLayoutItem
+    {
+        Control control;
+        public Control Control
+        {
+            get => control;
+            set { control = value; if (value != null && Owner != null && value.Parent != Owner) Owner.Controls.Add(value); Changed(); }
+        }
+        public ContentAlignment ControlAlignment { get; set; }
+        public bool FillControlToClientArea { get; set; } = true;
+        public bool TrimClientAreaToControl { get; set; } = true;
+        public LayoutControlItemImageOptions ImageOptions { get; } = new LayoutControlItemImageOptions();
+    }
+
+    public class LayoutControlItemImageOptions
+    {
+        public Image Image { get; set; }
+    }
+
+    public class EmptySpaceItem : BaseLayoutItem
+    {
+        public EmptySpaceItem() { TextVisible = false; }
+    }
+
+    public class SplitterItem : EmptySpaceItem { }
+}

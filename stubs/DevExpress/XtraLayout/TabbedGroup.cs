@@ -1,0 +1,47 @@
+// Stand-in for DevExpress.XtraLayout.TabbedGroup, TabbedControlGroup and LayoutTabPageChangedEventArgs.
+using System;
+using System.Linq;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraLayout
+{
+    public class LayoutTabPageChangedEventArgs : EventArgs
+    {
+        public LayoutTabPageChangedEventArgs(LayoutGroup page, LayoutGroup prevPage) { Page = page; PrevPage = prevPage; }
+        public LayoutGroup Page { get; }
+        public LayoutGroup PrevPage { get; }
+    }
+    public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
+
+    public class TabbedGroup : BaseLayoutItem
+    {
+        LayoutGroup selected;
+        public TabbedGroup() { TabPages = new TabbedGroupsCollection(this); }
+        public TabbedGroupsCollection TabPages { get; }
+        public DefaultBoolean ShowTabHeader { get; set; }
+        public LayoutGroup SelectedTabPage
+        {
+            get => selected != null && TabPages.Contains(selected) ? selected : TabPages.Cast<LayoutGroup>().FirstOrDefault(p => p.Shown);
+            set
+            {
+                var prev = SelectedTabPage;
+                selected = value;
+                if (prev != value) { Changed(); SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(value, prev)); }
+            }
+        }
+        public int SelectedTabPageIndex
+        {
+            get => TabPages.IndexOf(SelectedTabPage);
+            set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; }
+        }
+        public LayoutControlGroup AddTabPage(string text)
+        {
+            var page = new LayoutControlGroup { Text = text };
+            TabPages.Add(page);
+            return page;
+        }
+        public event LayoutTabPageChangedEventHandler SelectedPageChanged;
+    }
+
+    public class TabbedControlGroup : TabbedGroup { }
+}
