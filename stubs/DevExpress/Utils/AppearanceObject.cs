@@ -5,6 +5,7 @@ namespace DevExpress.Utils
 {
     public class AppearanceObject
     {
+        public static Font DefaultFont { get; set; } = SystemFonts.DefaultFont;
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
         public Color ForeColor { get; set; }
