@@ -27,7 +27,7 @@ namespace DevExpress.XtraEditors
 
     public class BaseEdit : BaseControl, ISupportInitialize
     {
-        readonly RepositoryItem properties;
+        RepositoryItem properties;
         object editValue;
         bool fromInner;
         protected bool Pushing;
@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors
         {
             properties = CreateProperties();
             properties.OwnerEdit = this;
-            properties.Changed += () => { ApplyProperties(); ShowValue(); };
+            properties.Changed += OnPropertiesChanged;
             Inner = CreateInner();
             if (Inner != null)
             {
@@ -56,6 +56,14 @@ namespace DevExpress.XtraEditors
         }
 
         protected virtual RepositoryItem CreateProperties() => new RepositoryItem();
+        void OnPropertiesChanged() { ApplyProperties(); ShowValue(); }
+        internal void Attach(RepositoryItem item)
+        {
+            properties.Changed -= OnPropertiesChanged;
+            properties = item;
+            item.Changed += OnPropertiesChanged;
+            OnPropertiesChanged();
+        }
         protected virtual Control CreateInner() => null;
         protected virtual void ApplyProperties() { }
         protected virtual void ShowValue() { }

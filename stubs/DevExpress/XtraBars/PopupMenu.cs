@@ -1,0 +1,49 @@
+// Stand-in for DevExpress.XtraBars.PopupMenu and PopupControlContainer: the menu shows its links in a ContextMenuStrip.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+
+namespace DevExpress.XtraBars
+{
+    public class PopupMenu : Component
+    {
+        public PopupMenu() { LinksPersistInfo = new LinksInfo(ItemLinks); }
+        public PopupMenu(IContainer container) : this() { container.Add(this); }
+        public BarManager Manager { get; set; }
+        public RibbonControl Ribbon { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public LinksInfo LinksPersistInfo { get; }
+        public string MenuCaption { get; set; }
+        public bool ShowCaption { get; set; }
+        public MenuDrawMode MenuDrawMode { get; set; }
+        public event CancelEventHandler BeforePopup;
+        public event EventHandler Popup;
+        public event EventHandler CloseUp;
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
+        public void ClearLinks() => ItemLinks.Clear();
+        public void ShowPopup(Point screenPoint)
+        {
+            var e = new CancelEventArgs();
+            BeforePopup?.Invoke(this, e);
+            if (e.Cancel) return;
+            var menu = new ContextMenuStrip();
+            ItemLinks.Fill(menu.Items);
+            menu.Closed += (s, a) => CloseUp?.Invoke(this, EventArgs.Empty);
+            menu.Show(screenPoint);
+            Popup?.Invoke(this, EventArgs.Empty);
+        }
+        public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
+        public void HidePopup() { }
+    }
+
+    public class PopupControlContainer : Panel
+    {
+        public BarManager Manager { get; set; }
+        public RibbonControl Ribbon { get; set; }
+        public bool ShowCloseButton { get; set; }
+        public bool ShowSizeGrip { get; set; }
+    }
+}
