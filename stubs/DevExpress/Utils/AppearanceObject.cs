@@ -1,9 +1,11 @@
 // Stand-in for DevExpress.Utils.AppearanceObject, SerializableAppearanceObject, AppearanceOptions and TextOptions: stored styling only.
+using System;
 using System.Drawing;
+using DevExpress.Utils.Drawing;
 
 namespace DevExpress.Utils
 {
-    public class AppearanceObject
+    public class AppearanceObject : ICloneable, IDisposable
     {
         public static Font DefaultFont { get; set; } = SystemFonts.DefaultFont;
         public Color BackColor { get; set; }
@@ -20,6 +22,12 @@ namespace DevExpress.Utils
         public TextOptions TextOptions { get; } = new TextOptions();
         public void Assign(AppearanceObject a) { BackColor = a.BackColor; ForeColor = a.ForeColor; Font = a.Font; }
         public void Reset() { BackColor = ForeColor = Color.Empty; Font = null; }
+        public object Clone() { var a = new AppearanceObject(); a.Assign(this); return a; }
+        public void Dispose() { }
+        public Pen GetForePen(GraphicsCache cache) => cache.GetPen(ForeColor);
+        public StringFormat GetStringFormat(TextOptions options) => options.GetStringFormat();
+        public void DrawString(GraphicsCache cache, string text, Rectangle bounds, Brush brush) => cache.Graphics.DrawString(text, Font ?? DefaultFont, brush, bounds, TextOptions.GetStringFormat());
+        public void DrawString(GraphicsCache cache, string text, Rectangle bounds, Font font, Brush brush, StringFormat format) => cache.Graphics.DrawString(text, font, brush, bounds, format);
     }
 
     public class SerializableAppearanceObject : AppearanceObject { }
@@ -43,5 +51,12 @@ namespace DevExpress.Utils
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
         public Trimming Trimming { get; set; }
+        public static TextOptions DefaultOptionsCenteredWithEllipsis { get; } = new TextOptions { HAlignment = HorzAlignment.Center, VAlignment = VertAlignment.Center, Trimming = Trimming.EllipsisCharacter };
+        public StringFormat GetStringFormat() => new StringFormat
+        {
+            Alignment = HAlignment == HorzAlignment.Center ? StringAlignment.Center : HAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near,
+            LineAlignment = VAlignment == VertAlignment.Top ? StringAlignment.Near : VAlignment == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center,
+            Trimming = Trimming == Trimming.Character ? StringTrimming.Character : Trimming == Trimming.Word ? StringTrimming.Word : StringTrimming.EllipsisCharacter
+        };
     }
 }

@@ -1,0 +1,6 @@
+// Stand-in for DevExpress namespaces that the views import but use no type from (RichEdit, RichEdit layout, TreeList, editor view infos, utility layout panels).
+namespace DevExpress.XtraRichEdit { internal static class Namespace { } }
+namespace DevExpress.XtraRichEdit.Layout { internal static class Namespace { } }
+namespace DevExpress.XtraTreeList { internal static class Namespace { } }
+namespace DevExpress.XtraEditors.ViewInfo { internal static class Namespace { } }
+namespace DevExpress.Utils.Layout { internal static class Namespace { } }
