@@ -5,6 +5,8 @@ using System.Linq;
 
 namespace DevExpress.Utils
 {
+    public enum ToolTipImageAlignment { Default, Left, Right }
+
     public class SuperToolTip
     {
         public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
@@ -15,6 +17,7 @@ namespace DevExpress.Utils
             Items.Clear();
             if (args.Title.Text != null) Items.Add(args.Title);
             if (args.Contents.Text != null) Items.Add(args.Contents);
+            if (args.Footer.Text != null) Items.Add(args.Footer);
         }
         public override string ToString() => string.Join("\n", Items.Select(i => i.Text).Where(t => !string.IsNullOrEmpty(t)));
     }
@@ -23,6 +26,7 @@ namespace DevExpress.Utils
     {
         public string Text { get; set; }
         public Image Image { get; set; }
+        public ToolTipImageAlignment ImageAlign { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
@@ -33,5 +37,7 @@ namespace DevExpress.Utils
     {
         public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
         public ToolTipItem Contents { get; } = new ToolTipItem();
+        public ToolTipTitleItem Footer { get; } = new ToolTipTitleItem();
+        public bool ShowFooterSeparator { get; set; }
     }
 }

@@ -41,7 +41,9 @@ namespace DevExpress.XtraBars
     public class BarItem : Component
     {
         string caption, hint; bool enabled = true; BarItemVisibility visibility; SuperToolTip superTip;
-        readonly List<ToolStripItem> shown = new List<ToolStripItem>();
+        readonly Dictionary<ToolStripItem, BarItemLink> shown = new Dictionary<ToolStripItem, BarItemLink>();
+        internal readonly List<BarItemLink> links = new List<BarItemLink>();
+        int updating;
         public BarItem() { ImageOptions = new BarItemImageOptions { Owner = this }; }
         public string Caption { get => caption; set { caption = value; Update(); } }
         public string Name { get; set; }
@@ -62,6 +64,11 @@ namespace DevExpress.XtraBars
         public Guid CategoryGuid { get; set; }
         public BarManager Manager { get; set; }
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
+        public AppearanceObject Appearance => ItemAppearance.Normal;
+        public Font Font => Appearance.Font ?? SystemFonts.MenuFont;
+        public IList<BarItemLink> Links => links.AsReadOnly();
+        public void BeginUpdate() => updating++;
+        public void EndUpdate() { if (--updating <= 0) { updating = 0; Update(); } }
         public event ItemClickEventHandler ItemClick;
         public void PerformClick() => OnClick(null);
         internal protected virtual void OnClick(BarItemLink link) { if (enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
@@ -71,7 +78,7 @@ namespace DevExpress.XtraBars
         {
             var t = CreateToolStripItem(link, large);
             t.Tag = this;
-            shown.Add(t);
+            shown[t] = link;
             t.Disposed += (s, e) => shown.Remove(t);
             Apply(t);
             return t;
@@ -87,14 +94,15 @@ namespace DevExpress.XtraBars
         {
             t.Text = caption;
             t.Enabled = enabled;
-            t.Visible = IsVisible;
+            t.Visible = IsVisible && (!shown.TryGetValue(t, out var link) || link == null || link.Visible);
+            if (Appearance.Font != null) t.Font = Appearance.Font;
             var large = t is ToolStripButton b && b.TextImageRelation == TextImageRelation.ImageAboveText;
             t.Image = large ? ImageOptions.LargeImage ?? ImageOptions.Image : ImageOptions.Image;
             t.DisplayStyle = PaintStyle == BarItemPaintStyle.Caption || t.Image == null ? ToolStripItemDisplayStyle.Text : PaintStyle == BarItemPaintStyle.CaptionGlyph || large || t.Owner is ToolStripDropDownMenu ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.ImageAndText;
             t.ToolTipText = superTip?.ToString() ?? hint;
             t.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
         }
-        internal void Update() { foreach (var t in shown.ToList()) Apply(t); }
+        internal void Update() { if (updating == 0) foreach (var t in shown.Keys.ToList()) Apply(t); }
     }
 
     public class BarShortcut
@@ -110,7 +118,8 @@ namespace DevExpress.XtraBars
         public bool BeginGroup { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
         public string Caption { get => Item.Caption; set => Item.Caption = value; }
-        public bool Visible { get; set; } = true;
+        bool visible = true;
+        public bool Visible { get => visible; set { visible = value; Item.Update(); } }
     }
 
     public class LinkPersistInfo
@@ -136,9 +145,9 @@ namespace DevExpress.XtraBars
         public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item, false); Insert(index, l); return l; }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
         internal void AddPersist(LinkPersistInfo[] infos) { foreach (var i in infos) Add(i.Item, i.BeginGroup).PaintStyle = i.PaintStyle; }
-        protected override void InsertItem(int index, BarItemLink item) { base.InsertItem(index, item); Changed?.Invoke(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
-        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
+        protected override void InsertItem(int index, BarItemLink item) { base.InsertItem(index, item); item.Item.links.Add(item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { this[index].Item.links.Remove(this[index]); base.RemoveItem(index); Changed?.Invoke(); }
+        protected override void ClearItems() { foreach (var l in this) l.Item.links.Remove(l); base.ClearItems(); Changed?.Invoke(); }
         internal void Fill(ToolStripItemCollection target, bool large = false)
         {
             foreach (var l in this)

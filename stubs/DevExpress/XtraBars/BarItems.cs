@@ -93,6 +93,7 @@ namespace DevExpress.XtraBars
 
     public class BarMdiChildrenListItem : BarSubItem
     {
+        public bool ShowMenuCaption { get; set; }
         internal protected override void FillMenu(ToolStripItemCollection items)
         {
             var form = Manager?.Form as Form ?? Form.ActiveForm;
@@ -150,7 +151,7 @@ namespace DevExpress.XtraBars
         }
         internal protected override void Apply(ToolStripItem t)
         {
-            t.Visible = IsVisible;
+            t.Visible = IsVisible && (Links.Count == 0 || Links.Any(l => l.Visible));
             t.Enabled = Enabled;
             if (!(t is ToolStripControlHost h)) return;
             var label = (Label)h.Control.Controls[0];

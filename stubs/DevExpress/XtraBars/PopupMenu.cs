@@ -11,6 +11,7 @@ namespace DevExpress.XtraBars
     {
         public PopupMenu() { LinksPersistInfo = new LinksInfo(ItemLinks); }
         public PopupMenu(IContainer container) : this() { container.Add(this); }
+        public string Name { get; set; }
         public BarManager Manager { get; set; }
         public RibbonControl Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
@@ -41,6 +42,10 @@ namespace DevExpress.XtraBars
 
     public class PopupControlContainer : Panel
     {
+        public PopupControlContainer() { }
+        public PopupControlContainer(IContainer container) { container.Add(this); }
+        public Utils.AppearanceObject Appearance { get; } = new Utils.AppearanceObject();
+        public new XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public BarManager Manager { get; set; }
         public RibbonControl Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }

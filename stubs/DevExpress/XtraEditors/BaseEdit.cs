@@ -22,6 +22,7 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get => superTip; set { superTip = value; SetTip(value?.ToString()); } }
         public ToolTipController ToolTipController { get; set; }
         public string ToolTipTitle { get; set; }
+        public bool AutoSizeInLayoutControl { get; set; }
         protected virtual void SetTip(string text) { tips.SetToolTip(this, text); foreach (Control c in Controls) tips.SetToolTip(c, text); }
     }
 

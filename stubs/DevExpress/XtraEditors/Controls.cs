@@ -36,6 +36,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get => mode; set { mode = value; AutoSize = value != LabelAutoSizeMode.None; } }
         public bool AllowHtmlString { get; set; }
+        public IStyleController StyleController { get; set; }
         public bool LineVisible { get; set; }
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
         public ContentAlignment ImageAlignToText { get; set; }
@@ -80,6 +81,8 @@ namespace DevExpress.XtraEditors
 
     public class XtraScrollableControl : ScrollableControl
     {
+        public bool InvertTouchScroll { get; set; }
+        public int ScrollBarSmallChange { get => VerticalScroll.SmallChange; set => VerticalScroll.SmallChange = value; }
         public XtraScrollableControl() { AutoScroll = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -110,6 +113,8 @@ namespace DevExpress.XtraEditors
         public CheckedListBoxControl() { base.ItemCheck += (s, e) => BeginInvoke(new Action(() => ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(e.Index, GetItemCheckState(e.Index))))); base.ItemCheck += (s, e) => { if (Items[e.Index] is CheckedListBoxItem i) i.CheckState = e.NewValue; }; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new event Controls.ItemCheckEventHandler ItemCheck;
+        public int ItemCount => Items.Count;
+        public IStyleController StyleController { get; set; }
         public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         protected override void OnCreateControl()
         {
@@ -128,6 +133,8 @@ namespace DevExpress.XtraEditors
     public class MarqueeProgressBarControl : ProgressBar
     {
         public MarqueeProgressBarControl() { Style = ProgressBarStyle.Marquee; }
+        public object EditValue { get; set; }
+        public Repository.RepositoryItem Properties { get; } = new Repository.RepositoryItem();
     }
 
     public static class XtraMessageBox

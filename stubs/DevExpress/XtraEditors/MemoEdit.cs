@@ -8,6 +8,7 @@ namespace DevExpress.XtraEditors
     {
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
         protected override RepositoryItem CreateProperties() => new RepositoryItemMemoEdit();
+        public bool UseOptimizedRendering { get; set; }
         protected override void ApplyProperties()
         {
             base.ApplyProperties();

@@ -56,6 +56,7 @@ namespace DevExpress.XtraLayout
                 c = new T();
                 visuals[item] = c;
                 Controls.Add(c);
+                if (c is TabControl tc2) tc2.Selecting += (s, e) => { if (!placing && e.TabPage?.Tag is LayoutGroup g && !g.PageEnabled) e.Cancel = true; };
                 if (c is TabControl tc) tc.SelectedIndexChanged += (s, e) =>
                 {
                     if (!placing && item is TabbedGroup t && tc.SelectedTab?.Tag is LayoutGroup g) t.SelectedTabPage = g;

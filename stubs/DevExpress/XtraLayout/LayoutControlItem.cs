@@ -16,11 +16,13 @@ namespace DevExpress.XtraLayout
         public bool FillControlToClientArea { get; set; } = true;
         public bool TrimClientAreaToControl { get; set; } = true;
         public LayoutControlItemImageOptions ImageOptions { get; } = new LayoutControlItemImageOptions();
+        public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
     }
 
     public class LayoutControlItemImageOptions
     {
         public Image Image { get; set; }
+        public ContentAlignment Alignment { get; set; }
     }
 
     public class EmptySpaceItem : BaseLayoutItem

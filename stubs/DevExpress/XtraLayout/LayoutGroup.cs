@@ -36,6 +36,7 @@ namespace DevExpress.XtraLayout
         public bool ExpandButtonVisible { get; set; }
         public GroupElementLocation ExpandButtonLocation { get; set; }
         public bool Expanded { get; set; } = true;
+        public bool PageEnabled { get; set; } = true;
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
         public LayoutType DefaultLayoutType { get; set; }

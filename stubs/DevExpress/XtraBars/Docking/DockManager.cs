@@ -37,9 +37,9 @@ namespace DevExpress.XtraBars.Docking
         public bool ShowCloseButton { get; set; } = true;
     }
 
-    public class ReadOnlyPanelCollection : ReadOnlyCollection<DockPanel>
+    public class ReadOnlyPanelCollection : List<DockPanel>
     {
-        internal ReadOnlyPanelCollection(IList<DockPanel> list) : base(list) { }
+        internal ReadOnlyPanelCollection(IEnumerable<DockPanel> list) : base(list) { }
         public DockPanel this[string name] => this.FirstOrDefault(p => p.Name == name);
     }
 
@@ -66,6 +66,7 @@ namespace DevExpress.XtraBars.Docking
         public List<string> TopZIndexControls { get; } = new List<string>();
         public DockingOptions DockingOptions { get; } = new DockingOptions();
         public object MenuManager { get; set; }
+        public object Images { get; set; }
         public event DockPanelCancelEventHandler ClosingPanel;
         public event DockPanelEventHandler ClosedPanel;
         public event DockPanelEventHandler TabbedChanged;
@@ -85,9 +86,11 @@ namespace DevExpress.XtraBars.Docking
         {
             var e = new DockPanelCancelEventArgs(p);
             ClosingPanel?.Invoke(this, e);
+            p.RaiseClosing(e);
             if (e.Cancel) return;
             p.Visibility = DockVisibility.Hidden;
             ClosedPanel?.Invoke(this, new DockPanelEventArgs(p));
+            p.RaiseClosed();
         }
         void Arrange()
         {
@@ -134,7 +137,13 @@ namespace DevExpress.XtraBars.Docking
         public Size FloatSize { get; set; }
         public DockPanelOptions Options { get; } = new DockPanelOptions();
         public override string Text { get => base.Text; set { base.Text = value; caption.Text = value; } }
-        public void Close() => DockManager?.Close(this);
+        public int ImageIndex { get; set; } = -1;
+        public event DockPanelCancelEventHandler ClosingPanel;
+        public event DockPanelEventHandler ClosedPanel;
+        internal void RaiseClosing(DockPanelCancelEventArgs e) => ClosingPanel?.Invoke(this, e);
+        internal void RaiseClosed() => ClosedPanel?.Invoke(this, new DockPanelEventArgs(this));
+        public void HideSliding() { }
+        public void Close() { if (DockManager != null) DockManager.Close(this); else { var e = new DockPanelCancelEventArgs(this); RaiseClosing(e); if (!e.Cancel) { Visibility = DockVisibility.Hidden; RaiseClosed(); } } }
         public new void Show() => Visibility = DockVisibility.Visible;
         public new void Hide() => Visibility = DockVisibility.Hidden;
         protected override void OnControlAdded(ControlEventArgs e)

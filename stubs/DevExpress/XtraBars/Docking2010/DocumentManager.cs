@@ -23,6 +23,8 @@ namespace DevExpress.XtraBars.Docking2010
         public object MenuManager { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
     }
 }
 namespace DevExpress.XtraBars.Docking2010.Views

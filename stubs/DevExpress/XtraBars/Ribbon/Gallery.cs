@@ -21,6 +21,7 @@ namespace DevExpress.XtraBars.Ribbon
         public Image HoverImage { get; set; }
         public object Tag { get; set; }
         public bool Checked { get; set; }
+        public bool Visible { get; set; } = true;
         public GalleryItemGroup GalleryGroup { get; internal set; }
     }
 
@@ -65,7 +66,7 @@ namespace DevExpress.XtraBars
             {
                 b.DropDownItems.Clear();
                 foreach (var g in Gallery.Groups)
-                    foreach (var i in g.Items)
+                    foreach (var i in g.Items.Where(x => x.Visible))
                     {
                         var it = i;
                         var m = new ToolStripMenuItem(i.Caption, i.Image) { Checked = i.Checked };

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraBars.Ribbon
 {
@@ -97,7 +98,9 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControlStyle RibbonStyle { get; set; }
         public RibbonControlColorScheme ColorScheme { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; }
-        public bool ShowDisplayOptionsMenuButton { get; set; }
+        public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
+        public DefaultBoolean TransparentEditorsMode { get; set; }
+        public bool Minimized { get => tabs.Height <= 24; set { Height = value ? 24 + top.Height : 140; } }
         public RibbonStatusBar StatusBar { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }
@@ -171,6 +174,7 @@ namespace DevExpress.XtraBars.Ribbon
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
         public bool ShowRightPane { get; set; }
+        public bool AllowRibbonQATMenu { get; set; }
         public Control BottomPaneControlContainer { get; set; }
     }
 }

@@ -103,6 +103,7 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
+        public bool AutoWidth { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue) => Equals(editValue, ValueChecked) ? "✓" : "";
         public override BaseEdit CreateEditor() => new CheckEdit();
     }
@@ -173,6 +174,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowSystemColors { get; set; } = true;
         public bool ShowCustomColors { get; set; } = true;
         public HorzAlignment ColorAlignment { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public ContextButtonImageOptions ContextImageOptions { get; } = new ContextButtonImageOptions();
         public override string GetDisplayText(FormatInfo format, object editValue) => editValue is int i ? Color.FromArgb(i).Name : editValue is Color c ? c.Name : base.GetDisplayText(format, editValue);
         public override BaseEdit CreateEditor() => new ColorEdit();
     }
@@ -181,7 +184,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
-        public bool ShowZoomSubMenu { get; set; }
+        public DefaultBoolean ShowZoomSubMenu { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue) => "";
         public override BaseEdit CreateEditor() => new PictureEdit();
     }
@@ -205,6 +208,7 @@ namespace DevExpress.XtraEditors.Repository
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
         public bool SelectAllItemVisible { get; set; } = true;
+        public bool AllowMultiSelect { get; set; }
         public string SelectAllItemCaption { get; set; }
         public object GetCheckedItems() => string.Join(SeparatorChar + " ", Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value?.ToString()));
         public override string GetDisplayText(FormatInfo format, object editValue)
@@ -225,4 +229,9 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     public class RepositoryItemCollection : NotifyList<RepositoryItem> { }
+
+    public class ContextButtonImageOptions
+    {
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+    }
 }

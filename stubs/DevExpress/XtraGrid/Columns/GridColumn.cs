@@ -17,10 +17,10 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
+        public DefaultBoolean AllowSort { get; set; }
         public bool AllowMove { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
+        public DefaultBoolean AllowGroup { get; set; }
         public bool AllowSize { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool ShowCaption { get; set; } = true;
@@ -30,7 +30,7 @@ namespace DevExpress.XtraGrid.Columns
 
     public class OptionsColumnFilter
     {
-        public DefaultBoolean AllowFilter { get; set; }
+        public bool AllowFilter { get; set; } = true;
         public DefaultBoolean ShowBlanksFilterItems { get; set; }
         public bool AllowAutoFilter { get; set; } = true;
     }

@@ -4,6 +4,7 @@ using System.Drawing;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
@@ -27,6 +28,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public object CellValue { get; }
         public string DisplayText { get; set; }
         public bool Handled { get; set; }
+        public GridCellInfo Cell { get; internal set; }
+        internal System.Action Draw;
+        public void DefaultDraw() => Draw?.Invoke();
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
@@ -64,7 +68,10 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
-    public class PrintInitializeEventArgs : EventArgs { }
+    public class PrintInitializeEventArgs : EventArgs
+    {
+        public object PrintingSystem { get; set; }
+    }
     public delegate void PrintInitializeEventHandler(object sender, PrintInitializeEventArgs e);
 
     public enum GridAnimationType { Default, AnimateAllContent, AnimateFocusedItem, NeverAnimate }

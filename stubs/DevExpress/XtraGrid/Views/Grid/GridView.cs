@@ -154,7 +154,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void HeaderClick(GridColumn c)
         {
-            if (c == null || !c.OptionsColumn.AllowSort || !OptionsCustomization.AllowSort) return;
+            if (c == null || c.OptionsColumn.AllowSort == DefaultBoolean.False || !OptionsCustomization.AllowSort) return;
             var order = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
             BeginUpdate();
             if ((Control.ModifierKeys & Keys.Control) == 0) foreach (var o in Columns.Where(o => o != c && o.GroupIndex < 0)) o.SortOrder = ColumnSortOrder.None;
@@ -214,7 +214,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             var c = Col(e.ColumnIndex);
             var text = e.FormattedValue as string;
             var a = new AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor, Font = e.CellStyle.Font };
-            var args = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, a, e.RowIndex, c, GetRowCellValue(e.RowIndex, c), text);
+            var args = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, a, e.RowIndex, c, GetRowCellValue(e.RowIndex, c), text)
+            {
+                Cell = new GridCellInfo { ViewInfo = c.ColumnEdit == null || c.ColumnEdit is RepositoryItemTextEdit ? new XtraEditors.ViewInfo.TextEditViewInfo() : new XtraEditors.ViewInfo.BaseEditViewInfo() },
+                Draw = () => e.Paint(e.CellBounds, DataGridViewPaintParts.All)
+            };
             CustomDrawCell(this, args);
             if (args.Handled) { e.Handled = true; return; }
             if (args.DisplayText == text || text == null) return;
@@ -359,6 +363,10 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         readonly GridView view;
         internal GridColumnsInfo(GridView view) { this.view = view; }
         public GridColumnInfoArgs this[GridColumn column] { get { var r = view.HeaderBounds(column); return r.IsEmpty ? null : new GridColumnInfoArgs { Bounds = r }; } }
+    }
+    public class GridCellInfo
+    {
+        public XtraEditors.ViewInfo.BaseEditViewInfo ViewInfo { get; internal set; }
     }
     public class GridColumnInfoArgs
     {
