@@ -47,7 +47,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowFooter { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowDetailButtons { get; set; } = true;
-        public bool ColumnHeaderAutoHeight { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool AllowHtmlDrawHeaders { get; set; }
         public bool RowAutoHeight { get; set; }
         public GridAnimationType AnimationType { get; set; }
