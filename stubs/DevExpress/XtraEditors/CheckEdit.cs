@@ -42,7 +42,7 @@ namespace DevExpress.XtraEditors
             get => Equals(EditValue, Properties.ValueChecked) ? CheckState.Checked : Equals(EditValue, Properties.ValueUnchecked) || !Properties.AllowGrayed ? CheckState.Unchecked : CheckState.Indeterminate;
             set => EditValue = value == CheckState.Checked ? Properties.ValueChecked : value == CheckState.Unchecked ? Properties.ValueUnchecked : Properties.ValueGrayed;
         }
-        public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
+        public override string Text { get => Properties.Caption ?? ""; set => Properties.Caption = value; }
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
     }

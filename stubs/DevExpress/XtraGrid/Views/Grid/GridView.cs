@@ -112,12 +112,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellFormatting += (s, e) => Format(e);
             dgv.CellPainting += (s, e) => Paint(e);
             dgv.RowPostPaint += (s, e) => PaintIndicator(e);
-            dgv.RowHeightInfoNeeded += (s, e) =>
-            {
-                var a = new RowHeightEventArgs(e.RowIndex, RowHeight > 0 ? RowHeight : e.Height);
-                CalcRowHeight?.Invoke(this, a);
-                e.Height = Math.Max(a.RowHeight, 2);
-            };
             dgv.CurrentCellChanged += (s, e) => { if (!syncing && dgv.CurrentCell != null) { syncing = true; try { FocusedRowHandle = dgv.CurrentCell.RowIndex; } finally { syncing = false; } } };
             dgv.SelectionChanged += (s, e) =>
             {
@@ -286,6 +280,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (Appearance.Row.Font != null) dgv.DefaultCellStyle.Font = Appearance.Row.Font;
                 if (Appearance.HeaderPanel.Font != null) dgv.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
                 if (dgv.RowCount != Map.Count) { dgv.RowCount = 0; dgv.RowCount = Map.Count; }
+                if (CalcRowHeight != null || RowHeight > 0)
+                    foreach (DataGridViewRow r in dgv.Rows)
+                    {
+                        var a = new RowHeightEventArgs(r.Index, RowHeight > 0 ? RowHeight : r.Height);
+                        CalcRowHeight?.Invoke(this, a);
+                        r.Height = Math.Max(a.RowHeight, 2);
+                    }
                 foreach (DataGridViewColumn dc in dgv.Columns)
                 {
                     var c = (GridColumn)dc.Tag;
