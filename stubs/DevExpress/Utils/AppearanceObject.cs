@@ -17,11 +17,9 @@ namespace DevExpress.Utils
         public ContentAlignment ImageAlign { get; set; }
         public int ImageIndex { get; set; } = -1;
         public object ImageList { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public void Assign(AppearanceObject a) { BackColor = a.BackColor; ForeColor = a.ForeColor; Font = a.Font; }
-        public void Reset() { BackColor = ForeColor = Color.Empty; Font = null; }
         public object Clone() { var a = new AppearanceObject(); a.Assign(this); return a; }
         public void Dispose() { }
         public Pen GetForePen(GraphicsCache cache) => cache.GetPen(ForeColor);

@@ -14,7 +14,6 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container) { container.Add(this); }
         public ImageList.ImageCollection Images => list.Images;
         public ImageList ImageList => list;
-        public Size ImageSize { get => list.ImageSize; set => list.ImageSize = value; }
         public ImageCollectionStreamer ImageStream { get => null; set { if (value?.Stream != null) list.ImageStream = value.Stream; } }
         public void InsertGalleryImage(string name, string uri, Image image, int index) => list.Images.Add(name, image ?? new Bitmap(16, 16));
         public void BeginInit() { }

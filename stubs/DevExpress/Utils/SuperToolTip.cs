@@ -10,7 +10,6 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
-        public bool FixedTooltipWidth { get; set; }
         public int MaxWidth { get; set; }
         public void Setup(SuperToolTipSetupArgs args)
         {

@@ -26,15 +26,12 @@ namespace DevExpress.XtraBars
         public Image Image { get => image; set { image = value; Owner?.Update(); } }
         public Image LargeImage { get => large; set { large = value; Owner?.Update(); } }
         public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
         public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 
     public class BarItemAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
@@ -52,7 +49,6 @@ namespace DevExpress.XtraBars
         public BarItemVisibility Visibility { get => visibility; set { visibility = value; Update(); } }
         public BarItemImageOptions ImageOptions { get; }
         public Image Glyph { get => ImageOptions.Image; set => ImageOptions.Image = value; }
-        public Image LargeGlyph { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
         public string Hint { get => hint; set { hint = value; Update(); } }
         public string Description { get; set; }
         public SuperToolTip SuperTip { get => superTip; set { superTip = value; Update(); } }
@@ -60,7 +56,6 @@ namespace DevExpress.XtraBars
         public BarItemPaintStyle PaintStyle { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
-        public BarShortcut ItemShortcut { get; set; }
         public Guid CategoryGuid { get; set; }
         public BarManager Manager { get; set; }
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
@@ -103,12 +98,6 @@ namespace DevExpress.XtraBars
             t.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
         }
         internal void Update() { if (updating == 0) foreach (var t in shown.Keys.ToList()) Apply(t); }
-    }
-
-    public class BarShortcut
-    {
-        public BarShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
     }
 
     public class BarItemLink

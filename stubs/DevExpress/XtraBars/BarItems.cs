@@ -15,23 +15,10 @@ namespace DevExpress.XtraBars
         public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
         public BarButtonStyle ButtonStyle { get; set; }
         public bool Down { get => down; set { down = value; Update(); } }
-        public bool AllowAllUp { get; set; }
-        public int GroupIndex { get; set; }
-        public PopupMenu DropDownControl { get; set; }
-        public bool ActAsDropDown { get; set; }
         internal protected override void OnClick(BarItemLink link)
         {
             if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !Down;
             base.OnClick(link);
-        }
-        internal protected override ToolStripItem CreateToolStripItem(BarItemLink link, bool large)
-        {
-            if (DropDownControl == null) return base.CreateToolStripItem(link, large);
-            var b = new ToolStripSplitButton();
-            b.ButtonClick += (s, e) => { if (ActAsDropDown) b.ShowDropDown(); else OnClick(link); };
-            b.DropDownOpening += (s, e) => { b.DropDownItems.Clear(); DropDownControl.ItemLinks.Fill(b.DropDownItems); };
-            b.DropDownItems.Add("");
-            return b;
         }
         internal protected override void Apply(ToolStripItem t)
         {
@@ -58,7 +45,6 @@ namespace DevExpress.XtraBars
         public MenuDrawMode MenuDrawMode { get; set; }
         public event EventHandler Popup;
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
         public void ClearLinks() => ItemLinks.Clear();
         internal protected virtual void FillMenu(ToolStripItemCollection items) => ItemLinks.Fill(items);
         internal protected override ToolStripItem CreateToolStripItem(BarItemLink link, bool large)
@@ -111,8 +97,6 @@ namespace DevExpress.XtraBars
     {
         public BarStaticItemSize AutoSize { get; set; }
         public int Width { get; set; }
-        public int LeftIndent { get; set; }
-        public int RightIndent { get; set; }
         public StringAlignment TextAlignment { get; set; }
         internal protected override ToolStripItem CreateToolStripItem(BarItemLink link, bool large)
         {
@@ -134,7 +118,6 @@ namespace DevExpress.XtraBars
         public RepositoryItem Edit { get => edit; set { edit = value; Update(); } }
         public object EditValue { get => value; set { if (Equals(this.value, value)) return; this.value = value; Update(); EditValueChanged?.Invoke(this, EventArgs.Empty); } }
         public int EditWidth { get; set; } = 100;
-        public int EditHeight { get; set; }
         public bool CanOpenEdit { get; set; } = true;
         public event EventHandler EditValueChanged;
         internal protected override ToolStripItem CreateToolStripItem(BarItemLink link, bool large)

@@ -23,10 +23,8 @@ namespace DevExpress.XtraBars
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
         public bool AllowCustomization { get; set; }
         public bool AllowQuickCustomization { get; set; }
-        public bool ShowFullMenus { get; set; }
         public bool TransparentEditorsMode { get; set; }
         public DockManager DockManager { get; set; }
         public void BeginInit() => init++;
@@ -83,7 +81,6 @@ namespace DevExpress.XtraBars
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
         public int DockCol { get; set; }
         public int DockRow { get; set; }
-        public int Offset { get; set; }
         public Point FloatLocation { get; set; }
         public bool Visible { get => visible; set { visible = value; if (strip != null) strip.Visible = value; } }
         public OptionsBar OptionsBar { get; } = new OptionsBar();
@@ -91,7 +88,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; }
         public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
         public void ClearLinks() => ItemLinks.Clear();
         internal ToolStrip Strip => strip ??= Manager?.StatusBar == this ? new StatusStrip() : Manager?.MainMenu == this ? new MenuStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
         internal void Refill()

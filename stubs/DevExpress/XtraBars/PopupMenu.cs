@@ -16,14 +16,12 @@ namespace DevExpress.XtraBars
         public RibbonControl Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; }
-        public string MenuCaption { get; set; }
         public bool ShowCaption { get; set; }
         public MenuDrawMode MenuDrawMode { get; set; }
         public event CancelEventHandler BeforePopup;
         public event EventHandler Popup;
         public event EventHandler CloseUp;
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
         public void ClearLinks() => ItemLinks.Clear();
         public void ShowPopup(Point screenPoint)
         {
@@ -37,7 +35,6 @@ namespace DevExpress.XtraBars
             Popup?.Invoke(this, EventArgs.Empty);
         }
         public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
-        public void HidePopup() { }
     }
 
     public class PopupControlContainer : Panel
@@ -49,6 +46,5 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public RibbonControl Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
     }
 }

@@ -20,8 +20,6 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public string ToolTip { get => toolTip; set { toolTip = value; SetTip(value); } }
         public SuperToolTip SuperTip { get => superTip; set { superTip = value; SetTip(value?.ToString()); } }
-        public ToolTipController ToolTipController { get; set; }
-        public string ToolTipTitle { get; set; }
         public bool AutoSizeInLayoutControl { get; set; }
         protected virtual void SetTip(string text) { tips.SetToolTip(this, text); foreach (Control c in Controls) tips.SetToolTip(c, text); }
     }
@@ -77,25 +75,14 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Equals(editValue, value)) { if (!fromInner) ShowValue(); return; }
-                var e = new ChangingEventArgs(editValue, value);
-                OnEditValueChanging(e);
-                if (e.Cancel) { ShowValue(); return; }
-                OldEditValue = editValue;
-                editValue = e.NewValue;
-                IsModified = true;
+                editValue = value;
                 if (!fromInner) ShowValue();
                 OnEditValueChanged();
             }
         }
-        public object OldEditValue { get; private set; }
-        public bool IsModified { get; set; }
-        public string ErrorText { get; set; }
         public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
-        public bool IsEditorActive => ContainsFocus;
-        public virtual string EditorTypeName => GetType().Name;
         public override string Text { get => Properties.GetDisplayText(EditValue); set => EditValue = value; }
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
 
         protected void SetValueFromInner(object value)
         {
@@ -104,11 +91,9 @@ namespace DevExpress.XtraEditors
             try { EditValue = value; } finally { fromInner = false; }
         }
         protected void Push(Action a) { Pushing = true; try { a(); } finally { Pushing = false; } }
-        protected virtual void OnEditValueChanging(ChangingEventArgs e) { EditValueChanging?.Invoke(this, e); properties.RaiseEditValueChanging(this, e); }
         protected virtual void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); properties.RaiseEditValueChanged(this); OnTextChanged(EventArgs.Empty); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner?.Focus(); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); ApplyProperties(); }
-        public virtual void SelectAll() { }
         public virtual void BeginInit() { }
         public virtual void EndInit() { ApplyProperties(); ShowValue(); }
     }

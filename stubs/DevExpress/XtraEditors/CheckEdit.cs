@@ -13,12 +13,11 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemCheckEdit();
         protected override Control CreateInner()
         {
-            var c = new CheckBox { AutoCheck = true };
-            c.CheckStateChanged += (s, e) =>
+            var c = new CheckBox();
+            c.CheckedChanged += (s, e) =>
             {
                 if (Pushing) return;
-                if (Properties.ReadOnly) { ShowValue(); return; }
-                SetValueFromInner(c.CheckState == CheckState.Checked ? Properties.ValueChecked : c.CheckState == CheckState.Unchecked ? Properties.ValueUnchecked : Properties.ValueGrayed);
+                if (Properties.ReadOnly) ShowValue(); else SetValueFromInner(c.Checked);
             };
             return c;
         }
@@ -26,24 +25,17 @@ namespace DevExpress.XtraEditors
         {
             if (Inner == null) return;
             Box.Text = Properties.Caption ?? "";
-            Box.ThreeState = Properties.AllowGrayed;
             Box.AutoCheck = !Properties.ReadOnly;
         }
-        protected override void ShowValue() { if (Inner != null) Push(() => Box.CheckState = CheckState); }
+        protected override void ShowValue() { if (Inner != null) Push(() => Box.Checked = Checked); }
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
-            CheckStateChanged?.Invoke(this, EventArgs.Empty);
         }
-        public bool Checked { get => CheckState == CheckState.Checked; set => EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; }
-        public CheckState CheckState
-        {
-            get => Equals(EditValue, Properties.ValueChecked) ? CheckState.Checked : Equals(EditValue, Properties.ValueUnchecked) || !Properties.AllowGrayed ? CheckState.Unchecked : CheckState.Indeterminate;
-            set => EditValue = value == CheckState.Checked ? Properties.ValueChecked : value == CheckState.Unchecked ? Properties.ValueUnchecked : Properties.ValueGrayed;
-        }
+        public bool Checked { get => EditValue is true; set => EditValue = value; }
+        public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
         public override string Text { get => Properties.Caption ?? ""; set => Properties.Caption = value; }
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
     }
 }

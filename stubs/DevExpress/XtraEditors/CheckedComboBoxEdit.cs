@@ -25,8 +25,5 @@ namespace DevExpress.XtraEditors
             foreach (var i in Properties.Items) i.CheckState = vals.Contains(i.Value?.ToString()) ? CheckState.Checked : CheckState.Unchecked;
             base.ShowValue();
         }
-        public void SetEditValue(object value) => EditValue = value;
-        public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; EditValue = Properties.GetCheckedItems(); }
-        public void RefreshEditValue() => EditValue = Properties.GetCheckedItems();
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the plain DevExpress.XtraEditors controls: PanelControl, GroupControl, LabelControl, SimpleButton, XtraScrollableControl, XtraUserControl, XtraForm, ListBoxControl, CheckedListBoxControl, MarqueeProgressBarControl and XtraMessageBox.
+// Stand-in for the plain DevExpress.XtraEditors controls: PanelControl, LabelControl, SimpleButton, XtraScrollableControl, XtraUserControl, XtraForm, ListBoxControl, CheckedListBoxControl, MarqueeProgressBarControl and XtraMessageBox.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -21,25 +21,13 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class GroupControl : PanelControl
-    {
-        public bool ShowCaption { get; set; } = true;
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); if (ShowCaption) TextRenderer.DrawText(e.Graphics, Text, Font, new Point(4, 2), ForeColor); }
-        public override Rectangle DisplayRectangle { get { var r = base.DisplayRectangle; if (ShowCaption) { r.Y += 20; r.Height -= 20; } return r; } }
-    }
-
     public class LabelControl : Label
     {
         public LabelControl() { AutoSize = true; }
         LabelAutoSizeMode mode;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get => mode; set { mode = value; AutoSize = value != LabelAutoSizeMode.None; } }
-        public bool AllowHtmlString { get; set; }
         public IStyleController StyleController { get; set; }
-        public bool LineVisible { get; set; }
-        public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
-        public ContentAlignment ImageAlignToText { get; set; }
         protected override void OnPaint(PaintEventArgs e)
         {
             if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor;
@@ -48,11 +36,6 @@ namespace DevExpress.XtraEditors
             if (Appearance.Image != null && Image == null) { Image = Appearance.Image; ImageAlign = ContentAlignment.MiddleLeft; TextAlign = ContentAlignment.MiddleCenter; }
             base.OnPaint(e);
         }
-    }
-
-    public class LabelControlImageOptions
-    {
-        public Image Image { get; set; }
     }
 
     public class SimpleButtonImageOptions
@@ -76,7 +59,6 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get => TabStop; set => TabStop = value; }
         public SuperToolTip SuperTip { get; set; }
         public IStyleController StyleController { get; set; }
-        public string ToolTip { get; set; }
     }
 
     public class XtraScrollableControl : ScrollableControl
@@ -98,7 +80,6 @@ namespace DevExpress.XtraEditors
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool AllowFormSkin { get; set; }
     }
 
     public class ListBoxControl : ListBox
@@ -123,11 +104,7 @@ namespace DevExpress.XtraEditors
             Sync();
         }
         void Sync() { base.Items.Clear(); foreach (var i in Items) base.Items.Add(i, i.CheckState); }
-        public CheckState GetItemCheckState(object value) => Items.FirstOrDefault(i => Equals(i.Value, value))?.CheckState ?? CheckState.Unchecked;
         public void SetItemChecked(int index, bool value) { Items[index].CheckState = value ? CheckState.Checked : CheckState.Unchecked; if (index < base.Items.Count) base.SetItemChecked(index, value); }
-        public bool GetItemChecked(int index) => Items[index].CheckState == CheckState.Checked;
-        public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
     }
 
     public class MarqueeProgressBarControl : ProgressBar

@@ -37,9 +37,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue() { if (Inner is ListCombo c) Push(() => c.Select(EditValue)); }
         public override void ShowPopup() { if (!Properties.ReadOnly) Combo.DroppedDown = true; }
         public override string Text { get => Properties.GetDisplayText(EditValue); set => EditValue = Properties.GetKeyValueByDisplayValue(value); }
-        public int ItemIndex { get => Combo.SelectedIndex; set { Combo.Fill(); Combo.SelectedIndex = value; } }
         public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
-        public object GetColumnValue(string fieldName) => RepositoryItemLookUpEditBase.Field(GetSelectedDataRow(), fieldName);
     }
 
     public class LookUpEdit : LookUpEditBase

@@ -15,7 +15,7 @@ namespace DevExpress.XtraEditors
             if (Box == null) return;
             Box.Multiline = true;
             Box.AcceptsReturn = true;
-            Box.ScrollBars = Properties.ScrollBars;
+            Box.ScrollBars = ScrollBars.Vertical;
             Box.WordWrap = Properties.WordWrap;
         }
     }

@@ -40,7 +40,7 @@ namespace DevExpress.XtraEditors
             }
             set => EditValue = value;
         }
-        public void LoadImage()
+        void LoadImage()
         {
             if (Properties.ReadOnly) return;
             using (var d = new OpenFileDialog { Filter = "Images|*.bmp;*.jpg;*.jpeg;*.png;*.gif|All files|*.*" })

@@ -18,7 +18,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler Closed;
         public event CancelEventHandler QueryPopUp;
         public event CancelEventHandler QueryCloseUp;
-        public bool IsPopupOpen => drop != null && drop.Visible;
+        bool IsPopupOpen => drop != null && drop.Visible;
         protected virtual Control CreatePopupContent() => null;
         protected override ButtonPredefines? DefaultButton => ButtonPredefines.Combo;
         protected virtual object PopupValue => EditValue;
@@ -68,6 +68,6 @@ namespace DevExpress.XtraEditors
         protected virtual void AcceptPopupValue(object value) => EditValue = value;
         protected virtual void ReleasePopupContent(Control content) { }
         public void ClosePopup() { var q = new CancelEventArgs(); QueryCloseUp?.Invoke(this, q); if (!q.Cancel) Finish(true); }
-        public void CancelPopup() => Finish(false);
+        protected void CancelPopup() => Finish(false);
     }
 }

@@ -23,10 +23,9 @@ namespace DevExpress.XtraEditors
             bool range = Properties.MinValue != 0 || Properties.MaxValue != 0;
             Num.Minimum = range ? Properties.MinValue : decimal.MinValue;
             Num.Maximum = range ? Properties.MaxValue : decimal.MaxValue;
-            Num.Increment = Properties.Increment;
             Num.DecimalPlaces = Properties.IsFloatValue ? 2 : 0;
             Num.ReadOnly = Properties.ReadOnly;
-            Num.Increment = Properties.ReadOnly ? 0 : Properties.Increment;
+            Num.Increment = Properties.ReadOnly ? 0 : 1;
         }
         protected override void ShowValue()
         {

@@ -29,9 +29,6 @@ namespace DevExpress.XtraEditors
             if (Box == null) return;
             Box.ReadOnly = TextReadOnly;
             Box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
-            Box.PasswordChar = Properties.PasswordChar;
-            Box.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
-            Box.CharacterCasing = Properties.CharacterCasing;
         }
         protected override void ShowValue()
         {
@@ -39,10 +36,5 @@ namespace DevExpress.XtraEditors
             Push(() => Box.Text = EditValue == null || EditValue is DBNull ? (Box.Focused ? "" : Properties.NullText ?? "") : EditValue is string s ? s : Properties.GetDisplayText(EditValue));
         }
         public override string Text { get => Box?.Text ?? base.Text; set => EditValue = value; }
-        public override void SelectAll() => Box?.SelectAll();
-        public int SelectionStart { get => Box.SelectionStart; set => Box.SelectionStart = value; }
-        public int SelectionLength { get => Box.SelectionLength; set => Box.SelectionLength = value; }
-        public string SelectedText { get => Box.SelectedText; set => Box.SelectedText = value; }
-        public void DeselectAll() => Box?.DeselectAll();
     }
 }

@@ -29,7 +29,7 @@ namespace DevExpress.XtraGrid
                 Unhook(dataSource);
                 dataSource = value;
                 Hook(value);
-                if (mainView is ColumnView cv && cv.Columns.Count == 0 && cv.OptionsBehavior.AutoPopulateColumns) cv.PopulateColumns();
+                if (mainView is ColumnView cv && cv.Columns.Count == 0) cv.PopulateColumns();
                 mainView?.OnDataSourceChanged();
             }
         }
@@ -39,14 +39,11 @@ namespace DevExpress.XtraGrid
             get => mainView ??= new GridView { GridControl = this };
             set { mainView = value; if (value != null) value.GridControl = this; ShowView(); }
         }
-        public BaseView DefaultView => MainView;
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public object MenuManager { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool IsPrintingAvailable => true;
-        public void RefreshDataSource() => mainView?.OnDataSourceChanged();
         public void BeginInit() { }
         public void EndInit() => ShowView();
         public void BeginUpdate() => mainView?.BeginUpdate();

@@ -23,7 +23,6 @@ namespace DevExpress.XtraLayout
         public int Width { get => Size.Width; set => Size = new Size(value, Size.Height); }
         public int Height { get => Size.Height; set => Size = new Size(Size.Width, value); }
         public Utils.Padding Padding { get; set; } = new Utils.Padding(2);
-        public Utils.Padding Spacing { get; set; }
         public bool TextVisible { get => textVisible; set { textVisible = value; Changed(); } }
         public Size TextSize { get; set; }
         public Locations TextLocation { get; set; }

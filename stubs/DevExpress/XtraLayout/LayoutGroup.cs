@@ -39,7 +39,6 @@ namespace DevExpress.XtraLayout
         public bool PageEnabled { get; set; } = true;
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
-        public LayoutType DefaultLayoutType { get; set; }
     }
 
     public class LayoutControlGroup : LayoutGroup

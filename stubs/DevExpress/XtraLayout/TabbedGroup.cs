@@ -7,9 +7,8 @@ namespace DevExpress.XtraLayout
 {
     public class LayoutTabPageChangedEventArgs : EventArgs
     {
-        public LayoutTabPageChangedEventArgs(LayoutGroup page, LayoutGroup prevPage) { Page = page; PrevPage = prevPage; }
+        public LayoutTabPageChangedEventArgs(LayoutGroup page) { Page = page; }
         public LayoutGroup Page { get; }
-        public LayoutGroup PrevPage { get; }
     }
     public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
 
@@ -26,7 +25,7 @@ namespace DevExpress.XtraLayout
             {
                 var prev = SelectedTabPage;
                 selected = value;
-                if (prev != value) { Changed(); SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(value, prev)); }
+                if (prev != value) { Changed(); SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(value)); }
             }
         }
         public int SelectedTabPageIndex

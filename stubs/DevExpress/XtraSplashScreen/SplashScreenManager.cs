@@ -31,8 +31,6 @@ namespace DevExpress.XtraSplashScreen
             Application.DoEvents();
         }
         public static void CloseForm() { Default?.form.Close(); Default = null; }
-        public static void CloseForm(bool throwExceptionIfAlreadyClosed) => CloseForm();
         public void SendCommand(Enum cmd, object arg) { form.ProcessCommand(cmd, arg); Application.DoEvents(); }
-        public bool IsSplashFormVisible => form.Visible;
     }
 }

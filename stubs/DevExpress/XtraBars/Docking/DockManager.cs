@@ -134,7 +134,6 @@ namespace DevExpress.XtraBars.Docking
         public DockingStyle SavedDock { get; set; }
         public int SavedIndex { get; set; }
         public Point FloatLocation { get; set; }
-        public Size FloatSize { get; set; }
         public DockPanelOptions Options { get; } = new DockPanelOptions();
         public override string Text { get => base.Text; set { base.Text = value; caption.Text = value; } }
         public int ImageIndex { get; set; } = -1;

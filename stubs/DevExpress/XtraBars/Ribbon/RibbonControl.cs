@@ -103,7 +103,6 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Minimized { get => tabs.Height <= 24; set { Height = value ? 24 + top.Height : 140; } }
         public RibbonStatusBar StatusBar { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
         public XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new XtraEditors.Repository.RepositoryItemCollection();
         public event EventHandler SelectedPageChanged;
         public RibbonPage SelectedPage
@@ -173,7 +172,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
-        public bool ShowRightPane { get; set; }
         public bool AllowRibbonQATMenu { get; set; }
         public Control BottomPaneControlContainer { get; set; }
     }

@@ -12,21 +12,17 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
         {
-            Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft;
-            ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip;
+            Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible;
+            ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Tag = tag;
         }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; } = -1;
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public bool IsLeft { get; set; }
         public EditorButtonImageOptions ImageOptions { get; private set; } = new EditorButtonImageOptions();
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
-        public KeyShortcut Shortcut { get; set; }
-        public string ToolTip { get; set; }
         public object Tag { get; set; }
-        public SuperToolTip SuperTip { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         internal string Glyph => Kind switch
         {

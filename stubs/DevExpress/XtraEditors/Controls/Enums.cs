@@ -6,5 +6,4 @@ namespace DevExpress.XtraEditors.Controls
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
     public enum EditValueChangedFiringMode { Default, Buffered }
     public enum CheckStyles { Standard, Radio, UserDefined }
-    public enum PopupCloseMode { Normal, Immediate, Cancel, CloseUpKey, ButtonClick }
 }

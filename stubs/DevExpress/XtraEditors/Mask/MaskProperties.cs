@@ -10,9 +10,5 @@ namespace DevExpress.XtraEditors.Mask
         public bool UseMaskAsDisplayFormat { get; set; }
         public bool ShowPlaceHolders { get; set; } = true;
         public bool BeepOnError { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool SaveLiteral { get; set; } = true;
-        public bool AutoComplete { get; set; }
     }
 }

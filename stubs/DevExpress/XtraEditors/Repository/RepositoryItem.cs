@@ -27,13 +27,9 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public BaseEdit OwnerEdit { get; internal set; }
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
-        internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
         public virtual string GetDisplayText(FormatInfo format, object editValue)
         {
             if (editValue == null || editValue is DBNull) return NullText ?? "";
@@ -42,6 +38,6 @@ namespace DevExpress.XtraEditors.Repository
         public string GetDisplayText(object editValue) => GetDisplayText(DisplayFormat, editValue);
         public virtual void BeginInit() { }
         public virtual void EndInit() => OnChanged();
-        public virtual BaseEdit CreateEditor() => new TextEdit();
+        internal virtual BaseEdit CreateEditor() => new TextEdit();
     }
 }

@@ -15,10 +15,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get; set; }
-        public char PasswordChar { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
-        public CharacterCasing CharacterCasing { get; set; }
-        public override BaseEdit CreateEditor() => new TextEdit();
+        internal override BaseEdit CreateEditor() => new TextEdit();
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -31,16 +28,12 @@ namespace DevExpress.XtraEditors.Repository
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); ButtonClick?.Invoke(sender, e); }
-        public override BaseEdit CreateEditor() => new ButtonEdit();
+        internal override BaseEdit CreateEditor() => new ButtonEdit();
     }
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public bool PopupSizeable { get; set; } = true;
-        public bool ShowPopupCloseButton { get; set; } = true;
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-        public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
         public event CloseUpEventHandler CloseUp;
         public event EventHandler Popup;
         public event CancelEventHandler QueryPopUp;
@@ -55,11 +48,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
-        public DefaultBoolean ShowToday { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
-        public bool ShowClear { get; set; } = true;
-        public override BaseEdit CreateEditor() => new DateEdit();
+        internal override BaseEdit CreateEditor() => new DateEdit();
     }
 
     public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit { }
@@ -74,23 +63,21 @@ namespace DevExpress.XtraEditors.Repository
             if (editValue is DateTime d && !string.IsNullOrEmpty(Mask.EditMask) && Mask.UseMaskAsDisplayFormat) return d.ToString(Mask.EditMask);
             return base.GetDisplayText(f, editValue);
         }
-        public override BaseEdit CreateEditor() => new TimeEdit();
+        internal override BaseEdit CreateEditor() => new TimeEdit();
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit
     {
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
-        public decimal Increment { get; set; } = 1;
         public bool IsFloatValue { get; set; } = true;
-        public override BaseEdit CreateEditor() => new SpinEdit();
+        internal override BaseEdit CreateEditor() => new SpinEdit();
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
-        public override BaseEdit CreateEditor() => new MemoEdit();
+        internal override BaseEdit CreateEditor() => new MemoEdit();
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -98,23 +85,17 @@ namespace DevExpress.XtraEditors.Repository
         string caption;
         public string Caption { get => caption; set { caption = value; OnChanged(); } }
         public CheckStyles CheckStyle { get; set; }
-        public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
-        public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public bool AutoWidth { get; set; }
-        public override string GetDisplayText(FormatInfo format, object editValue) => Equals(editValue, ValueChecked) ? "✓" : "";
-        public override BaseEdit CreateEditor() => new CheckEdit();
+        public override string GetDisplayText(FormatInfo format, object editValue) => editValue is true ? "✓" : "";
+        internal override BaseEdit CreateEditor() => new CheckEdit();
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public RepositoryItemComboBox() { Items.Changed += OnChanged; }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public int DropDownRows { get; set; } = 7;
-        public bool Sorted { get; set; }
-        public override BaseEdit CreateEditor() => new ComboBoxEdit();
+        internal override BaseEdit CreateEditor() => new ComboBoxEdit();
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
@@ -122,14 +103,13 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemImageComboBox() { Items.Changed += OnChanged; }
         public new ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
         public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
             var item = Items.GetItem(editValue);
             return item != null ? item.Description ?? "" : base.GetDisplayText(format, editValue);
         }
-        public override BaseEdit CreateEditor() => new ImageComboBoxEdit();
+        internal override BaseEdit CreateEditor() => new ImageComboBoxEdit();
     }
 
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
@@ -147,7 +127,6 @@ namespace DevExpress.XtraEditors.Repository
         }
         internal static bool SameValue(object a, object b) => Equals(a, b) || (a != null && b != null && a.ToString() == b.ToString() && (a is IConvertible) && (b is IConvertible));
         public object GetDataSourceRowByKeyValue(object keyValue) => Rows.Cast<object>().FirstOrDefault(r => SameValue(Field(r, ValueMember), keyValue));
-        public object GetDisplayValueByKeyValue(object keyValue) => Field(GetDataSourceRowByKeyValue(keyValue), DisplayMember);
         public object GetKeyValueByDisplayValue(object displayValue) => Field(Rows.Cast<object>().FirstOrDefault(r => SameValue(Field(r, DisplayMember), displayValue)), ValueMember);
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
@@ -161,10 +140,7 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
-        public int PopupWidth { get; set; }
-        public int DropDownRows { get; set; } = 7;
-        public override BaseEdit CreateEditor() => new LookUpEdit();
+        internal override BaseEdit CreateEditor() => new LookUpEdit();
     }
 
     public class RepositoryItemColorEdit : RepositoryItemPopupBase
@@ -172,12 +148,11 @@ namespace DevExpress.XtraEditors.Repository
         public bool StoreColorAsInteger { get; set; }
         public bool ShowWebColors { get; set; } = true;
         public bool ShowSystemColors { get; set; } = true;
-        public bool ShowCustomColors { get; set; } = true;
         public HorzAlignment ColorAlignment { get; set; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public ContextButtonImageOptions ContextImageOptions { get; } = new ContextButtonImageOptions();
         public override string GetDisplayText(FormatInfo format, object editValue) => editValue is int i ? Color.FromArgb(i).Name : editValue is Color c ? c.Name : base.GetDisplayText(format, editValue);
-        public override BaseEdit CreateEditor() => new ColorEdit();
+        internal override BaseEdit CreateEditor() => new ColorEdit();
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
@@ -186,7 +161,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowMenu { get; set; } = true;
         public DefaultBoolean ShowZoomSubMenu { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue) => "";
-        public override BaseEdit CreateEditor() => new PictureEdit();
+        internal override BaseEdit CreateEditor() => new PictureEdit();
     }
 
     public class RepositoryItemImageEdit : RepositoryItemPopupBase
@@ -199,7 +174,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public PopupContainerControl PopupControl { get; set; }
-        public override BaseEdit CreateEditor() => new PopupContainerEdit();
+        internal override BaseEdit CreateEditor() => new PopupContainerEdit();
     }
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
@@ -207,16 +182,14 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemCheckedComboBoxEdit() { Items.Changed += OnChanged; }
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
         public bool AllowMultiSelect { get; set; }
-        public string SelectAllItemCaption { get; set; }
         public object GetCheckedItems() => string.Join(SeparatorChar + " ", Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value?.ToString()));
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
             var vals = (editValue?.ToString() ?? "").Split(SeparatorChar).Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
             return string.Join(SeparatorChar + " ", Items.Where(i => vals.Contains(i.Value?.ToString())).Select(i => i.ToString()));
         }
-        public override BaseEdit CreateEditor() => new CheckedComboBoxEdit();
+        internal override BaseEdit CreateEditor() => new CheckedComboBoxEdit();
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -225,7 +198,7 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue) => Items.FirstOrDefault(i => Equals(i.Value, editValue))?.Description ?? base.GetDisplayText(format, editValue);
-        public override BaseEdit CreateEditor() => new RadioGroup();
+        internal override BaseEdit CreateEditor() => new RadioGroup();
     }
 
     public class RepositoryItemCollection : NotifyList<RepositoryItem> { }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraGrid.Columns.GridColumn, GridColumnCollection, OptionsColumn, OptionsColumnFilter and FixedStyle.
+// Stand-in for DevExpress.XtraGrid.Columns.GridColumn, GridColumnCollection, OptionsColumn, OptionsColumnFilter, FixedStyle, ColumnFilterMode and ColumnSortMode.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -25,14 +25,12 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool FixedWidth { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
     }
 
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
         public DefaultBoolean ShowBlanksFilterItems { get; set; }
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     public class GridColumn : Component
@@ -47,28 +45,25 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible { get => visible; set { if (visible == value) return; visible = value; if (value && visibleIndex < 0) visibleIndex = View?.Columns.Count(c => c.visible && c != this) ?? 0; if (!value) visibleIndex = -1; Changed(); } }
         public int VisibleIndex { get => visible ? visibleIndex : -1; set { visibleIndex = value; visible = value >= 0; Changed(); } }
         public int Width { get => width; set { width = value; Changed(); } }
-        public int MinWidth { get; set; } = 20;
-        public int MaxWidth { get; set; }
-        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
         public RepositoryItem ColumnEdit { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo GroupFormat { get; } = new FormatInfo();
         public ColumnSortOrder SortOrder { get => sortOrder; set { sortOrder = value; if (SortIndex < 0 && value != ColumnSortOrder.None) SortIndex = View?.Columns.Count(c => c.SortIndex >= 0) ?? 0; if (value == ColumnSortOrder.None) SortIndex = -1; View?.Resort(); } }
-        public int SortIndex { get; set; } = -1;
+        public int MinWidth { get; set; } = 20;
+        public int MaxWidth { get; set; }
+        internal int SortIndex { get; set; } = -1;
         public ColumnSortMode SortMode { get; set; }
         public ColumnFilterMode FilterMode { get; set; }
         public int GroupIndex { get => groupIndex; set { groupIndex = value; if (value >= 0 && sortOrder == ColumnSortOrder.None) sortOrder = ColumnSortOrder.Ascending; View?.OnGroupingChanged(); } }
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public FixedStyle Fixed { get; set; }
-        public string ToolTip { get; set; }
         public object Tag { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
-        public void BestFit() => View?.BestFit(this);
+        internal void BestFit() => View?.BestFit(this);
         internal void SetSortSilently() => sortOrder = ColumnSortOrder.None;
         internal void SetWidthSilently(int w) => width = w;
         internal void SetVisibleIndexSilently(int i) => visibleIndex = i;
@@ -82,9 +77,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumnCollection(ColumnView view) { this.view = view; }
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
-        public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
-        public GridColumn AddVisible(string fieldName, string caption = null) { var c = AddField(fieldName); c.Caption = caption; c.Visible = true; return c; }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         protected override void InsertItem(int index, GridColumn item) { base.InsertItem(index, item); item.View = view; view.ColumnsChanged(); }
         protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.ColumnsChanged(); }

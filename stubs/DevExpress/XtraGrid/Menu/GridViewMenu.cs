@@ -34,7 +34,7 @@ namespace DevExpress.XtraGrid.Menu
         public GridViewGroupPanelMenu(GridView view) : base(view)
         {
             Add(GridStringId.MenuGroupPanelFullExpand, "Full Expand", (s, e) => View.ExpandAllGroups());
-            Add(GridStringId.MenuGroupPanelFullCollapse, "Full Collapse", (s, e) => View.CollapseAllGroups());
+            Add(GridStringId.MenuGroupPanelFullCollapse, "Full Collapse", (s, e) => View.CollapseGroupLevel(0));
             Add(GridStringId.MenuGroupPanelClearGrouping, "Clear Grouping", (s, e) => View.ClearGrouping());
         }
     }

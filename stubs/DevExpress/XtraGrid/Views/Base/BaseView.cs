@@ -12,7 +12,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get; set; }
         public GridControl GridControl { get => grid; set { if (grid == value) return; grid = value; OnGridControlChanged(); } }
         public virtual object DataSource => grid?.DataSource;
-        public bool IsLoading => updating > 0;
         public event EventHandler DoubleClick;
         public event EventHandler Click;
         public event MouseEventHandler MouseDown;

@@ -22,10 +22,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
-        public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
         public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
         public string ActiveFilterString { get; set; } = "";
-        public GridColumn FocusedColumn { get; set; }
         public IEnumerable<GridColumn> SortInfo => Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.GroupIndex < 0 ? 1 : 0).ThenBy(c => c.GroupIndex).ThenBy(c => c.SortIndex);
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CustomColumnSortEventHandler CustomColumnSort;
@@ -44,22 +42,23 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public int DataRowCount => Map.Count;
         public int RowCount => Map.Count;
-        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < Map.Count;
-        public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? Map[rowHandle] : -1;
+        internal bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < Map.Count;
         public int GetRowHandle(int dataSourceIndex) => Map.IndexOf(dataSourceIndex) is int i && i >= 0 ? i : InvalidRowHandle;
         public object GetRow(int rowHandle) { var l = List; return IsValidRowHandle(rowHandle) && Map[rowHandle] < l.Count ? l[Map[rowHandle]] : null; }
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
-        public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetValue(GetRow(rowHandle), column.FieldName);
         public object GetRowCellValue(int rowHandle, string fieldName) => GetValue(GetRow(rowHandle), fieldName);
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => DisplayText(column, GetRowCellValue(rowHandle, column));
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        internal string GetRowCellDisplayText(int rowHandle, GridColumn column) => DisplayText(column, GetRowCellValue(rowHandle, column));
+        internal void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             var row = GetRow(rowHandle);
-            if (row is IDictionary<string, object> d) d[column.FieldName] = value;
-            else if (row is DataRowView v) v[column.FieldName] = value ?? DBNull.Value;
-            else Prop(row, column.FieldName)?.SetValue(row, value);
+            try
+            {
+                if (row is IDictionary<string, object> d) d[column.FieldName] = value;
+                else if (row is DataRowView v) v[column.FieldName] = value ?? DBNull.Value;
+                else if (Prop(row, column.FieldName) is PropertyDescriptor p) p.SetValue(row, value is string s && p.PropertyType != typeof(string) ? p.Converter.ConvertFromString(s) : value);
+            }
+            catch (Exception e) when (e is FormatException || e is NotSupportedException || e is ArgumentException) { }
         }
         internal string DisplayText(GridColumn column, object value)
         {
@@ -94,9 +93,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int SelectedRowsCount => GetSelectedRows().Length;
         public int[] GetSelectedRows() => (OptionsSelection.MultiSelect ? Selected.Where(IsValidRowHandle) : IsValidRowHandle(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0]).OrderBy(i => i).ToArray();
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) { Selected.Add(rowHandle); ShowFocus(); } }
-        public void UnselectRow(int rowHandle) { Selected.Remove(rowHandle); ShowFocus(); }
-        public void ClearSelection() { Selected.Clear(); ShowFocus(); }
-        public void SelectAll() { for (int i = 0; i < Map.Count; i++) Selected.Add(i); ShowFocus(); }
         public int LocateByValue(string fieldName, object value)
         {
             for (int i = 0; i < Map.Count; i++) if (Equals(GetRowCellValue(i, fieldName), value)) return i;
@@ -159,7 +155,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal protected virtual void ColumnsChanged() { }
         internal protected virtual void OnGroupingChanged() => Resort();
         internal protected virtual void BestFit(GridColumn column) { }
-        public void PopulateColumns()
+        internal void PopulateColumns()
         {
             var list = List;
             var props = list is ITypedList tl ? tl.GetItemProperties(null) : list.Count > 0 ? TypeDescriptor.GetProperties(list[0]) : new PropertyDescriptorCollection(null);

@@ -10,8 +10,7 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; }
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
         public int FocusedRowHandle { get; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
@@ -34,39 +33,20 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
-    public class CustomColumnDisplayTextEventArgs : EventArgs
-    {
-        public CustomColumnDisplayTextEventArgs(int rowHandle, GridColumn column, object value, string text) { RowHandle = rowHandle; Column = column; Value = value; DisplayText = text; }
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public object Value { get; }
-        public string DisplayText { get; set; }
-    }
-    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
     public class CustomColumnSortEventArgs : EventArgs
     {
         public CustomColumnSortEventArgs(GridColumn column, object value1, object value2, int index1, int index2, ColumnSortOrder sortOrder)
-        { Column = column; Value1 = value1; Value2 = value2; ListSourceRowIndex1 = index1; ListSourceRowIndex2 = index2; SortOrder = sortOrder; }
+        { Column = column; Value1 = value1; Value2 = value2; SortOrder = sortOrder; }
         public GridColumn Column { get; }
         public object Value1 { get; }
         public object Value2 { get; }
-        public int ListSourceRowIndex1 { get; }
-        public int ListSourceRowIndex2 { get; }
         public ColumnSortOrder SortOrder { get; }
         public int Result { get; set; }
         public bool Handled { get; set; }
     }
     public delegate void CustomColumnSortEventHandler(object sender, CustomColumnSortEventArgs e);
 
-    public class CellValueChangedEventArgs : EventArgs
-    {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public object Value { get; }
-    }
-    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
     public class PrintInitializeEventArgs : EventArgs
     {

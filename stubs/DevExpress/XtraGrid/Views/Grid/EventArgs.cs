@@ -24,13 +24,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
-    public class RowStyleEventArgs : EventArgs
-    {
-        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
-        public int RowHandle { get; }
-        public AppearanceObject Appearance { get; }
-    }
-    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
     public class RowIndicatorCustomDrawEventArgs : EventArgs
     {
@@ -63,13 +56,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
-    public class RowClickEventArgs : System.Windows.Forms.MouseEventArgs
-    {
-        public RowClickEventArgs(System.Windows.Forms.MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
-        public int RowHandle { get; }
-        public bool Handled { get; set; }
-    }
-    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 }
 namespace DevExpress.Data
 {
@@ -83,7 +69,6 @@ namespace DevExpress.Data
         public bool IsGroupSummary { get; }
         public bool IsTotalSummary { get; }
         public object TotalValue { get; set; }
-        public bool TotalValueReady { get; set; }
     }
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
 }

@@ -23,8 +23,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView(GridControl grid) { GridControl = grid; }
         public GridViewOptionsView OptionsView { get; } = new GridViewOptionsView();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
-        public GridViewOptionsCustomization OptionsCustomization { get; } = new GridViewOptionsCustomization();
-        public GridViewOptionsMenu OptionsMenu { get; } = new GridViewOptionsMenu();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
@@ -59,7 +57,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return rowHandle - i;
         }
         public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
         public void CollapseGroupLevel(int level) { }
         public void ClearGrouping() { BeginUpdate(); foreach (var c in Columns) c.GroupIndex = -1; EndUpdate(); EndGrouping?.Invoke(this, EventArgs.Empty); }
         internal protected override void OnGroupingChanged() { base.OnGroupingChanged(); if (updating == 0) EndGrouping?.Invoke(this, EventArgs.Empty); }
@@ -82,7 +79,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (customization == null) return;
             customization.Items.Clear();
-            foreach (var c in Columns.Where(c => !c.Visible && c.OptionsColumn.ShowInCustomizationForm)) customization.Items.Add(c);
+            foreach (var c in Columns.Where(c => !c.Visible)) customization.Items.Add(c);
         }
 
         DataGridViewColumn DgvColumn(GridColumn column) => dgv?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
@@ -102,12 +99,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             host.Controls.Add(dgv);
             host.Controls.Add(footer);
             dgv.CellValueNeeded += (s, e) => e.Value = CellValue(e.RowIndex, Col(e.ColumnIndex));
-            dgv.CellValuePushed += (s, e) =>
-            {
-                var c = Col(e.ColumnIndex);
-                var v = c.ColumnEdit is RepositoryItemCheckEdit ce ? (e.Value is true ? ce.ValueChecked : ce.ValueUnchecked) : e.Value;
-                SetRowCellValue(e.RowIndex, c, v);
-            };
+            dgv.CellValuePushed += (s, e) => SetRowCellValue(e.RowIndex, Col(e.ColumnIndex), e.Value);
             dgv.CurrentCellDirtyStateChanged += (s, e) => { if (dgv.CurrentCell is DataGridViewCheckBoxCell) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             dgv.CellFormatting += (s, e) => Format(e);
             dgv.CellPainting += (s, e) => Paint(e);
@@ -141,14 +133,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (c == null) return null;
             var v = GetRowCellValue(row, c);
-            if (dgv.Columns[DgvColumn(c).Index] is DataGridViewCheckBoxColumn) return c.ColumnEdit is RepositoryItemCheckEdit ce ? Equals(v, ce.ValueChecked) : v is true;
+            if (dgv.Columns[DgvColumn(c).Index] is DataGridViewCheckBoxColumn) return v is true;
             if (dgv.Columns[DgvColumn(c).Index] is DataGridViewImageColumn) return v as Image ?? (v is byte[] b && b.Length > 0 ? Image.FromStream(new System.IO.MemoryStream(b)) : null);
             return DisplayText(c, v);
         }
 
         void HeaderClick(GridColumn c)
         {
-            if (c == null || c.OptionsColumn.AllowSort == DefaultBoolean.False || !OptionsCustomization.AllowSort) return;
+            if (c == null || c.OptionsColumn.AllowSort == DefaultBoolean.False) return;
             var order = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
             BeginUpdate();
             if ((Control.ModifierKeys & Keys.Control) == 0) foreach (var o in Columns.Where(o => o != c && o.GroupIndex < 0)) o.SortOrder = ColumnSortOrder.None;
@@ -274,8 +266,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 dgv.MultiSelect = OptionsSelection.MultiSelect;
                 dgv.RowHeadersVisible = OptionsView.ShowIndicator;
-                dgv.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
-                dgv.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
+                dgv.AllowUserToOrderColumns = true;
                 if (ColumnPanelRowHeight > 0) { dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; dgv.ColumnHeadersHeight = Math.Max(ColumnPanelRowHeight, 4); }
                 if (Appearance.Row.Font != null) dgv.DefaultCellStyle.Font = Appearance.Row.Font;
                 if (Appearance.HeaderPanel.Font != null) dgv.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
