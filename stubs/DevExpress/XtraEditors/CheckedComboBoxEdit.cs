@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
         {
             var vals = (EditValue?.ToString() ?? "").Split(Properties.SeparatorChar).Select(v => v.Trim()).ToList();
             foreach (var i in Properties.Items) i.CheckState = vals.Contains(i.Value?.ToString()) ? CheckState.Checked : CheckState.Unchecked;
-            base.ShowValue();
+            if (Box != null) Push(() => Box.Text = Properties.GetDisplayText(null, EditValue));
         }
     }
 }

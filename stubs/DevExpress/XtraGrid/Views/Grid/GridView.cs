@@ -18,7 +18,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : ColumnView
     {
         DataGridView dgv; Panel host; Label footer; ListBox customization;
-        bool syncing;
+        bool syncing, columnsDirty;
         public GridView() { }
         public GridView(GridControl grid) { GridControl = grid; }
         public GridViewOptionsView OptionsView { get; } = new GridViewOptionsView();
@@ -225,7 +225,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal protected override void ColumnsChanged()
         {
-            if (updating > 0 || dgv == null || syncing) return;
+            if (updating > 0 || dgv == null || syncing) { columnsDirty = true; return; }
             BuildColumns();
             Refresh();
             FillCustomization();
@@ -261,6 +261,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override void Refresh()
         {
             if (dgv == null) return;
+            if (columnsDirty) { columnsDirty = false; BuildColumns(); FillCustomization(); }
             syncing = true;
             try
             {
