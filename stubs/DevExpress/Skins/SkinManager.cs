@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Skins.SkinManager and SkinContainer: skins are names only.
+// Stand-in for DevExpress.Skins.SkinManager.
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -14,11 +14,5 @@ namespace DevExpress.Skins
             new SkinContainer("Office 2010 Silver"), new SkinContainer("Visual Studio 2013 Dark"), new SkinContainer("DrataraOffice2010Black")
         };
         public void RegisterAssembly(Assembly assembly) { }
-    }
-
-    public class SkinContainer
-    {
-        public SkinContainer(string name) { SkinName = name; }
-        public string SkinName { get; }
     }
 }

@@ -1,10 +1,9 @@
-// Stand-in for DevExpress.UserSkins.BonusSkins and the DrataraOffice2010Black user skin: registration does nothing.
+// Stand-in for DevExpress.UserSkins.BonusSkins.
+
 namespace DevExpress.UserSkins
 {
     public static class BonusSkins
     {
         public static void Register() { }
     }
-
-    public class DrataraOffice2010Black { }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Utils.AppearanceObject, SerializableAppearanceObject, AppearanceOptions and TextOptions: stored styling only.
+// Stand-in for DevExpress.Utils.AppearanceObject.
 using System;
 using System.Drawing;
 using DevExpress.Utils.Drawing;
@@ -26,35 +26,5 @@ namespace DevExpress.Utils
         public StringFormat GetStringFormat(TextOptions options) => options.GetStringFormat();
         public void DrawString(GraphicsCache cache, string text, Rectangle bounds, Brush brush) => cache.Graphics.DrawString(text, Font ?? DefaultFont, brush, bounds, TextOptions.GetStringFormat());
         public void DrawString(GraphicsCache cache, string text, Rectangle bounds, Font font, Brush brush, StringFormat format) => cache.Graphics.DrawString(text, font, brush, bounds, format);
-    }
-
-    public class SerializableAppearanceObject : AppearanceObject { }
-
-    public class AppearanceOptions
-    {
-        public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
-        public bool UseBorderColor { get; set; }
-        public bool UseFont { get; set; }
-        public bool UseImage { get; set; }
-        public bool UseImageAlign { get; set; }
-        public bool UseImageIndex { get; set; }
-        public bool UseImageList { get; set; }
-        public bool UseTextOptions { get; set; }
-    }
-
-    public class TextOptions
-    {
-        public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
-        public WordWrap WordWrap { get; set; }
-        public Trimming Trimming { get; set; }
-        public static TextOptions DefaultOptionsCenteredWithEllipsis { get; } = new TextOptions { HAlignment = HorzAlignment.Center, VAlignment = VertAlignment.Center, Trimming = Trimming.EllipsisCharacter };
-        public StringFormat GetStringFormat() => new StringFormat
-        {
-            Alignment = HAlignment == HorzAlignment.Center ? StringAlignment.Center : HAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near,
-            LineAlignment = VAlignment == VertAlignment.Top ? StringAlignment.Near : VAlignment == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center,
-            Trimming = Trimming == Trimming.Character ? StringTrimming.Character : Trimming == Trimming.Word ? StringTrimming.Word : StringTrimming.EllipsisCharacter
-        };
     }
 }

@@ -1,8 +1,6 @@
-// Stand-in for DevExpress.Utils.ImageCollection and ImageCollectionStreamer: a list of images.
-using System;
+// Stand-in for DevExpress.Utils.ImageCollection.
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
@@ -18,13 +16,5 @@ namespace DevExpress.Utils
         public void InsertGalleryImage(string name, string uri, Image image, int index) => list.Images.Add(name, image ?? new Bitmap(16, 16));
         public void BeginInit() { }
         public void EndInit() { }
-    }
-
-    [Serializable]
-    public class ImageCollectionStreamer : ISerializable
-    {
-        internal ImageListStreamer Stream;
-        protected ImageCollectionStreamer(SerializationInfo info, StreamingContext context) { }
-        public void GetObjectData(SerializationInfo info, StreamingContext context) { }
     }
 }

@@ -1,12 +1,9 @@
-// Stand-in for DevExpress.Utils.SuperToolTip, ToolTipTitleItem, ToolTipItem and SuperToolTipSetupArgs.
+// Stand-in for DevExpress.Utils.SuperToolTip.
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 
 namespace DevExpress.Utils
 {
-    public enum ToolTipImageAlignment { Default, Left, Right }
-
     public class SuperToolTip
     {
         public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
@@ -19,24 +16,5 @@ namespace DevExpress.Utils
             if (args.Footer.Text != null) Items.Add(args.Footer);
         }
         public override string ToString() => string.Join("\n", Items.Select(i => i.Text).Where(t => !string.IsNullOrEmpty(t)));
-    }
-
-    public class BaseToolTipItem
-    {
-        public string Text { get; set; }
-        public Image Image { get; set; }
-        public ToolTipImageAlignment ImageAlign { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-    }
-
-    public class ToolTipTitleItem : BaseToolTipItem { }
-    public class ToolTipItem : BaseToolTipItem { }
-
-    public class SuperToolTipSetupArgs
-    {
-        public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
-        public ToolTipItem Contents { get; } = new ToolTipItem();
-        public ToolTipTitleItem Footer { get; } = new ToolTipTitleItem();
-        public bool ShowFooterSeparator { get; set; }
     }
 }

@@ -1,7 +1,6 @@
-// Stand-in for DevExpress.XtraBars.BarItem, BarItemLink, LinkPersistInfo, BarItemLinkCollection and ItemClickEventArgs: each link of an item becomes a ToolStripItem that raises ItemClick.
+// Stand-in for DevExpress.XtraBars.BarItemImageOptions, BarItemAppearances and BarItem.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -11,14 +10,6 @@ using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars
 {
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
-        public BarItem Item { get; }
-        public BarItemLink Link { get; }
-    }
-    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
-
     public class BarItemImageOptions
     {
         internal BarItem Owner;
@@ -98,59 +89,5 @@ namespace DevExpress.XtraBars
             t.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
         }
         internal void Update() { if (updating == 0) foreach (var t in shown.Keys.ToList()) Apply(t); }
-    }
-
-    public class BarItemLink
-    {
-        internal BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
-        public BarItemPaintStyle PaintStyle { get; set; }
-        public string Caption { get => Item.Caption; set => Item.Caption = value; }
-        bool visible = true;
-        public bool Visible { get => visible; set { visible = value; Item.Update(); } }
-    }
-
-    public class LinkPersistInfo
-    {
-        public LinkPersistInfo(BarItem item) : this(item, false) { }
-        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, BarItemPaintStyle paintStyle) : this(item) { PaintStyle = paintStyle; }
-        public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, bool beginGroup) : this(item, beginGroup) { }
-        public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width, string keyTip, BarItemPaintStyle paintStyle)
-            : this(item, beginGroup) { PaintStyle = paintStyle; }
-        public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width, BarItemPaintStyle paintStyle)
-            : this(item, beginGroup) { PaintStyle = paintStyle; }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; }
-        public BarItemPaintStyle PaintStyle { get; }
-    }
-
-    public class BarItemLinkCollection : Collection<BarItemLink>
-    {
-        internal event Action Changed;
-        public BarItemLink Add(BarItem item) => Add(item, false);
-        public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item, beginGroup); Add(l); return l; }
-        public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item, false); Insert(index, l); return l; }
-        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        internal void AddPersist(LinkPersistInfo[] infos) { foreach (var i in infos) Add(i.Item, i.BeginGroup).PaintStyle = i.PaintStyle; }
-        protected override void InsertItem(int index, BarItemLink item) { base.InsertItem(index, item); item.Item.links.Add(item); Changed?.Invoke(); }
-        protected override void RemoveItem(int index) { this[index].Item.links.Remove(this[index]); base.RemoveItem(index); Changed?.Invoke(); }
-        protected override void ClearItems() { foreach (var l in this) l.Item.links.Remove(l); base.ClearItems(); Changed?.Invoke(); }
-        internal void Fill(ToolStripItemCollection target, bool large = false)
-        {
-            foreach (var l in this)
-            {
-                if (l.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
-                target.Add(l.Item.Create(l, large));
-            }
-        }
-    }
-
-    public class LinksInfo : Collection<LinkPersistInfo>
-    {
-        readonly BarItemLinkCollection links;
-        internal LinksInfo(BarItemLinkCollection links) { this.links = links; }
-        public void AddRange(LinkPersistInfo[] infos) => links.AddPersist(infos);
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraBars.PopupMenu and PopupControlContainer: the menu shows its links in a ContextMenuStrip.
+// Stand-in for DevExpress.XtraBars.PopupMenu.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -35,16 +35,5 @@ namespace DevExpress.XtraBars
             Popup?.Invoke(this, EventArgs.Empty);
         }
         public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
-    }
-
-    public class PopupControlContainer : Panel
-    {
-        public PopupControlContainer() { }
-        public PopupControlContainer(IContainer container) { container.Add(this); }
-        public Utils.AppearanceObject Appearance { get; } = new Utils.AppearanceObject();
-        public new XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public BarManager Manager { get; set; }
-        public RibbonControl Ribbon { get; set; }
-        public bool ShowCloseButton { get; set; }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress.XtraEditors.ButtonEdit: a TextEdit with the Properties.Buttons beside the text.
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;

@@ -1,7 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.DateEdit: a text box holding a date, with a MonthCalendar popup.
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors

@@ -1,15 +1,10 @@
-// Stand-in for DevExpress.XtraEditors.PopupContainerEdit and PopupContainerControl: the popup shows Properties.PopupControl.
+// Stand-in for DevExpress.XtraEditors.PopupContainerEdit.
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public class PopupContainerControl : PanelControl
-    {
-        public PopupContainerEdit OwnerEdit { get; internal set; }
-    }
-
     public class PopupContainerEdit : PopupBaseEdit
     {
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;

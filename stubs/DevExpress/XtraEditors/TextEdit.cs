@@ -1,7 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.TextEdit on a TextBox.
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors

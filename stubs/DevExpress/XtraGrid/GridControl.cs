@@ -1,6 +1,5 @@
-// Stand-in for DevExpress.XtraGrid.GridControl: shows its MainView over DataSource and follows the list's changes.
+// Stand-in for DevExpress.XtraGrid.GridControl.
 using System;
-using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -12,11 +11,6 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraGrid
 {
-    public class ViewRepositoryCollection : Collection<BaseView>
-    {
-        public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
-    }
-
     public class GridControl : Control, ISupportInitialize, IPrintable
     {
         object dataSource; BaseView mainView; Control shown;

@@ -1,7 +1,5 @@
-// Stand-in for DevExpress.XtraGrid.GridSummaryItem, GridColumnSummaryItem, GridGroupSummaryItem and GridGroupSummaryItemCollection.
-using System.Collections.ObjectModel;
+// Stand-in for DevExpress.XtraGrid.GridSummaryItem.
 using DevExpress.Data;
-using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid
 {
@@ -14,15 +12,4 @@ namespace DevExpress.XtraGrid
         public string DisplayFormat { get; set; }
         public object Tag { get; set; }
     }
-
-    public class GridColumnSummaryItem : GridSummaryItem { }
-
-    public class GridGroupSummaryItem : GridSummaryItem
-    {
-        public GridGroupSummaryItem() { }
-        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat) : base(summaryType, fieldName, displayFormat) { ShowInGroupColumnFooter = showInGroupColumnFooter; }
-        public GridColumn ShowInGroupColumnFooter { get; set; }
-    }
-
-    public class GridGroupSummaryItemCollection : Collection<GridSummaryItem> { }
 }

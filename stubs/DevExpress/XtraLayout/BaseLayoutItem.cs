@@ -1,5 +1,4 @@
 // Stand-in for DevExpress.XtraLayout.BaseLayoutItem: the design bounds, caption and visibility of a layout item.
-using System;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.Utils;

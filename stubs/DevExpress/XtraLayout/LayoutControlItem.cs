@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraLayout.LayoutControlItem, EmptySpaceItem and SplitterItem.
+// Stand-in for DevExpress.XtraLayout.LayoutControlItem and LayoutControlItemImageOptions.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -24,11 +24,4 @@ namespace DevExpress.XtraLayout
         public Image Image { get; set; }
         public ContentAlignment Alignment { get; set; }
     }
-
-    public class EmptySpaceItem : BaseLayoutItem
-    {
-        public EmptySpaceItem() { TextVisible = false; }
-    }
-
-    public class SplitterItem : EmptySpaceItem { }
 }

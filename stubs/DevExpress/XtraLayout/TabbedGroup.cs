@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraLayout.TabbedGroup, TabbedControlGroup and LayoutTabPageChangedEventArgs.
+// Stand-in for DevExpress.XtraLayout.LayoutTabPageChangedEventArgs, LayoutTabPageChangedEventHandler and TabbedGroup.
 using System;
 using System.Linq;
 using DevExpress.Utils;
@@ -10,6 +10,7 @@ namespace DevExpress.XtraLayout
         public LayoutTabPageChangedEventArgs(LayoutGroup page) { Page = page; }
         public LayoutGroup Page { get; }
     }
+
     public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
 
     public class TabbedGroup : BaseLayoutItem
@@ -41,6 +42,4 @@ namespace DevExpress.XtraLayout
         }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
     }
-
-    public class TabbedControlGroup : TabbedGroup { }
 }

@@ -1,21 +1,10 @@
-// Stand-in for DevExpress.XtraSplashScreen.SplashScreenManager and SplashScreen: the splash form is shown on the calling thread and takes the commands sent to it.
+// Stand-in for DevExpress.XtraSplashScreen.SplashScreenManager.
 using System;
-using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraSplashScreen
 {
-    public enum ShowMode { Form, Image }
-
-    public class SplashScreen : XtraEditors.XtraForm
-    {
-        public SplashScreen() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterScreen; ShowInTaskbar = false; }
-        public ShowMode ShowMode { get; set; }
-        public Image SplashImage { get; set; }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
-    }
-
     public class SplashScreenManager
     {
         readonly SplashScreen form;

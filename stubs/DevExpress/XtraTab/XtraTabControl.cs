@@ -1,6 +1,5 @@
-// Stand-in for DevExpress.XtraTab.XtraTabControl and XtraTabPage on TabControl and TabPage.
+// Stand-in for DevExpress.XtraTab.ClosePageButtonShowMode, TabPageChangedEventArgs, TabPageChangedEventHandler and XtraTabControl.
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -13,6 +12,7 @@ namespace DevExpress.XtraTab
         public TabPageChangedEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
+
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
     public class XtraTabControl : TabControl
@@ -27,14 +27,5 @@ namespace DevExpress.XtraTab
             base.OnSelectedIndexChanged(e);
             SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(SelectedTabPage));
         }
-    }
-
-    public class XtraTabPage : TabPage
-    {
-        public XtraTabPage() { }
-        public XtraTabPage(string text) : base(text) { }
-        public bool PageVisible { get; set; } = true;
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 }

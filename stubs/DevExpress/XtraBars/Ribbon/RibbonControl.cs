@@ -1,6 +1,5 @@
-// Stand-in for DevExpress.XtraBars.Ribbon.RibbonControl, RibbonPage, RibbonPageGroup, RibbonQuickAccessToolbar and their enumerations: a menu strip (application menu, quick access and page header items) above a TabControl with one ToolStrip per page.
+// Stand-in for DevExpress.XtraBars.Ribbon.RibbonItemStyles, RibbonControlStyle, RibbonControlColorScheme, RibbonPageCategoryAlignment and RibbonControl.
 using System;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -10,61 +9,12 @@ using DevExpress.Utils;
 namespace DevExpress.XtraBars.Ribbon
 {
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, Office2019 }
+
     public enum RibbonControlColorScheme { Default, Yellow, Orange, Green, Blue, Purple, DarkBlue }
+
     public enum RibbonPageCategoryAlignment { Default, Left, Right }
-
-    public class RibbonPageGroup : Component
-    {
-        string text;
-        public RibbonPageGroup() { ItemLinks.Changed += () => Page?.Ribbon?.Rebuild(); }
-        public RibbonPageGroup(string text) : this() { Text = text; }
-        public string Text { get => text; set { text = value; Page?.Ribbon?.Rebuild(); } }
-        public string Name { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool ShowCaptionButton { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public RibbonPage Page { get; internal set; }
-    }
-
-    public class RibbonPageGroupCollection : Collection<RibbonPageGroup>
-    {
-        readonly RibbonPage page;
-        internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
-        public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
-        protected override void InsertItem(int index, RibbonPageGroup item) { base.InsertItem(index, item); item.Page = page; page.Ribbon?.Rebuild(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); page.Ribbon?.Rebuild(); }
-    }
-
-    public class RibbonPage : Component
-    {
-        string text; bool visible = true;
-        public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
-        public RibbonPage(string text) : this() { Text = text; }
-        public string Text { get => text; set { text = value; Ribbon?.Rebuild(); } }
-        public string Name { get; set; }
-        public bool Visible { get => visible; set { visible = value; Ribbon?.Rebuild(); } }
-        public object Tag { get; set; }
-        public RibbonPageGroupCollection Groups { get; }
-        public RibbonControl Ribbon { get; internal set; }
-    }
-
-    public class RibbonPageCollection : Collection<RibbonPage>
-    {
-        readonly RibbonControl ribbon;
-        internal RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
-        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
-        protected override void InsertItem(int index, RibbonPage item) { base.InsertItem(index, item); item.Ribbon = ribbon; ribbon.Rebuild(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); ribbon.Rebuild(); }
-    }
-
-    public class RibbonQuickAccessToolbar
-    {
-        internal RibbonQuickAccessToolbar(BarItemLinkCollection links) { ItemLinks = links; }
-        public BarItemLinkCollection ItemLinks { get; }
-        public bool ShowCustomizeItem { get; set; } = true;
-    }
 
     public class RibbonControl : Control, ISupportInitialize
     {
@@ -153,26 +103,5 @@ namespace DevExpress.XtraBars.Ribbon
             }
             finally { building = false; }
         }
-    }
-
-    public class RibbonStatusBar : StatusStrip
-    {
-        public RibbonStatusBar() { ItemLinks.Changed += () => { Items.Clear(); ItemLinks.Fill(Items); }; }
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public RibbonControl Ribbon { get; set; }
-    }
-
-    public class RibbonForm : XtraEditors.XtraForm
-    {
-        public RibbonControl Ribbon { get; set; }
-        public RibbonStatusBar StatusBar { get; set; }
-    }
-
-    public class ApplicationMenu : PopupMenu
-    {
-        public ApplicationMenu() { }
-        public ApplicationMenu(IContainer container) : base(container) { }
-        public bool AllowRibbonQATMenu { get; set; }
-        public Control BottomPaneControlContainer { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraEditors.Controls.EditorButton, EditorButtonCollection, EditorButtonImageOptions and ButtonPredefines.
+// Stand-in for DevExpress.XtraEditors.Controls.ButtonPredefines and EditorButton.
 using System.Drawing;
 using DevExpress.Utils;
 
@@ -33,18 +33,4 @@ namespace DevExpress.XtraEditors.Controls
             _ => Caption ?? ""
         };
     }
-
-    public class EditorButtonImageOptions
-    {
-        public EditorButtonImageOptions() { }
-        public EditorButtonImageOptions(Image image) { Image = image; }
-        public Image Image { get; set; }
-        public ImageLocation Location { get; set; }
-    }
-
-    public class EditorButtonCollection : NotifyList<EditorButton> { }
-}
-namespace DevExpress.XtraEditors
-{
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
 }

@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.XtraGrid.Columns.GridColumn, GridColumnCollection, OptionsColumn, OptionsColumnFilter, FixedStyle, ColumnFilterMode and ColumnSortMode.
-using System;
+// Stand-in for DevExpress.XtraGrid.Columns.GridColumn and GridColumnCollection.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
@@ -10,29 +9,6 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public enum FixedStyle { None, Left, Right }
-    public enum ColumnFilterMode { Value, DisplayText }
-    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
-
-    public class OptionsColumn
-    {
-        public bool AllowEdit { get; set; } = true;
-        public DefaultBoolean AllowSort { get; set; }
-        public bool AllowMove { get; set; } = true;
-        public bool AllowFocus { get; set; } = true;
-        public DefaultBoolean AllowGroup { get; set; }
-        public bool AllowSize { get; set; } = true;
-        public bool ReadOnly { get; set; }
-        public bool ShowCaption { get; set; } = true;
-        public bool FixedWidth { get; set; }
-    }
-
-    public class OptionsColumnFilter
-    {
-        public bool AllowFilter { get; set; } = true;
-        public DefaultBoolean ShowBlanksFilterItems { get; set; }
-    }
-
     public class GridColumn : Component
     {
         string caption, fieldName = ""; bool visible; int visibleIndex = -1, width = 75, groupIndex = -1;

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraGrid.Views.Grid.GridView on a virtual-mode DataGridView: visible columns, repository item display text, sorting by header click, focus and selection, cell styles and custom draw, popup menus, footer summaries.
+// Stand-in for DevExpress.XtraGrid.Views.Grid.GridView.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -15,6 +15,12 @@ using DevExpress.XtraGrid.Views.Printing;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+
+    public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
+
+    public enum GroupDrawMode { Default, Standard, Office2003, Office }
+
     public class GridView : ColumnView
     {
         DataGridView dgv; Panel host; Label footer; ListBox customization;
@@ -343,30 +349,4 @@ namespace DevExpress.XtraGrid.Views.Grid
             footer.Text = string.Join("   ", parts);
         }
     }
-}
-namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
-{
-    public class GridViewInfo : BaseViewInfo
-    {
-        internal GridViewInfo(GridView view) { ColumnsInfo = new GridColumnsInfo(view); }
-        public GridColumnsInfo ColumnsInfo { get; }
-    }
-    public class GridColumnsInfo
-    {
-        readonly GridView view;
-        internal GridColumnsInfo(GridView view) { this.view = view; }
-        public GridColumnInfoArgs this[GridColumn column] { get { var r = view.HeaderBounds(column); return r.IsEmpty ? null : new GridColumnInfoArgs { Bounds = r }; } }
-    }
-    public class GridCellInfo
-    {
-        public XtraEditors.ViewInfo.BaseEditViewInfo ViewInfo { get; internal set; }
-    }
-    public class GridColumnInfoArgs
-    {
-        public Rectangle Bounds { get; internal set; }
-    }
-}
-namespace DevExpress.XtraGrid.Views.Base
-{
-    public class BaseViewInfo { }
 }

@@ -1,0 +1,19 @@
+// Stand-in for DevExpress.Utils.AppearanceOptions.
+using System.Drawing;
+using DevExpress.Utils.Drawing;
+
+namespace DevExpress.Utils
+{
+    public class AppearanceOptions
+    {
+        public bool UseBackColor { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseFont { get; set; }
+        public bool UseImage { get; set; }
+        public bool UseImageAlign { get; set; }
+        public bool UseImageIndex { get; set; }
+        public bool UseImageList { get; set; }
+        public bool UseTextOptions { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for DevExpress.Utils.SuperToolTipSetupArgs.
+using System.Drawing;
+using System.Linq;
+
+namespace DevExpress.Utils
+{
+    public class SuperToolTipSetupArgs
+    {
+        public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
+        public ToolTipItem Contents { get; } = new ToolTipItem();
+        public ToolTipTitleItem Footer { get; } = new ToolTipTitleItem();
+        public bool ShowFooterSeparator { get; set; }
+    }
+}

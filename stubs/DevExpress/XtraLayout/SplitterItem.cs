@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.XtraLayout.SplitterItem.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraLayout
+{
+    public class SplitterItem : EmptySpaceItem { }
+}
