@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.UserSkins.BonusSkins.
+
+namespace DevExpress.UserSkins
+{
+    public static class BonusSkins
+    {
+        public static void Register() { }
+    }
+}
