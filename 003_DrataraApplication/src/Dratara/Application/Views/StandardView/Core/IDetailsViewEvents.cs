@@ -1,0 +1,7 @@
+namespace Dratara.Application.Views.StandardView.Core
+{
+    public interface IDetailsViewEvents : IViewEvents
+    {
+        void OnEditCommand();
+    }
+}

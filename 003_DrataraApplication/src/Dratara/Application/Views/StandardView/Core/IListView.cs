@@ -1,0 +1,18 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Application.Views.StandardView.Core
+{
+    public interface IListView : IView, ICommandSource, IListViewLocalizableElements
+    {
+        object GetSelectedRowId();
+
+        void UpdateSelectedRow(object data);
+
+        void AddRowAndSelectIt(object data);
+
+        void RemoveSelectedRow();
+
+        void ShowSelectedRowInfoDeletedByAnotherUser();
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dratara.Application.Views.StandardView.Core
+{
+    public interface IOptimisticConcurrencyView : IDialog, IListViewLocalizableElements
+    {
+    }
+}
