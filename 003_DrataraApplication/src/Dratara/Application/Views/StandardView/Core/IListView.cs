@@ -14,5 +14,10 @@ namespace Dratara.Application.Views.StandardView.Core
         void RemoveSelectedRow();
 
         void ShowSelectedRowInfoDeletedByAnotherUser();
+
+        /// <summary>
+        /// Asks the user a yes/no question; true for yes.
+        /// </summary>
+        bool ShowQueryMessage(string message);
     }
 }

@@ -1,0 +1,9 @@
+namespace Dratara.Application.Presenters.StandardView.Core
+{
+    public enum DataSourceResult
+    {
+        Success,
+        ChangedByAnotherUser,
+        DeletedByAnotherUser
+    }
+}

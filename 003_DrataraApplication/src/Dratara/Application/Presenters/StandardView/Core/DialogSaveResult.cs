@@ -1,0 +1,11 @@
+namespace Dratara.Application.Presenters.StandardView.Core
+{
+    public enum DialogSaveResult
+    {
+        Saved,
+        Invalid,
+        ChangedByAnotherUser,
+        DeletedByAnotherUser,
+        Error
+    }
+}

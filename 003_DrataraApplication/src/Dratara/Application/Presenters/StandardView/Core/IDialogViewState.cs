@@ -1,0 +1,9 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Application.Presenters.StandardView.Core
+{
+    public interface IDialogViewState : IViewState, IOptimisticConcurrencyViewEvents
+    {
+    }
+}
