@@ -1,0 +1,7 @@
+namespace Dratara.Presentation.Utils.Attributes
+{
+    public enum ObjectLifetimeType
+    {
+        Factory
+    }
+}

@@ -1,0 +1,8 @@
+using DevExpress.XtraGrid;
+
+namespace Dratara.Presentation.WindowsForms.Core
+{
+    public class GridControlEx : GridControl
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace Dratara.Presentation.WindowsForms.Core
+{
+    public class GridViewEx : GridView
+    {
+    }
+}

@@ -1,0 +1,63 @@
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Presentation.WindowsForms.Core
+{
+    /// <summary>
+    /// Base of the views: a user control with an error line on top that its presenter reaches
+    /// through EventsHandler.
+    /// </summary>
+    public class View : XtraUserControl, IView, ICommandSource
+    {
+        protected LabelControl lblError;
+        protected ControlIdExtender controlIdExtender;
+
+        public View()
+        {
+            controlIdExtender = new ControlIdExtender();
+            lblError = new LabelControl { Name = "lblError", Dock = DockStyle.Top, AutoSize = false, Height = 20, Visible = false };
+            Controls.Add(lblError);
+        }
+
+        public object Identifier { get; set; }
+
+        public string Caption { get => Text; set => Text = value; }
+
+        public Image Image { get; set; }
+
+        public object EventsHandler { get; set; }
+
+        public virtual void ClearControls()
+        {
+        }
+
+        public virtual void ShowError(string message)
+        {
+            lblError.Text = message;
+            lblError.Visible = true;
+        }
+
+        public virtual void HideError()
+        {
+            lblError.Visible = false;
+        }
+
+        public virtual void HideInfo()
+        {
+            HideError();
+        }
+
+        public virtual void SetCommandState(ICommand command, CommandState commandState)
+        {
+        }
+
+        protected static bool IsEnabled(CommandState commandState) => commandState == CommandState.Enabled;
+
+        protected static BarItemVisibility IsVisible(CommandState commandState) =>
+            commandState == CommandState.Hidden ? BarItemVisibility.Never : BarItemVisibility.Always;
+    }
+}
