@@ -1,3 +1,7 @@
+using System.Drawing;
+using Dratara.Application.Views.Core;
+using Dratara.Infrastructure.Licensing;
+
 namespace Dratara.Application.Presenters.Core
 {
     /// <summary>
@@ -8,5 +12,34 @@ namespace Dratara.Application.Presenters.Core
         void LoadDocument(IBaseViewPresenter viewPresenter);
 
         void BringViewToFront(IBaseViewPresenter viewPresenter);
+
+        void LoadToolView(IBaseViewPresenter viewPresenter);
+
+        void LoadFloatView(IBaseViewPresenter viewController);
+
+        void CloseView(IBaseViewPresenter viewPresenter);
+
+        /// <summary>
+        /// Shows the view as a dialog; resultCallback gets its result when it closes.
+        /// </summary>
+        void LoadViewDialog(IBaseViewPresenter viewPresenter, DialogResultCallback resultCallback);
+
+        void ShowSplashScreen(LicenseInfo licenseInfo);
+
+        void CloseSplashScreen();
+
+        void SetSplashScreenInfoText(string text);
+
+        void SetSplashScreenProductVersion(string productVersion);
+
+        void SetSplashScreenRelaseVersion(string releaseVersion);
+
+        void SetSplashScreenRegisteredForInfo(string registeredFor);
+
+        void SetSplashScreenProductInfo(string productInf);
+
+        void ShowAboutView(IBaseView parentView, string productVersion, string configurationFormatVersion, string productDescription, string registeredFor, string copyright, string releaseDate);
+
+        void ShowAlertView(string caption, string text, Image image);
     }
 }
