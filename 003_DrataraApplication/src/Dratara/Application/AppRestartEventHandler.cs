@@ -1,0 +1,4 @@
+namespace Dratara.Application
+{
+    public delegate void AppRestartEventHandler(object sender, AppRestartEventArgs e);
+}

@@ -1,0 +1,6 @@
+namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer
+{
+    public interface IMsSqlServerExternalConnectionViewPresenter : IMsSqlServerConnectionViewPresenter
+    {
+    }
+}

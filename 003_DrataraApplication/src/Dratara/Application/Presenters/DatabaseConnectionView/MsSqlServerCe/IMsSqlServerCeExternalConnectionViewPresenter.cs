@@ -1,0 +1,6 @@
+namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServerCe
+{
+    public interface IMsSqlServerCeExternalConnectionViewPresenter : IMsSqlServerCeConnectionViewPresenter
+    {
+    }
+}

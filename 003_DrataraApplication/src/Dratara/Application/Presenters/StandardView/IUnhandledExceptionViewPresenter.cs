@@ -1,0 +1,9 @@
+using System;
+
+namespace Dratara.Application.Presenters.StandardView
+{
+    public interface IUnhandledExceptionViewPresenter
+    {
+        void ShowDialog(Exception exception);
+    }
+}

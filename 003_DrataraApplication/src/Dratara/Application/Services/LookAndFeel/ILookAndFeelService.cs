@@ -1,0 +1,11 @@
+using System;
+
+namespace Dratara.Application.Services.LookAndFeel
+{
+    public interface ILookAndFeelService
+    {
+        event EventHandler StyleChanged;
+
+        void InvokeStyleChanged(object sender);
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Application.Views.DatabaseConnectionView.Core
+{
+    public interface IDataSourceListView : ISimpleDialogView
+    {
+        void FillDataSources(IList<DataSource> dataSources);
+
+        DataSource SelectedDataSource { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dratara.Application.Views.DatabaseConnectionView
+{
+    public interface IMsSqlServerExternalConnectionView : IMsSqlServerConnectionView
+    {
+    }
+}

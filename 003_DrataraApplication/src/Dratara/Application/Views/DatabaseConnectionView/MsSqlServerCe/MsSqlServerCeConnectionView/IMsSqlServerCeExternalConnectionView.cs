@@ -1,0 +1,6 @@
+namespace Dratara.Application.Views.DatabaseConnectionView.MsSqlServerCe.MsSqlServerCeConnectionView
+{
+    public interface IMsSqlServerCeExternalConnectionView : IMsSqlServerCeConnectionView
+    {
+    }
+}

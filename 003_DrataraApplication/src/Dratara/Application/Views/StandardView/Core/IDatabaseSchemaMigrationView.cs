@@ -1,0 +1,10 @@
+namespace Dratara.Application.Views.StandardView.Core
+{
+    /// <summary>
+    /// OK creates or upgrades the schema.
+    /// </summary>
+    public interface IDatabaseSchemaMigrationView : ISimpleDialogView
+    {
+        string Message { set; }
+    }
+}

@@ -1,0 +1,11 @@
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Application.Views.StandardView.Core
+{
+    public interface ISimpleDialogViewEvents : IBaseViewEvents
+    {
+        void OnOkCommand();
+
+        void OnCancelCommand();
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dratara.Application.Views.StandardView.Core
+{
+    public interface ITrialLicenseOrderView : ISimpleDialogView
+    {
+        string CustomerName { get; set; }
+
+        string CompanyName { get; set; }
+
+        string Email { get; set; }
+    }
+}
