@@ -23,10 +23,7 @@ namespace DevExpress.XtraEditors
         {
             var vals = (EditValue?.ToString() ?? "").Split(Properties.SeparatorChar).Select(v => v.Trim()).ToList();
             foreach (var i in Properties.Items) i.CheckState = vals.Contains(i.Value?.ToString()) ? CheckState.Checked : CheckState.Unchecked;
-            base.ShowValue();
+            if (Box != null) Push(() => Box.Text = Properties.GetDisplayText(null, EditValue));
         }
-        public void SetEditValue(object value) => EditValue = value;
-        public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; EditValue = Properties.GetCheckedItems(); }
-        public void RefreshEditValue() => EditValue = Properties.GetCheckedItems();
     }
 }
