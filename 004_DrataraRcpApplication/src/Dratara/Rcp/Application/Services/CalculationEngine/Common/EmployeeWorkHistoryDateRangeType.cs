@@ -1,0 +1,7 @@
+namespace Dratara.Rcp.Application.Services.CalculationEngine.Common
+{
+    public enum EmployeeWorkHistoryDateRangeType
+    {
+        Month, Range
+    }
+}

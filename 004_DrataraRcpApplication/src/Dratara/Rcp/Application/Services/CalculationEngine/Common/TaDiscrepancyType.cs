@@ -1,0 +1,7 @@
+namespace Dratara.Rcp.Application.Services.CalculationEngine.Common
+{
+    public enum TaDiscrepancyType
+    {
+        MissingEntry, MissingExit, NoEvents, OutOfDefinition
+    }
+}
