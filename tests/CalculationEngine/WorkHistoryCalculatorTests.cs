@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Dratara.Rcp.Application.Services.CalculationEngine;
 using Dratara.Rcp.Application.Services.CalculationEngine.Common;
+using Dratara.Rcp.Application.Services.CalculationEngine.Common.Report;
 using Dratara.Rcp.Domain;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Domain.Enumerations;
@@ -135,6 +137,24 @@ namespace Dratara.Tests.CalculationEngine
             Assert.Equal(new[] { Monday, Monday.AddDays(1) }, result.ListErrors);
             Assert.True(result.DaysDetailsItems.Single(i => i.EventId == 2).IsOutOfDefRange);
             Assert.All(result.DaysListViewItems, d => Assert.Equal(M(0), d.CalculatedTime));
+        }
+    
+        [Fact]
+        public void ReportRowsHoldEachDayAndTheEmployeeTotals()
+        {
+            var data = Data(Fixed(), 2);
+            data.Events.AddRange(new[] { E(0, "08:00"), E(0, "16:00"), E(1, "07:58") });
+            var history = new WorkHistoryCalculator(data).Calculate(Monday, Monday.AddDays(1));
+
+            var days = WorkHistoryReport.IndividualRows(new[] { history }).Cast<IDictionary<string, object>>().ToList();
+            var employee = (IDictionary<string, object>)WorkHistoryReport.GroupRows(new[] { history }).Single();
+
+            // Mon 08:00-16:00 = 480; Tue only an entry: missing exit, 0.
+            Assert.Equal(new object[] { M(480), M(0) }, days.Select(d => d["WorkTime"]));
+            Assert.Equal(new object[] { null, "Missing exit" }, days.Select(d => d["CompletenessOfEvents"]));
+            Assert.Equal(M(480), employee["WorkTime"]);
+            Assert.Equal(1, employee["CompletenessOfEvents"]);
+            Assert.All(WorkHistoryReport.IndividualColumns(), c => Assert.Contains(c.FieldName, days[0].Keys));
         }
     }
 }
