@@ -107,6 +107,27 @@ namespace Dratara.Tests.CalculationEngine
         }
 
         [Fact]
+        public void NightShiftKeepsItsExitOnTheNextDay()
+        {
+            var type = new CalendarDayType
+            {
+                ID = 3, Name = "Shifts", Type = CalendarDayTypes.WorkingDay, WorkTime = new WorkTime { Type = (byte)WorkTimeType.Shifts, ShiftNumber = 3, FirstShiftStartTime = T(6) },
+                MarkAsLateArrival = true, MarkAsNightHours = true, NightHoursRange = new TimeRange { From = T(22), To = T(6) }
+            };
+            var data = Data(type, 1);
+            data.Events.AddRange(new[] { E(0, "22:10"), E(1, "06:05") });
+            var result = new WorkHistoryCalculator(data).Calculate(Monday, Monday);
+
+            // Shifts 06-14, 14-22, 22-06; 22:10 is nearest 22:00. Counted 22:10-06:00 = 470,
+            // late 10; night 22:10-06:00 = 470.
+            var day = result.DaysListViewItems.Single();
+            Assert.Equal(M(470), day.CalculatedTime);
+            Assert.Equal(M(10), day.LateArrival);
+            Assert.Equal(M(470), day.NightHours);
+            Assert.Empty(result.ListErrors);
+        }
+
+        [Fact]
         public void AbsenceWithLeaveCountsTheNormAndAnUnexplainedDayIsAnError()
         {
             var data = Data(Fixed(), 2);

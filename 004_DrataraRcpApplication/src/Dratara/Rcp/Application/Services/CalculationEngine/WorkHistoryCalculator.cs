@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Rcp.Application.Services.CalculationEngine.Common;
+using Dratara.Rcp.Domain.Entities;
 using static Dratara.Rcp.Application.Services.CalculationEngine.Common.TaWorkResults;
 
 namespace Dratara.Rcp.Application.Services.CalculationEngine
@@ -9,7 +10,8 @@ namespace Dratara.Rcp.Application.Services.CalculationEngine
     /// <summary>
     /// Calculates an employee's work history over a date range: each event goes to the first day
     /// whose definition window holds it, or, outside every window, to the day of its date as an
-    /// event outside the day definition.
+    /// event outside the day definition. An exit within a shift day's PairLimit of its entry stays
+    /// with the entry's day.
     /// </summary>
     public class WorkHistoryCalculator
     {
@@ -33,13 +35,17 @@ namespace Dratara.Rcp.Application.Services.CalculationEngine
             var days = new List<WorkHistoryDay>();
             for (var date = start.Date; date <= end.Date; date = date.AddDays(1))
                 days.Add(new WorkHistoryDay(date, _data));
+            EventLogEntry entry = null;
+            WorkHistoryDay entryDay = null;
             foreach (var e in _data.Events.Where(e => !e.IsDeleted).OrderBy(e => e.LoggedOn))
             {
-                var day = days.FirstOrDefault(d => d.Contains(e.LoggedOn));
+                var day = entry != null && (e.LoggedOn - entry.LoggedOn).TotalMinutes <= entryDay.PairLimit ? entryDay : days.FirstOrDefault(d => d.Contains(e.LoggedOn));
                 if (day != null)
                     day.Events.Add(e);
                 else
                     days.FirstOrDefault(d => d.Date == e.LoggedOn.Date)?.OutOfRange.Add(e);
+                entry = day?.Events.Count % 2 == 1 ? e : null;
+                entryDay = day;
             }
             var result = new TaWorkHistoryWrapper { TaEmployee = new TaEmployee(_data.Employee), DateRangeStart = start.Date, DateRangeEnd = end.Date };
             foreach (var day in days)

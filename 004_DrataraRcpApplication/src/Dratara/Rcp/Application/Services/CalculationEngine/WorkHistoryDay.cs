@@ -40,6 +40,7 @@ namespace Dratara.Rcp.Application.Services.CalculationEngine
             }
             else
                 End = 1440;
+            // A revised day starts its window at CorrectedDayDefBegin, keeping the window's length.
             if ((Definition as EmployeeCalendarDay)?.CorrectedDayDefBegin is int corrected)
             {
                 End += corrected - Begin;
@@ -76,6 +77,9 @@ namespace Dratara.Rcp.Application.Services.CalculationEngine
         public int? LastExit { get; private set; }
         public string Name => Absence?.AbsenceType?.Name ?? Type?.Name;
         public int Color => Absence?.Color ?? Definition?.Color ?? 0;
+
+        /// <summary>Minutes after an entry within which its exit belongs to the entry's day, past the window: one and a half shifts.</summary>
+        public int PairLimit => _kind == WorkTimeType.Shifts ? ShiftLength * 3 / 2 : 0;
 
         private int ShiftLength => 1440 / Math.Max(1, Type.WorkTime.ShiftNumber);
 
