@@ -1,0 +1,9 @@
+using Dratara.Application.Presenters.Core;
+
+namespace Dratara.Application.Presenters.StandardView.Core
+{
+    public interface IDetailsViewPresenterActions : IViewPresenterActions
+    {
+        void ExecuteEditCommand();
+    }
+}
