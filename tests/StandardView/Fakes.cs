@@ -76,7 +76,7 @@ namespace Dratara.Tests.StandardView
     {
         private readonly Stack<DialogResultCallback> _callbacks = new Stack<DialogResultCallback>();
         public readonly Queue<Action<FakeView, IBaseViewPresenter>> Script = new Queue<Action<FakeView, IBaseViewPresenter>>();
-        public FakeView LastDialog;
+        public IServiceProvider Services;
 
         public void LoadDocument(IBaseViewPresenter viewPresenter)
         {
@@ -89,7 +89,7 @@ namespace Dratara.Tests.StandardView
         public void LoadViewDialog(IBaseViewPresenter viewPresenter, DialogResultCallback resultCallback)
         {
             _callbacks.Push(resultCallback);
-            var view = LastDialog = new FakeView();
+            var view = new FakeView();
             viewPresenter.View = view;
             Loaded(viewPresenter);
             Script.Dequeue()(view, viewPresenter);
@@ -241,6 +241,7 @@ namespace Dratara.Tests.StandardView
             var services = new ServiceContainer();
             services.AddService<ICommandManager>(new CommandManager());
             services.AddService<IViewLoader>(Loader);
+            Loader.Services = services;
             var manager = new ViewPresenterManager(services);
             manager.AddPresenterCreator<IDeletingTransactionExceptionViewPresenter>((s, id) => Deleting);
             services.AddService<IViewPresenterManager>(manager);
@@ -251,5 +252,25 @@ namespace Dratara.Tests.StandardView
         public FakeView List => ((FakeView)Master.View).List;
         public FakeView Details => ((FakeView)Master.View).Details;
         public IListViewEvents Events => (IListViewEvents)List.EventsHandler;
+    }
+}
+
+namespace Dratara.Tests.StandardView
+{
+    public class MemoryAssignments : Dratara.Application.Presenters.StandardView.Core.IAssignmentDataSource<Item>
+    {
+        public readonly MemorySource Items = new MemorySource("Office", "Plant", "Store");
+        public readonly System.Collections.Generic.HashSet<int> Assigned = new System.Collections.Generic.HashSet<int> { 1 };
+
+        public System.Collections.Generic.IList<Item> GetAssigned(int ownerId) => Items.GetAll().Where(i => Assigned.Contains(i.ID)).ToList();
+        public System.Collections.Generic.IList<Item> GetAvailable(int ownerId) => Items.GetAll().Where(i => !Assigned.Contains(i.ID)).ToList();
+        public void Assign(int ownerId, int id) => Assigned.Add(id);
+        public void Unassign(int ownerId, int id) => Assigned.Remove(id);
+    }
+
+    public class ItemAssign : Dratara.Application.Presenters.StandardView.Core.AssignViewPresenter<Item, Dratara.Application.Views.StandardView.Core.IAssignView>
+    {
+        public ItemAssign(IServiceProvider services, MemoryAssignments source) : base(services, "assign", source) { }
+        public override void FillView() => ((FakeView)View).Rows = Items;
     }
 }

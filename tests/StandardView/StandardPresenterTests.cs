@@ -118,5 +118,24 @@ namespace Dratara.Tests.StandardView
             Assert.True(h.Source.Stored.ContainsKey(1));
             Assert.Equal(2, h.List.Rows.Count);
         }
+
+        [Fact]
+        public void AssignShowsTheAvailableRecordsAndAssignsTheChosenOnes()
+        {
+            var h = new Harness();
+            var source = new MemoryAssignments();
+            object result = null;
+            h.Loader.Script.Enqueue((view, p) =>
+            {
+                Assert.Equal(new[] { "Plant", "Store" }, view.Rows.ConvertAll(r => r.Name));
+                view.Rows.RemoveAt(1);
+                ((IDialogEvents)p).OnOkCommand();
+            });
+
+            new ItemAssign(h.Loader.Services, source).ShowDialog(r => result = r, 7);
+
+            Assert.Equal(new[] { 1, 2 }, source.Assigned);
+            Assert.Equal(Dratara.Application.Presenters.Core.AddViewDialogResult.Success, result);
+        }
     }
 }
