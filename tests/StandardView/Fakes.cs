@@ -85,6 +85,18 @@ namespace Dratara.Tests.StandardView
         }
 
         public void BringViewToFront(IBaseViewPresenter viewPresenter) { }
+        public void LoadToolView(IBaseViewPresenter viewPresenter) { }
+        public void LoadFloatView(IBaseViewPresenter viewController) { }
+        public void CloseView(IBaseViewPresenter viewPresenter) { }
+        public void ShowSplashScreen(Dratara.Infrastructure.Licensing.LicenseInfo licenseInfo) { }
+        public void CloseSplashScreen() { }
+        public void SetSplashScreenInfoText(string text) { }
+        public void SetSplashScreenProductVersion(string productVersion) { }
+        public void SetSplashScreenRelaseVersion(string releaseVersion) { }
+        public void SetSplashScreenRegisteredForInfo(string registeredFor) { }
+        public void SetSplashScreenProductInfo(string productInf) { }
+        public void ShowAboutView(IBaseView parentView, string productVersion, string configurationFormatVersion, string productDescription, string registeredFor, string copyright, string releaseDate) { }
+        public void ShowAlertView(string caption, string text, Image image) { }
 
         public void LoadViewDialog(IBaseViewPresenter viewPresenter, DialogResultCallback resultCallback)
         {
