@@ -51,6 +51,14 @@ namespace Dratara.Presentation.WindowsForms.Core
             HideError();
         }
 
+        protected override void OnLoad(System.EventArgs e)
+        {
+            var events = EventsHandler as IBaseViewEvents;
+            events?.OnLoading();
+            base.OnLoad(e);
+            events?.OnLoaded();
+        }
+
         public virtual void SetCommandState(ICommand command, CommandState commandState)
         {
         }
