@@ -5,7 +5,7 @@ namespace Dratara.Presentation.Utils.Helpers
 {
     public static class RepositoryItemHelper
     {
-        public static RepositoryItemLookUpEdit CreateItemLookUpEdit(string displayMember, string valueMember)
+        public static RepositoryItemLookUpEdit CreateItemLookUpEdit(string displayMember, string valueMember, int popupWidth = 0)
         {
             return new RepositoryItemLookUpEdit { DisplayMember = displayMember, ValueMember = valueMember };
         }

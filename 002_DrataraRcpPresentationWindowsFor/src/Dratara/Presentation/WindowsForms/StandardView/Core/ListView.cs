@@ -126,6 +126,11 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         {
         }
 
+        protected void EnableMultiSelect(bool enable)
+        {
+            gridView.OptionsSelection.MultiSelect = enable;
+        }
+
         protected void AddColumnToGrid(GridColumn column)
         {
             gridView.Columns.Add(column);
@@ -172,6 +177,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         {
             get => _editButtonVisibility;
             set => ListControlToolbar.btnEdit.Visibility = barEdit.Visibility = _editButtonVisibility = value;
+        }
+
+        public BarItemVisibility ReportButtonVisibility
+        {
+            get => ListControlToolbar.btnReport.Visibility;
+            set => ListControlToolbar.btnReport.Visibility = barReport.Visibility = value;
         }
 
         public BarItemVisibility DeleteButtonVisibility
