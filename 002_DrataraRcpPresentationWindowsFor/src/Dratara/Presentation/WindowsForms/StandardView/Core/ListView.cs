@@ -235,6 +235,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         public void OnReportCommand() => ListEvents?.OnReportCommand();
 
+        public bool ShowQueryMessage(string message) =>
+            DevExpress.XtraEditors.XtraMessageBox.Show(this, message, Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+
         public abstract object GetSelectedRowId();
 
         public abstract void UpdateSelectedRow(object data);
