@@ -40,10 +40,11 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class LinksInfo : Collection<LinkPersistInfo>
+    public class LinksInfo
     {
         readonly BarItemLinkCollection links;
         internal LinksInfo(BarItemLinkCollection links) { this.links = links; }
         public void AddRange(LinkPersistInfo[] infos) => links.AddPersist(infos);
+        public LinkPersistInfo this[int index] => new LinkPersistInfo(links[index]);
     }
 }

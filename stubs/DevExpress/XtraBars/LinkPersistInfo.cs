@@ -20,8 +20,11 @@ namespace DevExpress.XtraBars
             : this(item, beginGroup) { PaintStyle = paintStyle; }
         public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width, BarItemPaintStyle paintStyle)
             : this(item, beginGroup) { PaintStyle = paintStyle; }
+        internal LinkPersistInfo(BarItemLink link) : this(link.Item, link.BeginGroup) { this.link = link; }
+        readonly BarItemLink link;
+        bool beginGroup;
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
+        public bool BeginGroup { get => beginGroup; set { beginGroup = value; if (link != null) { link.BeginGroup = value; Item.Update(); } } }
         public BarItemPaintStyle PaintStyle { get; }
     }
 }

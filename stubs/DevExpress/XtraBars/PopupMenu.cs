@@ -7,7 +7,7 @@ using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars
 {
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
         public PopupMenu() { LinksPersistInfo = new LinksInfo(ItemLinks); }
         public PopupMenu(IContainer container) : this() { container.Add(this); }
@@ -34,6 +34,8 @@ namespace DevExpress.XtraBars
             menu.Show(screenPoint);
             Popup?.Invoke(this, EventArgs.Empty);
         }
+        public void BeginInit() { }
+        public void EndInit() { }
         public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
     }
 }

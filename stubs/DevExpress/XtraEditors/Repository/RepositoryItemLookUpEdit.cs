@@ -14,6 +14,7 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
+        public int PopupWidth { get; set; }
         internal override BaseEdit CreateEditor() => new LookUpEdit();
     }
 }

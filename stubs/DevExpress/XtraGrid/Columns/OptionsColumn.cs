@@ -25,5 +25,11 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool FixedWidth { get; set; }
+        public bool AllowIncrementalSearch { get; set; } = true;
+        public DefaultBoolean AllowMerge { get; set; }
+        public bool AllowShowHide { get; set; } = true;
+        public DefaultBoolean Printable { get; set; }
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool ShowInExpressionEditor { get; set; } = true;
     }
 }

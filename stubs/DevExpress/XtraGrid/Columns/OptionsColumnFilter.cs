@@ -11,6 +11,7 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
+        public bool AllowAutoFilter { get; set; } = true;
         public DefaultBoolean ShowBlanksFilterItems { get; set; }
     }
 }
