@@ -8,7 +8,7 @@ namespace Dratara.Application.Presenters.StandardView
     /// Presenter of a modal dialog: ShowDialog returns when the dialog closes and hands the result
     /// that OK or Cancel left to the callback.
     /// </summary>
-    public abstract class SimpleDialogViewPresenter<T> : ViewPresenter<T>, ISimpleDialogViewEvents
+    public abstract class SimpleDialogViewPresenter<T> : ViewPresenter<T>, IDialogEvents
         where T : ISimpleDialogView
     {
         private DialogResultCallback _resultCallback;

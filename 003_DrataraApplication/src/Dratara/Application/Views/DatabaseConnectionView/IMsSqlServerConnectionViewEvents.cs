@@ -2,7 +2,7 @@ using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Application.Views.DatabaseConnectionView
 {
-    public interface IMsSqlServerConnectionViewEvents : ISimpleDialogViewEvents
+    public interface IMsSqlServerConnectionViewEvents : IDialogEvents
     {
         void OnBrowseServersCommand();
 

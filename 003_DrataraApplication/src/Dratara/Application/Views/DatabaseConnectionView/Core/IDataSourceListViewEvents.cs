@@ -2,7 +2,7 @@ using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Application.Views.DatabaseConnectionView.Core
 {
-    public interface IDataSourceListViewEvents : ISimpleDialogViewEvents
+    public interface IDataSourceListViewEvents : IDialogEvents
     {
         void OnAddMsSqlServerCommand();
 

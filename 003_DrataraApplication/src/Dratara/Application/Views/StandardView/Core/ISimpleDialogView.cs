@@ -1,11 +1,9 @@
-using Dratara.Application.Views.Core;
-
 namespace Dratara.Application.Views.StandardView.Core
 {
     /// <summary>
-    /// A small dialog of the start and error screens: OK and Cancel go to ISimpleDialogViewEvents.
+    /// A small dialog of the start and error screens that its presenter closes.
     /// </summary>
-    public interface ISimpleDialogView : IView
+    public interface ISimpleDialogView : IDialog
     {
         void CloseView();
     }
