@@ -87,8 +87,6 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                 base.ShowError(message);
         }
 
-        public string ErrorText => lblError.Visible ? lblError.Text : null;
-
         public void CloseView()
         {
             FindForm()?.Close();
