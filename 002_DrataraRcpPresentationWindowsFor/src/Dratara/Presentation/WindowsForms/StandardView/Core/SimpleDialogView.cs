@@ -54,7 +54,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             }
             else
             {
-                fields.Controls.Add(new LabelControl { Text = caption + ":", Anchor = AnchorStyles.Left }, 0, row);
+                fields.Controls.Add(new LabelControl { Text = caption + ":", Anchor = AnchorStyles.Left | AnchorStyles.Top, Margin = new Padding(3, 6, 3, 0) }, 0, row);
                 fields.Controls.Add(control, 1, row);
             }
             return control;
