@@ -106,6 +106,7 @@ namespace Dratara.Tests.Start
             });
 
             Assert.False(app.CheckLicense());
+            Assert.Equal(0, _loader.OpenDialogs);
             Assert.Equal(second, AppSettings.Load().LicensingServerAddress);
             Assert.Equal("Refused: CHECK RCP", _servers[1].StandardOutput.ReadLine());
             Assert.StartsWith("Refused: TRIAL RCP", _servers[1].StandardOutput.ReadLine());
@@ -138,6 +139,7 @@ namespace Dratara.Tests.Start
             Assert.True(app.Init());
             var db = ((Dratara.Application.Services.Core.IServiceProvider)app.ServiceContainer).GetService<Database>();
             Assert.Equal(Schema.CurrentVersion, Schema.GetVersion(db));
+            Assert.Equal(0, _loader.OpenDialogs);
 
             var again = CreateApp();
             _loader.Answers.Enqueue(view =>

@@ -30,11 +30,14 @@ namespace Dratara.Tests.Start
 
         public readonly Queue<Action<SimpleDialogView>> Answers = new Queue<Action<SimpleDialogView>>();
 
+        public int OpenDialogs => ResultCallbacks.Count;
+
         public readonly List<Type> Shown = new List<Type>();
 
         public override void LoadViewDialog(IBaseViewPresenter viewPresenter, DialogResultCallback resultCallback)
         {
             Shown.Add(viewPresenter.ViewType);
+            ResultCallbacks.Push(resultCallback);
             var view = Views[viewPresenter.ViewType]();
             viewPresenter.View = view;
             using (var form = new Form { ClientSize = view.Size })

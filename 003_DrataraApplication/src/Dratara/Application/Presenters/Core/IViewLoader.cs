@@ -20,9 +20,14 @@ namespace Dratara.Application.Presenters.Core
         void CloseView(IBaseViewPresenter viewPresenter);
 
         /// <summary>
-        /// Shows the view as a dialog; resultCallback gets its result when it closes.
+        /// Shows the presenter's view as a modal dialog; returns when the dialog is closed.
         /// </summary>
         void LoadViewDialog(IBaseViewPresenter viewPresenter, DialogResultCallback resultCallback);
+
+        /// <summary>
+        /// Closes the dialog of the presenter and hands dialogResult to the callback given to LoadViewDialog.
+        /// </summary>
+        void CloseViewDialog(IBaseViewPresenter viewPresenter, object dialogResult);
 
         void ShowSplashScreen(LicenseInfo licenseInfo);
 

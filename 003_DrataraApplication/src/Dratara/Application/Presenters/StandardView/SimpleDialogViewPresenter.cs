@@ -5,32 +5,32 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Presenter of a modal dialog: ShowDialog returns when the dialog closes and hands the result
-    /// that OK or Cancel left to the callback.
+    /// Presenter of a modal dialog: ShowDialog returns when the dialog closes; the view loader
+    /// hands the result of OK or Cancel to the callback, and Cancel's result when the window is
+    /// just closed.
     /// </summary>
     public abstract class SimpleDialogViewPresenter<T> : ViewPresenter<T>, IDialogEvents
-        where T : ISimpleDialogView
+        where T : IDialog
     {
         private DialogResultCallback _resultCallback;
+        private bool _open;
 
         protected SimpleDialogViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
         {
             SetStartingState(new SimpleDialogViewState(this, this));
             StartStateMachine();
+            ViewClosed += (s, e) => CloseDialog(CancelResult);
         }
 
         protected T DialogView => (T)View;
-
-        protected object Result { get; set; }
 
         protected virtual object CancelResult => null;
 
         protected void ShowDialog(DialogResultCallback resultCallback)
         {
             _resultCallback = resultCallback;
-            Result = CancelResult;
+            _open = true;
             ShowView();
-            resultCallback?.Invoke(Result);
         }
 
         public override void LoadView()
@@ -55,8 +55,10 @@ namespace Dratara.Application.Presenters.StandardView
 
         protected void CloseDialog(object result)
         {
-            Result = result;
-            DialogView.CloseView();
+            if (!_open)
+                return;
+            _open = false;
+            Services.GetService<IViewLoader>().CloseViewDialog(this, result);
         }
     }
 }

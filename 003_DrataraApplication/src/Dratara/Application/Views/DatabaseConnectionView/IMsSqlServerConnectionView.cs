@@ -2,7 +2,7 @@ using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Application.Views.DatabaseConnectionView
 {
-    public interface IMsSqlServerConnectionView : ISimpleDialogView
+    public interface IMsSqlServerConnectionView : IDialog
     {
         string DataSourceName { get; set; }
 

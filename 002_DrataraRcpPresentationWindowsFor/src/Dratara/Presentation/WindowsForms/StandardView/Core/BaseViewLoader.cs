@@ -57,6 +57,18 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public virtual void LoadViewDialog(IBaseViewPresenter viewPresenter, DialogResultCallback resultCallback) => throw Unsupported(viewPresenter);
 
         /// <summary>
+        /// Hands the result to the callback of the dialog shown last and closes its window.
+        /// </summary>
+        public virtual void CloseViewDialog(IBaseViewPresenter viewPresenter, object dialogResult)
+        {
+            var resultCallback = ResultCallbacks.Pop();
+            resultCallback?.Invoke(dialogResult);
+            var form = (viewPresenter.View as Control)?.FindForm();
+            if (form != null && form.Visible)
+                form.Close();
+        }
+
+        /// <summary>
         /// The splash screen members do nothing unless a loader has a splash screen.
         /// </summary>
         public virtual void ShowSplashScreen(LicenseInfo licenseInfo)

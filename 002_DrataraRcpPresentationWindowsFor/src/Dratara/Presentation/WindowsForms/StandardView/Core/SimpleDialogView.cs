@@ -10,7 +10,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
     /// Base of the start and error dialogs: captioned fields in rows, OK and Cancel at the bottom,
     /// and the view's loading and closing handed to its presenter.
     /// </summary>
-    public class SimpleDialogView : Dratara.Presentation.WindowsForms.Core.View, ISimpleDialogView
+    public class SimpleDialogView : Dratara.Presentation.WindowsForms.Core.View, IDialog
     {
         protected readonly SimpleButton btnOk = new SimpleButton { Text = "OK", Dock = DockStyle.Right, Width = 90 };
         protected readonly SimpleButton btnCancel = new SimpleButton { Text = "Cancel", Dock = DockStyle.Right, Width = 90 };
@@ -85,11 +85,6 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                 HideError();
             else
                 base.ShowError(message);
-        }
-
-        public void CloseView()
-        {
-            FindForm()?.Close();
         }
 
         protected override void OnLoad(EventArgs e)

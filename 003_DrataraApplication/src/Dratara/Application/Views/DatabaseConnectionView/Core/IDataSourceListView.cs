@@ -3,7 +3,7 @@ using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Application.Views.DatabaseConnectionView.Core
 {
-    public interface IDataSourceListView : ISimpleDialogView
+    public interface IDataSourceListView : IDialog
     {
         void FillDataSources(IList<DataSource> dataSources);
 

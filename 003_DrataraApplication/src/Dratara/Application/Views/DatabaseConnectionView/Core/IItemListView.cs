@@ -5,7 +5,7 @@ namespace Dratara.Application.Views.DatabaseConnectionView.Core
     /// <summary>
     /// A list of names to pick one from; Message says why it is empty.
     /// </summary>
-    public interface IItemListView : ISimpleDialogView
+    public interface IItemListView : IDialog
     {
         void FillItems(string[] items);
 

@@ -3,7 +3,7 @@ namespace Dratara.Application.Views.StandardView.Core
     /// <summary>
     /// OK creates or upgrades the schema.
     /// </summary>
-    public interface IDatabaseSchemaMigrationView : ISimpleDialogView
+    public interface IDatabaseSchemaMigrationView : IDialog
     {
         string Message { set; }
     }

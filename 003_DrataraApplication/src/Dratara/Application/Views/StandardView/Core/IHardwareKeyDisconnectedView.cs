@@ -1,6 +1,6 @@
 namespace Dratara.Application.Views.StandardView.Core
 {
-    public interface IHardwareKeyDisconnectedView : ISimpleDialogView
+    public interface IHardwareKeyDisconnectedView : IDialog
     {
         string Message { set; }
     }

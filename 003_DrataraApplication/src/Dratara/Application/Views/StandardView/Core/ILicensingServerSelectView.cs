@@ -1,6 +1,6 @@
 namespace Dratara.Application.Views.StandardView.Core
 {
-    public interface ILicensingServerSelectView : ISimpleDialogView
+    public interface ILicensingServerSelectView : IDialog
     {
         /// <summary>
         /// "host:port".

@@ -1,6 +1,6 @@
 namespace Dratara.Application.Views.StandardView.Core
 {
-    public interface ITrialLicenseOrderView : ISimpleDialogView
+    public interface ITrialLicenseOrderView : IDialog
     {
         string CustomerName { get; set; }
 

@@ -1,6 +1,6 @@
 namespace Dratara.Application.Views.StandardView.Core
 {
-    public interface IUnhandledExceptionView : ISimpleDialogView
+    public interface IUnhandledExceptionView : IDialog
     {
         string Message { set; }
 

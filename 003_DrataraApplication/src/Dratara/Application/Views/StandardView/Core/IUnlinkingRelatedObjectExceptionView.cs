@@ -1,6 +1,6 @@
 namespace Dratara.Application.Views.StandardView.Core
 {
-    public interface IUnlinkingRelatedObjectExceptionView : ISimpleDialogView
+    public interface IUnlinkingRelatedObjectExceptionView : IDialog
     {
         string Message { set; }
 

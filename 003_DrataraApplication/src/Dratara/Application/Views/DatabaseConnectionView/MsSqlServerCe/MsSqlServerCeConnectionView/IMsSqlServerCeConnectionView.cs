@@ -2,7 +2,7 @@ using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Application.Views.DatabaseConnectionView.MsSqlServerCe.MsSqlServerCeConnectionView
 {
-    public interface IMsSqlServerCeConnectionView : ISimpleDialogView
+    public interface IMsSqlServerCeConnectionView : IDialog
     {
         string DataSourceName { get; set; }
 
