@@ -8,7 +8,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 {
     /// <summary>
     /// Base of the start and error dialogs: captioned fields in rows, OK and Cancel at the bottom,
-    /// and the view's loading and closing handed to its presenter.
+    /// and the window's closing handed to its presenter.
     /// </summary>
     public class SimpleDialogView : Dratara.Presentation.WindowsForms.Core.View, IDialog
     {
@@ -87,24 +87,20 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                 base.ShowError(message);
         }
 
+        /// <summary>
+        /// The base raises OnLoading and OnLoaded; the window then takes the caption the presenter set.
+        /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
             var events = Events;
             var form = FindForm();
-            if (events == null)
+            if (events == null || form == null)
                 return;
-            if (form != null)
-            {
-                form.Text = Caption;
-                form.AcceptButton = btnOk;
-                form.FormClosing += (s, a) => a.Cancel = !events.OnClosing();
-                form.FormClosed += (s, a) => events.OnClosed();
-            }
-            events.OnLoading();
-            events.OnLoaded();
-            if (form != null)
-                form.Text = Caption;
+            form.Text = Caption;
+            form.AcceptButton = btnOk;
+            form.FormClosing += (s, a) => a.Cancel = !events.OnClosing();
+            form.FormClosed += (s, a) => events.OnClosed();
         }
     }
 }
