@@ -15,6 +15,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.CalendarDayType
             this.labelDefFrom.Text = "Day definition from:";
             this.timeEditDefFrom.Location = new System.Drawing.Point(160, 8);
             this.timeEditDefFrom.Name = "timeEditDefFrom";
+            this.timeEditDefFrom.Tag = "DayDefBegin";
             this.timeEditDefFrom.Size = new System.Drawing.Size(100, 20);
             this.lueDefToInputTolerance.Location = new System.Drawing.Point(270, 8);
             this.lueDefToInputTolerance.Name = "lueDefToInputTolerance";
@@ -25,6 +26,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.CalendarDayType
             this.labelDefTo.Text = "Day definition to:";
             this.timeEditDefTo.Location = new System.Drawing.Point(160, 34);
             this.timeEditDefTo.Name = "timeEditDefTo";
+            this.timeEditDefTo.Tag = "DayDefEnd";
             this.timeEditDefTo.Size = new System.Drawing.Size(100, 20);
             this.lueDefToOutputTolerance.Location = new System.Drawing.Point(270, 34);
             this.lueDefToOutputTolerance.Name = "lueDefToOutputTolerance";

@@ -13,11 +13,13 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.CalendarDayType
             this.labelFrom.Text = "From:";
             this.timeEditFrom.Location = new System.Drawing.Point(160, 8);
             this.timeEditFrom.Name = "timeEditFrom";
+            this.timeEditFrom.Tag = "WorkTimeFrom";
             this.timeEditFrom.Size = new System.Drawing.Size(100, 20);
             this.labelTo.Location = new System.Drawing.Point(8, 37);
             this.labelTo.Text = "To:";
             this.timeEditTo.Location = new System.Drawing.Point(160, 34);
             this.timeEditTo.Name = "timeEditTo";
+            this.timeEditTo.Tag = "WorkTimeTo";
             this.timeEditTo.Size = new System.Drawing.Size(100, 20);
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelFrom, this.timeEditFrom, this.labelTo, this.timeEditTo });
             this.Name = "CalendarDayTypeFixedTimeControl";
