@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using System.Drawing;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Rcp.Application.Services.CalculationEngine.Common;
+using Dratara.Rcp.Domain.Entities;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface ICalendarDayTypeAddView : IAddView
+    {
+        void SetDefaultValues(CalendarDayType calendarDayType);
+        void FillCalendarDayTypes(IList<ListItem> calendarDayTypes);
+        void FillWorkTimeTypes(IList<ListItem> workTimeTypes);
+        void FillOvertimeCalcTypes(IList<ListItem> overtimeCalcTypes);
+        void EnableStartOfWorkRounding();
+        void DisableStartOfWorkRounding();
+        void EnableEndOfWorkRounding();
+        void DisableEndOfWorkRounding();
+        void ShowDetails();
+        void HideDetails();
+        void HideWorkTimeType();
+        void HideCalendarDayTypeFixedTimeControl();
+        void HideTabAdvancedSettings();
+        void HideTabRounding();
+        void ShowTabRounding();
+        void SetWorkTimeTypeAs(byte workTimetype);
+        void ShowTabAdvancedSettings();
+        void ShowWorkTimeType();
+        void ShowCalendarDayTypeFixedTimeControl();
+        void CustomizeToFixedWorkTime();
+        void CustomizeToFlexibleWorkTime();
+        void CustomizeToShiftsWorkTime();
+        string FullName { get; }
+        string Code { get; }
+        int? Color { get; }
+        string Description { get; }
+        byte CalendarDayType { get; }
+        byte WorkTimeType { get; }
+        TimeValue WorkTimeFrom { get; }
+        TimeValue WorkTimeTo { get; }
+        TimeValue WorkTimeDailyHoursLimit { get; }
+        int WorkTimeShiftNumbers { get; }
+        TimeValue WorkTimeFirstShiftStartTime { get; }
+        bool IncludeEarlyStay { get; }
+        TimeValue EarlyStayBeforeTime { get; }
+        bool IncludeLateStay { get; }
+        TimeValue LateStayUntilTime { get; }
+        bool MarkAsLateArrival { get; }
+        TimeValue LateArrivalAfterTime { get; }
+        bool MarkAsEarlyDeparture { get; }
+        TimeValue EarlyDepartureBeforeTime { get; }
+        bool MarkAsNightHours { get; }
+        TimeRange NightHoursRange { get; }
+        TimeValue DayDefBegin { get; }
+        TimeValue DayDefEnd { get; }
+        int DayDefBeginOffset { get; }
+        int DayDefOutputOffset { get; }
+        TimeValue SunAndHolidayBeginTime { get; }
+        bool StartWorkRounding { get; }
+        int CountStartEvery { get; }
+        int AllowArrivalAfterStartLimit { get; }
+        bool EndWorkRounding { get; }
+        int CountEndEvery { get; }
+        int? OvertimeCalcType { get; }
+        int AllowDepartureBeforeEndLimit { get; }
+        string LabelName { set; }
+        string LabelCode { set; }
+        string LabelColor { set; }
+        string LabelDescription { set; }
+        string LabelType { set; }
+        string LabelWorkTimeType { set; }
+        string LabelWorkTimeFrom { set; }
+        string LabelWorkTimeTo { set; }
+        string LabelDayDefFrom { set; }
+        string LabelDayDefTo { set; }
+        string LabelTolerancePreviewDay { set; }
+        string LabelToleranceNextDay { set; }
+        string LabelTolerancePresentDay { set; }
+        string LabelToleranceNotSet { set; }
+        string LabelSunAndHolidayBeginHour { set; }
+        string LabelWorkTimeDailyHoursLimit { set; }
+        string LabelWorkTimeShiftNumbers { set; }
+        string LabelWorkTimeFirstShiftStartTime { set; }
+        string LabelIncludeEarlyStay { set; }
+        string LabelIncludeLateStay { set; }
+        string LabelMarkAsLateArrival { set; }
+        string LabelMarkAsEarlyDeparture { set; }
+        string LabelNightHoursRange { set; }
+        string LabelStartWorkRounding { set; }
+        string LabelCountStartEvery { set; }
+        string LabelAllowArrivalAfterStartLimit { set; }
+        string LabelEndWorkRounding { set; }
+        string LabelCountEndEvery { set; }
+        string LabelAllowDepartureBeforeEndLimit { set; }
+        string FixedOvertimesNullValueText { set; }
+        string ClearButtonTex { set; }
+        string GroupGeneralText { set; }
+        string TabWorkTimeSettingsText { set; }
+        string TabAdvancedSettingsText { set; }
+        string TabRoundingSettingsText { set; }
+        string LabelTypeOfOvertimeCalculation { set; }
+    }
+}

@@ -1,0 +1,15 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface ICalendarDayTypeCopyViewEvents : IAddViewEvents
+    {
+        void OnTestCommand();
+        void OnSelectedCalendarTypeChanged();
+        void OnSelectedWorkTimeTypeChanged();
+        void OnStartOfWorkChecked();
+        void OnStartOfWorkUnchecked();
+        void OnEndOfWorkChecked();
+        void OnEndOfWorkUnchecked();
+    }
+}

@@ -1,0 +1,24 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface IEmailAccountConfigEditView : IEditView
+    {
+        string ServerSMPT { get; set; }
+        string Port { get; set; }
+        string EmailAdress { get; set; }
+        bool AuthenticationNeeded { get; set; }
+        string Login { get; set; }
+        string Password { get; set; }
+        string ServerSMTP { get; set; }
+        bool AutomaticUpdateEventsMode { get; set; }
+        void FillControls(string serverSMTP, string port, string adressEmail, bool authenticationNedded, string login, string password);
+        string LabelName { set; }
+        string LabelServerSMPT { set; }
+        string LabelPort { set; }
+        string LabelAdressEmail { set; }
+        string LabelLogin { set; }
+        string LabelPassword { set; }
+        string LabelAuthenticationNedded { set; }
+    }
+}

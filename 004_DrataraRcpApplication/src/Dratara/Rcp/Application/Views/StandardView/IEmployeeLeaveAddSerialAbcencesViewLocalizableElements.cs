@@ -1,0 +1,9 @@
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface IEmployeeLeaveAddSerialAbcencesViewLocalizableElements
+    {
+        string LueAbcenceTypeCaption { get; set; }
+        string SpinYearCaption { get; set; }
+        string SpinCountOfDaysCaption { get; set; }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Rcp.Domain.Entities;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface IReportDefinitionAddView : IAddView
+    {
+        void SetDefaultValues(ReportDefinition reportDefinition);
+        string FullName { get; }
+        bool TimeRangeMonth { get; }
+        int Month { get; }
+        int Year { get; }
+        DateTime DateStartOfPeriod { get; }
+        DateTime DateEndOfPeriod { get; }
+        int ReportGeneratedBy { get; set; }
+        DateTime ReportGeneratedDate { get; set; }
+        string Description { get; }
+        string GroupReportHeader { get; }
+        string EmployeeReportHeader { get; }
+        string LabelName { set; }
+        string LabelDescription { set; }
+        string LabelDateStartOfPeriod { set; }
+        string LabelDateEndOfPeriod { set; }
+        string LabelModificationInfo { get; set; }
+        string LabelReportInfo { get; set; }
+        string LabelReportGeneratedBy { get; set; }
+        string LabelReportGeneratedDate { get; set; }
+        string LabelGroupReportHeader { set; }
+        string LabelEmployeeReportHeader { set; }
+        string GroupGeneralText { set; }
+        string GroupHeadersText { set; }
+        string LabelGroupTimeRange { set; }
+        string LabelDateRangeMonth { set; }
+        string LabelDateRangePeriod { set; }
+    }
+}

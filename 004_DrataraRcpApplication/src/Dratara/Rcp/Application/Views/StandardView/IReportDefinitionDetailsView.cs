@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Security.Entities;
+using Dratara.Rcp.Domain.Entities;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface IReportDefinitionDetailsView : IDetailsView
+    {
+        void FillControls(ReportDefinition reportDefinition, List<Operator> operators);
+        string LabelName { set; }
+        string LabelDescription { set; }
+        string LabelGroupTimeRange { set; }
+        string LabelDateRangeMonth { set; }
+        string LabelDateRangePeriod { set; }
+        string LabelDateStartOfPeriod { set; }
+        string LabelDateEndOfPeriod { set; }
+        string LabelModificationInfo { get; set; }
+        string LabelReportInfo { get; set; }
+        string LabelReportGeneratedBy { set; }
+        string LabelReportGeneratedDate { set; }
+        string LabelGroupReportHeader { set; }
+        string LabelEmployeeReportHeader { set; }
+        string LabelIsGenerated { set; }
+        string GroupGeneralText { set; }
+        string GroupHeadersText { set; }
+    }
+}
