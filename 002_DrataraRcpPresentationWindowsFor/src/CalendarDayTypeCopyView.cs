@@ -30,7 +30,6 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
       private readonly CalendarDayTypeShiftsTimeControl _shiftsTimeControl = new CalendarDayTypeShiftsTimeControl();
       private const int INITIAL_HEIGHT = 500;
       private const int HEIGHT_WITHOUT_DETAILS = 300;
-      private IContainer components = null;
       private LayoutControl layoutControl2;
       private LayoutControlGroup layoutControlCalendarDayType1;
       private TextEdit txtName;

@@ -42,7 +42,7 @@ using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.ReportCenter;
 
 namespace Dratara.Rcp.Presentation.WindowsForms.Views
 {
-    public class ReportCenterIndividualReportView : View, IReportCenterIndividualReportView
+    public class ReportCenterIndividualReportView : Dratara.Presentation.WindowsForms.Core.View, IReportCenterIndividualReportView
     {
         private readonly int COLUMN_WIDTH_LP = 15;
         private readonly int COLUMN_WIDTH_DEFAULT = 75;

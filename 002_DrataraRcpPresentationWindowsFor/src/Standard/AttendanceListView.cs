@@ -42,7 +42,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
         private const string COLUMN_NAME_DATE_FORMAT = "dd.MM.yyyy";
 
         private List<Group> _groups;
-        private List<Employee> _employees;
+        private List<Domain.Entities.Employee> _employees;
 
         private bool _generateForReport;
         private bool _hasPermissionToShowReport;
@@ -553,7 +553,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 
         public string ActiveFilterString => gridViewSource.ActiveFilterString;
 
-        public void SetEmployees(List<Employee> employees)
+        public void SetEmployees(List<Domain.Entities.Employee> employees)
         {
             _employees = employees;
         }

@@ -1,3 +1,4 @@
+using DevExpress.XtraGrid;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -19,7 +20,7 @@ using Dratara.Rcp.Presentation.WindowsForms.Properties;
 namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 {
 
-    public class AttendanceMonitorView : Dratara.Presentation.WindowsForms.Core.View, IAttendanceMonitorView
+    public partial class AttendanceMonitorView : Dratara.Presentation.WindowsForms.Core.View, IAttendanceMonitorView
     {
         RepositoryItemLookUpEdit _statusRepository;
         RepositoryItemLookUpEdit _groupsRepository;

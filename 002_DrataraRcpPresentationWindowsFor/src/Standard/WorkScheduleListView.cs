@@ -30,7 +30,7 @@ using Dratara.Rcp.Application.Views.StandardView;
 
 namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 {
-	public partial class WorkScheduleListView : View, IWorkScheduleListView
+	public partial class WorkScheduleListView : Dratara.Presentation.WindowsForms.Core.View, IWorkScheduleListView
 	{
 		private bool _optionShowNamesOfDays = true;
 		private bool _optionShowCorrectedDays = true;
@@ -42,9 +42,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 
 		private List<Group> _groups = null;
 
-		private List<Employee> _employees = null;
+		private List<Domain.Entities.Employee> _employees = null;
 
-		private List<Employee> _resultEmployees = null;
+		private List<Domain.Entities.Employee> _resultEmployees = null;
 
 		private List<EmployeeCalendarDay> _resultEmployeesCalendarDays = null;
 
@@ -214,7 +214,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 
 			if (_employees.Any())
 			{
-				foreach (Employee employee in _employees)
+				foreach (Domain.Entities.Employee employee in _employees)
 				{
 					lookUpEditSelectedObjectsId.Properties.Items.Add(employee.ID, employee.UserFriendlyName,
 						CheckState.Unchecked, true);
@@ -438,7 +438,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 			_groups = groups;
 		}
 
-		public void FillResult(List<Employee> results, List<EmployeeCalendarDay> employeeCalendarDays, List<EmployeeAbsenceDay> absenceDays, List<DateTime> days)
+		public void FillResult(List<Domain.Entities.Employee> results, List<EmployeeCalendarDay> employeeCalendarDays, List<EmployeeAbsenceDay> absenceDays, List<DateTime> days)
 		{
 			_resultEmployees = results;
 			_resultDays = days;
@@ -485,7 +485,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 				// pair.
 				int counter = COUNT_COLUMNS_IN_REPORT_ON_PAGE;
 
-				foreach (Employee employee in _resultEmployees)
+				foreach (Domain.Entities.Employee employee in _resultEmployees)
 				{
 					bool increaseCounterrForColumnName = counter == COUNT_COLUMNS_IN_REPORT_ON_PAGE;
 
@@ -535,7 +535,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 
 					int counter = COUNT_COLUMNS_IN_REPORT_ON_PAGE;
 
-					foreach (Employee employee in _resultEmployees)
+					foreach (Domain.Entities.Employee employee in _resultEmployees)
 					{
 						// This condition must stay identical to the one in CreateGridColumns,
 						// otherwise the values in the row no longer line up with the columns.
@@ -568,9 +568,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 			gridViewSource.EndInit();
 		}
 
-		private RowCellEmployee CreateRowCellEmployee(DateTime day, Employee employee)
+		private RowCellEmployee CreateRowCellEmployee(DateTime day, Domain.Entities.Employee employee)
 		{
-			Employee calendarEmployee = _resultEmployees.FirstOrDefault(e => e.ID == employee.ID);
+			Domain.Entities.Employee calendarEmployee = _resultEmployees.FirstOrDefault(e => e.ID == employee.ID);
 
 			CalendarDay calendarDay = GetEmployeeCalendarDay(day, calendarEmployee);
 			CalendarDayType calendarDayType = calendarDay.CalendarDayType;
@@ -639,7 +639,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 			return rowCell;
 		}
 
-		private CalendarDay GetEmployeeCalendarDay(DateTime day, Employee employee)
+		private CalendarDay GetEmployeeCalendarDay(DateTime day, Domain.Entities.Employee employee)
 		{ 
 			CalendarDay calendarDay = new CalendarDay();
 			CalendarDay result = employee?.Calendar.CalendarDays.FirstOrDefault(
@@ -652,7 +652,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 			return result ?? calendarDay;
 		}
 
-		private EmployeeCalendarDay GetEmployeeCorrectDay(DateTime day, Employee employee)
+		private EmployeeCalendarDay GetEmployeeCorrectDay(DateTime day, Domain.Entities.Employee employee)
 		{
 			// Matches on exact equality, so an entry whose Date has a time part other than
 			// midnight is not found.
@@ -660,7 +660,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 			return result;
 		}
 
-		private EmployeeAbsenceDay GetEmployeeAbsenceDay(DateTime day, Employee employee)
+		private EmployeeAbsenceDay GetEmployeeAbsenceDay(DateTime day, Domain.Entities.Employee employee)
 		{
 			// Same exact-date rule as GetEmployeeCorrectDay.
 			EmployeeAbsenceDay result = _resultAbsenceDays.FirstOrDefault(f => f.EmployeeID == employee.ID && f.Date == day.Date);
@@ -718,7 +718,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 				gridViewSource.ActiveFilterString = _activeFilterString;
 		}
 
-		public void SetEmployees(List<Employee> employees)
+		public void SetEmployees(List<Domain.Entities.Employee> employees)
 		{
 			_employees = employees;
 		}

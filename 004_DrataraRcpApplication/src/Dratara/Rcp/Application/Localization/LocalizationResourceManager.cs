@@ -1,0 +1,6 @@
+namespace Dratara.Rcp.Application.Localization
+{
+    public static class LocalizationResourceManager
+    {
+    }
+}
