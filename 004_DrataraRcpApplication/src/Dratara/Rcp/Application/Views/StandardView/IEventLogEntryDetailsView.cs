@@ -1,8 +1,10 @@
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
     public interface IEventLogEntryDetailsView : IDetailsView
     {
+        void FillControls(EventLogEntry entry);
     }
 }

@@ -1,0 +1,8 @@
+using Dratara.Rcp.Application.Views.StandardView;
+
+namespace Dratara.Rcp.Presentation.WindowsForms.Views
+{
+    public class EventLogEntryMonitorDetailsView : EventLogEntryDetailsView, IEventLogEntryMonitorDetailsView
+    {
+    }
+}
