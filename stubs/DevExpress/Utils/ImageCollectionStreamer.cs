@@ -10,7 +10,7 @@ namespace DevExpress.Utils
     public class ImageCollectionStreamer : ISerializable
     {
         internal ImageListStreamer Stream;
-        protected ImageCollectionStreamer(SerializationInfo info, StreamingContext context) { }
+        protected ImageCollectionStreamer(SerializationInfo info, StreamingContext context) { Stream = (ImageListStreamer)info.GetValue("Data", typeof(ImageListStreamer)); }
         public void GetObjectData(SerializationInfo info, StreamingContext context) { }
     }
 }
