@@ -27,6 +27,7 @@ namespace DevExpress.XtraEditors
         {
             if (Box == null) return;
             Box.ReadOnly = TextReadOnly;
+            Box.PasswordChar = Properties.PasswordChar;
             Box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
         }
         protected override void ShowValue()

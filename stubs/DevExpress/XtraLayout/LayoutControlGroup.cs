@@ -12,5 +12,14 @@ namespace DevExpress.XtraLayout
             item.Control = control;
             return item;
         }
+
+        public LayoutControlItem AddItem() => AddItem(new LayoutControlItem());
+
+        public LayoutControlItem AddItem(LayoutControlItem item)
+        {
+            if (!Items.Contains(item))
+                Items.Add(item);
+            return item;
+        }
     }
 }

@@ -40,6 +40,11 @@ namespace DevExpress.XtraLayout
             TabPages.Add(page);
             return page;
         }
+        public LayoutGroup AddTabPage(LayoutGroup page)
+        {
+            TabPages.Add(page);
+            return page;
+        }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
     }
 }

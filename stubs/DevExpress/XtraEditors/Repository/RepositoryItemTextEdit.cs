@@ -14,6 +14,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get; set; }
+        char passwordChar;
+        public char PasswordChar { get => passwordChar; set { passwordChar = value; OnChanged(); } }
         internal override BaseEdit CreateEditor() => new TextEdit();
     }
 }

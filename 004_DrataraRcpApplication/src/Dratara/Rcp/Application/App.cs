@@ -3,6 +3,13 @@ using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.DatabaseConnectionView.Core;
 using Dratara.Application.Presenters.StandardView;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Services.AuthorizationService;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Domain.Security.Entities;
+using Dratara.Rcp.Application.Presenters.WorkModeSelection;
+using Dratara.Rcp.Application.Services.Security;
+using Dratara.Rcp.Domain.Enumerations;
 using Dratara.Application.Services.Core;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Rcp.Infrastructure.Data;
@@ -92,12 +99,29 @@ namespace Dratara.Rcp.Application
         }
 
         /// <summary>
-        /// The login, work mode and main screens are not part of the program yet, so Run opens no
-        /// main view.
+        /// Logs the operator in and lets the work mode be chosen; false when the user cancels either.
+        /// The session then gives the operator, the work mode and the commands the operator's
+        /// roles permit (IAuthorizationService through IServerProxy).
         /// </summary>
         public bool Run()
         {
             _viewLoader.CloseSplashScreen();
+            Operator loggedIn = null;
+            PresenterManager.CreatePresenterInstance<ILoginViewPresenter>().ShowDialog(r => loggedIn = r as Operator);
+            if (loggedIn == null)
+                return false;
+            WorkMode.RcpMasterWorkModeTypes? workMode = null;
+            PresenterManager.CreatePresenterInstance<IWorkModeSelectionViewPresenter>().ShowDialog(r => workMode = r as WorkMode.RcpMasterWorkModeTypes?);
+            if (workMode == null)
+                return false;
+            var data = new SecurityDataService(ServiceContainer.GetService<Database>());
+            var session = new OperatorSession(loggedIn, data.GetPermittedCommands(loggedIn.ID)) { WorkMode = workMode.Value };
+            ServiceContainer.AddService(session);
+            ServiceContainer.AddService<IAuthorizationService>(session);
+            ServiceContainer.AddService<IServerProxy>(session);
+            LOGGER.Info("Operator {0} logged in, work mode {1}", loggedIn.Login, workMode);
+            // The main view is opened here once it is part of the program (IMainViewPresenter),
+            // which sets the view loader's MainView for Program's message loop.
             return true;
         }
 

@@ -16,5 +16,7 @@ namespace Dratara.Domain.Security.Entities
         public bool HasSystemAdministratorScope { get; set; }
 
         public int Scope { get; set; }
+
+        public string PasswordHash { get; set; }
     }
 }

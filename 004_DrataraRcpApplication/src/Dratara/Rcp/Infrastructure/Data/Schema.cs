@@ -209,7 +209,36 @@ CREATE TABLE [Operator] (
     [Version] INT NOT NULL,
     [Login] NVARCHAR(100),
     [Name] NVARCHAR(100),
-    [HasSystemAdministratorScope] BIT NOT NULL
+    [HasSystemAdministratorScope] BIT NOT NULL,
+    [Scope] INT NOT NULL,
+    [PasswordHash] NVARCHAR(200)
+);
+INSERT INTO [Operator] ([Version], [Login], [Name], [HasSystemAdministratorScope], [Scope], [PasswordHash]) VALUES (1, 'admin', 'Administrator', 1, 0, 'PBKDF2$10000$AQIDBAUGBwgJCgsMDQ4PEA==$I6bxoKcqrDo14GArHWiH2Ee7JPuczTPzF5QyAvgc/Qc=');
+CREATE TABLE [Role] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [Name] NVARCHAR(100),
+    [Description] NVARCHAR(500)
+);
+CREATE TABLE [OperatorRole] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [OperatorID] INT NOT NULL REFERENCES [Operator]([ID]),
+    [RoleID] INT NOT NULL REFERENCES [Role]([ID])
+);
+CREATE TABLE [RoleCommandPermission] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [RoleID] INT NOT NULL REFERENCES [Role]([ID]),
+    [CommandCode] INT NOT NULL
+);
+CREATE TABLE [OperatorActivityLogEntry] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [OperatorLogin] NVARCHAR(100),
+    [LoggedOn] DATETIME NOT NULL,
+    [Action] NVARCHAR(100),
+    [Description] NVARCHAR(500)
 );
 CREATE TABLE [ReportDefinition] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,

@@ -1,0 +1,28 @@
+using System.Linq;
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Rcp.Application.Services.Security;
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+using Dratara.Rcp.Infrastructure.Data;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    public class OperatorGroupAssignViewPresenter : AssignViewPresenter<Group, IOperatorGroupAssignView>, IOperatorGroupAssignViewPresenter
+    {
+        public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new OperatorGroupAssignViewPresenter(services, viewUID);
+
+        protected OperatorGroupAssignViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID, SecurityDataSources.Data(services).OperatorGroups)
+        {
+        }
+
+        public override void FillView() => View.FillControls(Items.ToArray());
+    }
+}

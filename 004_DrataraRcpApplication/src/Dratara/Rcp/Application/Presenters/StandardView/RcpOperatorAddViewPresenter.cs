@@ -1,0 +1,48 @@
+using System.Linq;
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Rcp.Application.Services.Security;
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+using Dratara.Rcp.Infrastructure.Data;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    public class RcpOperatorAddViewPresenter : AddViewPresenter<Operator, IOperatorAddView>, IOperatorAddViewPresenter
+    {
+        public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new RcpOperatorAddViewPresenter(services, viewUID);
+
+        protected RcpOperatorAddViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID, SecurityDataSources.Operators(services))
+        {
+        }
+
+        public override void FillView()
+        {
+        }
+
+        protected override void ReadView(Operator entity)
+        {
+            entity.Login = View.OperatorLogin?.Trim();
+            entity.Name = View.OperatorName;
+            entity.HasSystemAdministratorScope = View.IsAdministrator;
+            entity.PasswordHash = PasswordHasher.Hash(View.Password ?? "");
+        }
+
+        protected override ValidationResult Validate(Operator entity)
+        {
+            var result = Common.RcpOperatorEditViewPresenter.ValidateLogin(Services, entity);
+            if (string.IsNullOrEmpty(View.Password))
+                result.AddError("Password", "Enter the password.");
+            else if (View.Password != View.ConfirmPassword)
+                result.AddError("ConfirmPassword", "The passwords do not match.");
+            return result;
+        }
+    }
+}
