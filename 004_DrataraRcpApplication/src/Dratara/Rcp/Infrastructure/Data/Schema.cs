@@ -210,7 +210,7 @@ CREATE TABLE [Operator] (
     [Login] NVARCHAR(100),
     [Name] NVARCHAR(100),
     [HasSystemAdministratorScope] BIT NOT NULL,
-    [Scope] INT NOT NULL,
+    [Scope] INT,
     [PasswordHash] NVARCHAR(200)
 );
 INSERT INTO [Operator] ([Version], [Login], [Name], [HasSystemAdministratorScope], [Scope], [PasswordHash]) VALUES (1, 'admin', 'Administrator', 1, 0, 'PBKDF2$10000$AQIDBAUGBwgJCgsMDQ4PEA==$I6bxoKcqrDo14GArHWiH2Ee7JPuczTPzF5QyAvgc/Qc=');
