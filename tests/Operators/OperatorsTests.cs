@@ -215,5 +215,41 @@ namespace Dratara.Tests.Operators
                 Assert.Equal(new[] { "jan Login Logged in", "admin Password changed jan", "admin Operator added jan", "admin Role added Clerks", "admin Login Logged in" }, entries);
             }
         }
+
+        [Fact]
+        public void AddingAnOperatorWithATakenLoginShowsTheMessage()
+        {
+            using (var f = Start())
+            {
+                Open<IRcpOperatorMasterDetailsViewPresenter>(f, out var operators);
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var add = (IOperatorAddView)v;
+                    add.OperatorLogin = "admin";
+                    add.Password = add.ConfirmPassword = "x";
+                    AppFixture.Ok(v);
+                    Assert.Equal("An operator with this login already exists.", Error(v));
+                    AppFixture.Cancel(v);
+                });
+                ((IListViewEvents)operators.ListView.EventsHandler).OnAddCommand();
+                Assert.Single(new SecurityDataService(f.Database).Operators.GetAll());
+            }
+        }
+
+        [Fact]
+        public void DomainUsersScreenSaysWhenNoDirectoryAnswers()
+        {
+            using (var f = Start())
+            {
+                object result = "none";
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    Assert.Equal(DomainUsersListViewPresenter.NoDirectoryText, Error(v));
+                    AppFixture.Cancel(v);
+                });
+                f.Presenters.CreatePresenterInstance<IDomainUsersListViewPresenter>().ShowDialog(r => result = r);
+                Assert.Null(result);
+            }
+        }
     }
 }
