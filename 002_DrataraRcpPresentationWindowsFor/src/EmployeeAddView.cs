@@ -3,6 +3,7 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Helpers;
+using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;

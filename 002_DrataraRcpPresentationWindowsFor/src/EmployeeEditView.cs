@@ -15,7 +15,6 @@ using Dratara.Rcp.Application.Views.MainView;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Domain.Enumerations;
-using Dratara.Rcp.Presentation.WindowsForms.Views.Extentions;
 using Dratara.Application.Commands;
 
 namespace Dratara.Rcp.Presentation.WindowsForms.Views

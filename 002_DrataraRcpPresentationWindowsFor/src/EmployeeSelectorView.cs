@@ -21,7 +21,6 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
     using Dratara.Rcp.Domain.Entities;
     using Dratara.Application.Commands;
     using Dratara.Application.Views.StandardView.Core;
-    using Dratara.Application.Views.Core.Helpers;
     using Dratara.Rcp.Domain;
     using Dratara.Rcp.Domain.Enumerations;
     using Dratara.Rcp.Domain.SearchParameters;

@@ -10,7 +10,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Common
     /// <summary>Whom a report covers: the checked employees (who 0) or the checked groups (who 1).</summary>
     public partial class GroupAndPersonSelectorControl : DevExpress.XtraEditors.XtraUserControl
     {
-        private List<Employee> _employees = new List<Employee>();
+        private List<Domain.Entities.Employee> _employees = new List<Domain.Entities.Employee>();
         private List<Group> _groups = new List<Group>();
 
         public GroupAndPersonSelectorControl()
@@ -23,9 +23,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Common
         public int[] SelectedObjectsId => checkedComboObjects.Properties.Items
             .Where(i => i.CheckState == CheckState.Checked).Select(i => (int)i.Value).ToArray();
 
-        public void SetData(List<Employee> employees, List<Group> groups)
+        public void SetData(List<Domain.Entities.Employee> employees, List<Group> groups)
         {
-            _employees = employees ?? new List<Employee>();
+            _employees = employees ?? new List<Domain.Entities.Employee>();
             _groups = groups ?? new List<Group>();
             FillObjects();
         }

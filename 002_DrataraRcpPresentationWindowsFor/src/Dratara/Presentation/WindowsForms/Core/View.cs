@@ -31,6 +31,8 @@ namespace Dratara.Presentation.WindowsForms.Core
 
         public object EventsHandler { get; set; }
 
+        public Common.BaseControlContainer BaseControlContainer => FindForm() as Common.BaseControlContainer;
+
         public virtual void ClearControls()
         {
         }
@@ -62,6 +64,18 @@ namespace Dratara.Presentation.WindowsForms.Core
         public virtual void SetCommandState(ICommand command, CommandState commandState)
         {
         }
+
+        public void OnLoading() => (EventsHandler as IBaseViewEvents)?.OnLoading();
+
+        public void OnLoaded() => (EventsHandler as IBaseViewEvents)?.OnLoaded();
+
+        public void OnActivated() => (EventsHandler as IBaseViewEvents)?.OnActivated();
+
+        public void OnDeactive() => (EventsHandler as IBaseViewEvents)?.OnDeactive();
+
+        public bool OnClosing() => (EventsHandler as IBaseViewEvents)?.OnClosing() ?? true;
+
+        public void OnClosed() => (EventsHandler as IBaseViewEvents)?.OnClosed();
 
         protected static bool IsEnabled(CommandState commandState) => commandState == CommandState.Enabled;
 

@@ -40,6 +40,34 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         public BarItemVisibility PrintButtonVisibility { set => DetailControlToolbar.PrintButtonVisibility = value; }
 
+        #region Designer properties
+
+        public string EditButtonCaption { get; set; }
+
+        public string DeleteButtonCaption { get; set; }
+
+        public string RefreshButtonCaption { get; set; }
+
+        public string PrintButtonCaption { get; set; }
+
+        public string HelpButtonCaption { get; set; }
+
+        public Image EditButtonGlyph { get; set; }
+
+        public Image DeleteButtonGlyph { get; set; }
+
+        public Image RefreshButtonGlyph { get; set; }
+
+        public Image PrintButtonGlyph { get; set; }
+
+        public Image HelpButtonGlyph { get; set; }
+
+        public BarItemVisibility EditButtonVisibility { get; set; }
+
+        public BarItemVisibility RefreshButtonVisibility { get; set; }
+
+        #endregion
+
         public void OnEditCommand() => (EventsHandler as IDetailsViewEvents)?.OnEditCommand();
 
         public void OnRefreshCommand() => (EventsHandler as IViewEvents)?.OnRefreshCommand();

@@ -148,6 +148,44 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         public string GridColumnNameCaption { get; set; }
 
+        #region Designer properties
+
+        public string AddButtonCaption { get; set; }
+
+        public string EditButtonCaption { get; set; }
+
+        public string DeleteButtonCaption { get; set; }
+
+        public string RefreshButtonCaption { get; set; }
+
+        public string ReportButtonCaption { get; set; }
+
+        public string HelpButtonCaption { get; set; }
+
+        public BarItemVisibility HelpButtonVisibility { get; set; }
+
+        public BarItemVisibility RefreshButtonVisibility { get; set; }
+
+        public short ObjectCode { get; set; }
+
+        public string SearchText { get; set; }
+
+        public string SelecedObjectName { get; set; }
+
+        public Type SelectedObjectChildViewType { get; set; }
+
+        public int SelectedObjectId { get; set; }
+
+        public string ToolTipObjectDeletedText { get; set; }
+
+        public string ToolTipSynchronizationErrorText { get; set; }
+
+        public string ToolTipSynchronizationNotExecutedText { get; set; }
+
+        public string ToolTipSynchronizationSuccessText { get; set; }
+
+        #endregion
+
         public string GridColumnDescriptionCaption { get; set; }
 
         [Browsable(false)]
@@ -225,7 +263,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         public void OnSelectedRowChanged() => ListEvents?.OnSelectedRowChanged();
 
-        public void OnAddCommand() => ListEvents?.OnAddCommand();
+        public virtual void OnAddCommand() => ListEvents?.OnAddCommand();
 
         public void OnEditCommand() => ListEvents?.OnEditCommand();
 

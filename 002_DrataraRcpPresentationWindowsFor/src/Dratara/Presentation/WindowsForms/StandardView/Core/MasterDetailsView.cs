@@ -30,6 +30,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         public abstract void EnableAdditionalDetailsViews();
 
+        public void OnRefreshCommand() => (EventsHandler as IViewEvents)?.OnRefreshCommand();
+
         public void OnCurrentDetailsTabChanged()
         {
             if (!TabPagesEnableChanging)

@@ -6,7 +6,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface IEmployeeAddView : IAddView
+    public interface IEmployeeAddView : IAddView, IEmployeeDataView
     {
         bool IsDataValidated { get; set; }
         bool EmployeeWasCreated { get; set; }

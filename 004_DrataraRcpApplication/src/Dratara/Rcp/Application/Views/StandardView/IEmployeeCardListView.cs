@@ -4,5 +4,6 @@ namespace Dratara.Rcp.Application.Views.StandardView
 {
     public interface IEmployeeCardListView : IListView
     {
+        void FillControls(System.Collections.Generic.IList<Dratara.Rcp.Domain.Entities.EmployeeCard> cards);
     }
 }

@@ -7,7 +7,7 @@ using Dratara.Rcp.Domain.Enumerations;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface IEmployeeEditView : IEditView
+    public interface IEmployeeEditView : IEditView, IEmployeeDataView
     {
         void FillControls(Employee employee);
         void FillGroups(IList<Group> groups);

@@ -1,0 +1,42 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    public interface IEmployeeDetailsViewPresenter : IDetailsViewPresenter
+    {
+    }
+
+    public class EmployeeDetailsViewPresenter : DetailsViewPresenter<Employee, IEmployeeDetailsView>, IEmployeeDetailsViewPresenter, IEmployeeDetailsViewEvents
+    {
+        private readonly IEmployeeCardListViewPresenter _cards;
+
+        public EmployeeDetailsViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
+        {
+            _cards = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCardListViewPresenter>();
+        }
+
+        public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new EmployeeDetailsViewPresenter(services, viewUID);
+
+        public override void LocalizeView()
+        {
+            View.LabelRcpID = "RCP number:";
+            View.LabelFirstName = "First name:";
+            View.LabelLastName = "Last name:";
+            View.LabelGroup = "Group:";
+            View.LabelCalendar = "Calendar:";
+            View.LabelEmail = "E-mail:";
+            View.GroupGeneralText = "General";
+            View.GroupAuthenticationFactor = "Cards";
+        }
+
+        public override void FillView()
+        {
+            View.FillControls(Entity);
+            _cards.ShowCards(View.EmployeeCardListView, Entity.ID);
+        }
+    }
+}
