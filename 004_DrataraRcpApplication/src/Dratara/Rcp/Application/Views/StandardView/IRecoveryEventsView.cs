@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Rcp.Domain.Entities;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface IRecoveryEventsView : IDialog
+    {
+        void FillTerminals(IList<Terminal> terminals);
+        int? TerminalID { get; set; }
+        bool IsDeviceAttached { get; }
+    }
+}
