@@ -5,9 +5,8 @@ using Dratara.Rcp.Domain.Enumerations;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface IOvertimeTypeListView : IListView
+    public interface IOvertimeTypeListView : IEntityListView<OvertimeType>
     {
-        void FillControls(OvertimeType[] OvertimeTypes);
         void FillEventTypes(IList<EventType> eventTypes);
         WorkMode.RcpMasterWorkModeTypes WorkMode { get; set; }
         string GridColumnCodeCaption { get; set; }

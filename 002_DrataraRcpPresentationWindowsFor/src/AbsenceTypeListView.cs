@@ -1,0 +1,9 @@
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+
+namespace Dratara.Rcp.Presentation.WindowsForms.Views
+{
+    public class AbsenceTypeListView : TypeListView<AbsenceType>, IAbsenceTypeListView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Rcp.Domain.Entities;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface IRangeAttendanceTypeAddView : IAddView, IEntityFieldsView<RangeAttendanceType>
+    {
+    }
+}
