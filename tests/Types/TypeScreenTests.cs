@@ -98,7 +98,7 @@ namespace Dratara.Tests.Types
         }
 
         [Fact]
-        public void AbsenceTypeIsAddedEditedAndDeletedAndAnEmptyNameIsRefused()
+        public void AbsenceTypeIsAddedEditedAndDeletedAndAnEmptyCodeIsRefused()
         {
             using (var f = Start())
             {
@@ -106,10 +106,10 @@ namespace Dratara.Tests.Types
                 var list = (Dratara.Presentation.WindowsForms.StandardView.Core.ListView)screen.ListView;
                 f.Loader.Answers.Enqueue(dialog =>
                 {
-                    Set(dialog, "Code", "SL");
-                    AppFixture.Ok(dialog);
-                    Assert.Equal("Enter a name.", Error(dialog));
                     Set(dialog, "Name", "Sick leave");
+                    AppFixture.Ok(dialog);
+                    Assert.Equal("Enter a code.", Error(dialog));
+                    Set(dialog, "Code", "SL");
                     AppFixture.Ok(dialog);
                 });
                 list.OnAddCommand();
@@ -126,6 +126,140 @@ namespace Dratara.Tests.Types
                 AnsweringYes(list.OnDeleteCommand);
                 Assert.Empty(new DataService<AbsenceType>(f.Database).GetAll());
                 Assert.Equal(0, Grid(list).RowCount);
+            }
+        }
+
+        [Fact]
+        public void GroupIsAddedEditedAndDeletedAndAnEmptyNameIsRefused()
+        {
+            using (var f = Start())
+            {
+                var list = (Dratara.Presentation.WindowsForms.StandardView.Core.ListView)Open<IGroupMasterDetailsViewPresenter>(f).ListView;
+                f.Loader.Answers.Enqueue(dialog =>
+                {
+                    AppFixture.Ok(dialog);
+                    Assert.Equal("Enter a name.", Error(dialog));
+                    Set(dialog, "Name", "Office");
+                    Set(dialog, "Description", "First floor");
+                    AppFixture.Ok(dialog);
+                });
+                list.OnAddCommand();
+                var groups = f.Services.GetService<GroupDataService>();
+                Assert.Equal("First floor", groups.GetAll().Single().Description);
+
+                f.Loader.Answers.Enqueue(dialog => { Set(dialog, "Name", "Plant"); AppFixture.Ok(dialog); });
+                list.OnEditCommand();
+                Assert.Equal("Plant", groups.GetAll().Single().Name);
+                Assert.Equal("Plant", Cell(list, 0, "Name"));
+
+                AnsweringYes(list.OnDeleteCommand);
+                Assert.Empty(groups.GetAll());
+            }
+        }
+
+        [Fact]
+        public void EditMeetingAChangeByAnotherUserShowsTheStoredRecordAndKeepsMine()
+        {
+            using (var f = Start())
+            {
+                var types = new DataService<AbsenceType>(f.Database);
+                var type = new AbsenceType { Code = "UL", Name = "Unpaid leave" };
+                types.Add(type);
+                var list = Open<IAbsenceTypeMasterDetailsViewPresenter>(f).ListView;
+                Select(list, 0);
+                f.Loader.Answers.Enqueue(dialog =>
+                {
+                    f.Database.Execute("UPDATE [AbsenceType] SET [Name] = @p0, [Version] = [Version] + 1 WHERE [ID] = @p1", "Leave without pay", type.ID);
+                    Set(dialog, "Name", "Unpaid");
+                    AppFixture.Ok(dialog);
+                });
+                f.Loader.Answers.Enqueue(dialog =>
+                {
+                    Assert.Equal(new object[] { "Unpaid leave", "Unpaid", "Leave without pay" }, Enumerable.Range(0, 3).Select(i => Cell(dialog, i, "Name")));
+                    AppFixture.Ok(dialog);
+                });
+                ((IListViewEvents)list.EventsHandler).OnEditCommand();
+
+                var stored = types.Get(type.ID);
+                Assert.Equal("Unpaid", stored.Name);
+                Assert.Equal(3, stored.Version);
+                Assert.Equal("Unpaid", Cell((Control)list, 0, "Name"));
+            }
+        }
+
+        [Fact]
+        public void DeleteOfAnEventTypeInUseShowsWhatUsesIt()
+        {
+            using (var f = Start())
+            {
+                var eventType = new EventType { Code = "IN", Name = "Entry" };
+                new DataService<EventType>(f.Database).Add(eventType);
+                new DataService<OvertimeType>(f.Database).Add(new OvertimeType { Code = "N", Name = "Night", StartEventTypeID = eventType.ID });
+                var list = (Dratara.Presentation.WindowsForms.StandardView.Core.ListView)Open<IEventTypeMasterDetailsViewPresenter>(f).ListView;
+                Select(list, 0);
+                object entries = null;
+                f.Loader.Answers.Enqueue(dialog => { entries = Find<ListBoxControl>(dialog).DataSource; AppFixture.Cancel(dialog); });
+
+                AnsweringYes(list.OnDeleteCommand);
+
+                Assert.Equal(new[] { "OvertimeType (1)" }, entries);
+                Assert.NotNull(new DataService<EventType>(f.Database).Get(eventType.ID));
+                Assert.Equal(1, Grid(list).RowCount);
+            }
+        }
+
+        [Fact]
+        public void OvertimeTypeEditPicksItsStartEventType()
+        {
+            using (var f = Start())
+            {
+                var events = new DataService<EventType>(f.Database);
+                events.Add(new EventType { Code = "IN", Name = "Entry" });
+                var exit = new EventType { Code = "OUT", Name = "Exit" };
+                events.Add(exit);
+                var overtime = new OvertimeType { Code = "50", Name = "Overtime 50%" };
+                new DataService<OvertimeType>(f.Database).Add(overtime);
+                var screen = Open<IOvertimeTypeMasterDetailsViewPresenter>(f);
+                Select(screen.ListView, 0);
+                f.Loader.Answers.Enqueue(dialog =>
+                {
+                    Find<LookUpEdit>(dialog).Text = "Exit";
+                    Set(dialog, "IncludeIntoWorkingHours", true);
+                    AppFixture.Ok(dialog);
+                });
+                ((IListViewEvents)screen.ListView.EventsHandler).OnEditCommand();
+
+                var stored = new DataService<OvertimeType>(f.Database).Get(overtime.ID);
+                Assert.Equal(exit.ID, stored.StartEventTypeID);
+                Assert.True(stored.IncludeIntoWorkingHours);
+                Assert.Equal("Exit", Find<LookUpEdit>((Control)screen.DetailsView).Text);
+            }
+        }
+
+        [Fact]
+        public void TwoEmployeesAreAssignedToAGroup()
+        {
+            using (var f = Start())
+            {
+                var group = new Group { Name = "Office" };
+                f.Services.GetService<GroupDataService>().Add(group);
+                var employees = f.Services.GetService<EmployeeDataService>();
+                foreach (var name in new[] { "Nowak", "Kowalski", "Wiśniewski" })
+                    employees.Add(new Employee { RcpID = name.Substring(0, 1), LastName = name, FirstName = "Jan" });
+                var screen = Open<IGroupMasterDetailsViewPresenter>(f);
+                Select(screen.ListView, 0);
+                f.Loader.Answers.Enqueue(dialog =>
+                {
+                    Assert.Equal(3, Grid(dialog).RowCount);
+                    Grid(dialog).SelectRow(0);
+                    Grid(dialog).SelectRow(2);
+                    AppFixture.Ok(dialog);
+                });
+                ((IGroupListViewEvents)screen.ListView.EventsHandler).OnAssignEmployeesCommand();
+
+                Assert.Equal(new[] { "Nowak", "Wiśniewski" }, employees.GetByGroup(group.ID).Select(e => e.LastName).OrderBy(n => n.Length));
+                var details = Find<GridControl>((Control)screen.DetailsView, "gridControlEmployees");
+                Assert.Equal(2, ((IList)details.DataSource).Count);
             }
         }
     }
