@@ -57,8 +57,16 @@ namespace Dratara.Presentation.WindowsForms.Core
         {
             var events = EventsHandler as IBaseViewEvents;
             events?.OnLoading();
+            InitControls();
             base.OnLoad(e);
             events?.OnLoaded();
+        }
+
+        /// <summary>
+        /// Builds what shows the presenter's captions, which the presenter sets while the view loads.
+        /// </summary>
+        protected virtual void InitControls()
+        {
         }
 
         public virtual void SetCommandState(ICommand command, CommandState commandState)

@@ -133,12 +133,12 @@ namespace Dratara.Application.Presenters.Core
 
         public void OnLoading()
         {
+            LocalizeView();
             CurrentState.OnLoading();
         }
 
         public void OnLoaded()
         {
-            LocalizeView();
             CurrentState.OnLoaded();
         }
 

@@ -108,14 +108,13 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.Columns.Add(column);
         }
 
-        protected override void OnLoad(System.EventArgs e)
+        protected override void InitControls()
         {
             if (!_columnsCreated)
             {
                 _columnsCreated = true;
                 InitGridColumns();
             }
-            base.OnLoad(e);
         }
 
         public virtual void OnAssignCommand() => Events?.OnAssignCommand();

@@ -136,14 +136,13 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.Columns.Add(column);
         }
 
-        protected override void OnLoad(EventArgs e)
+        protected override void InitControls()
         {
             if (!_columnsCreated)
             {
                 _columnsCreated = true;
                 InitGridColumns();
             }
-            base.OnLoad(e);
         }
 
         public string GridColumnNameCaption { get; set; }

@@ -61,14 +61,13 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.Columns.Add(column);
         }
 
-        protected override void OnLoad(System.EventArgs e)
+        protected override void InitControls()
         {
             if (!_columnsCreated)
             {
                 _columnsCreated = true;
                 InitGridColumns();
             }
-            base.OnLoad(e);
         }
     }
 }
