@@ -204,6 +204,21 @@ CREATE TABLE [EventLogEntry] (
     [IsDeleted] BIT NOT NULL,
     [IsFotoExist] BIT NOT NULL
 );
+CREATE TABLE [AutoImportEventConfig] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [IsEnabled] BIT NOT NULL,
+    [FolderPath] NVARCHAR(260),
+    [IntervalMinutes] INT NOT NULL
+);
+CREATE TABLE [AutoImportEventResult] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [ImportedOn] DATETIME NOT NULL,
+    [FileName] NVARCHAR(260),
+    [ImportedCount] INT NOT NULL,
+    [Error] NVARCHAR(500)
+);
 CREATE TABLE [Operator] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,
     [Version] INT NOT NULL,
