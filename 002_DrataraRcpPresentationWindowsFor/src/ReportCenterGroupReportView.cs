@@ -744,7 +744,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             GroupAndPersonSelector.SetDefaultValues(who, selectedIds);
         }
 
-        private TimeRangeSelectorControl TimeRangeSelector => timeRangeSelectorLayoutControl.TimeRangeSelector;
+        private Standard.Common.TimeRangeSelector.TimeRangeSelectorControl TimeRangeSelector => timeRangeSelectorLayoutControl.TimeRangeSelector;
 
         public void InitGridReportDetailsColumns(List<RcpColumnInfo> columns)
         {

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
@@ -88,6 +89,50 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         }
 
         public void OnRefreshCommand() => Events?.OnRefreshCommand();
+
+        public string AssignButtonCaption { get; set; }
+
+        public Image AssignButtonGlyph { get; set; }
+
+        public string RemoveAssignButtonCaption { get; set; }
+
+        public Image RemoveAssignButtonGlyph { get; set; }
+
+        public string RefreshButtonCaption { get; set; }
+
+        public bool RefreshButtonEnabled { get; set; }
+
+        public Image RefreshButtonGlyph { get; set; }
+
+        public BarItemVisibility RefreshButtonVisibility { get; set; }
+
+        public string ReportButtonCaption { get; set; }
+
+        public bool ReportButtonEnabled { get; set; }
+
+        public Image ReportButtonGlyph { get; set; }
+
+        public string HelpButtonCaption { get; set; }
+
+        public bool HelpButtonEnabled { get; set; }
+
+        public Image HelpButtonGlyph { get; set; }
+
+        public BarItemVisibility HelpButtonVisibility { get; set; }
+
+        public short ObjectCode { get; set; }
+
+        public string SelecedObjectName { get; set; }
+
+        public int SelectedObjectId { get; set; }
+
+        public string ToolTipObjectDeletedText { get; set; }
+
+        public string ToolTipSynchronizationErrorText { get; set; }
+
+        public string ToolTipSynchronizationNotExecutedText { get; set; }
+
+        public string ToolTipSynchronizationSuccessText { get; set; }
 
         public string GridColumnNameCaption { get; set; }
 

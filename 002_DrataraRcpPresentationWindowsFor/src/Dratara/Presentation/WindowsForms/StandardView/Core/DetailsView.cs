@@ -40,6 +40,30 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         public BarItemVisibility PrintButtonVisibility { set => DetailControlToolbar.PrintButtonVisibility = value; }
 
+        public string EditButtonCaption { get; set; }
+
+        public Image EditButtonGlyph { get; set; }
+
+        public BarItemVisibility EditButtonVisibility { get; set; }
+
+        public string DeleteButtonCaption { get; set; }
+
+        public Image DeleteButtonGlyph { get; set; }
+
+        public string RefreshButtonCaption { get; set; }
+
+        public Image RefreshButtonGlyph { get; set; }
+
+        public BarItemVisibility RefreshButtonVisibility { get; set; }
+
+        public string PrintButtonCaption { get; set; }
+
+        public Image PrintButtonGlyph { get; set; }
+
+        public string HelpButtonCaption { get; set; }
+
+        public Image HelpButtonGlyph { get; set; }
+
         public void OnEditCommand() => (EventsHandler as IDetailsViewEvents)?.OnEditCommand();
 
         public void OnRefreshCommand() => (EventsHandler as IViewEvents)?.OnRefreshCommand();

@@ -146,6 +146,32 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             base.OnLoad(e);
         }
 
+        public string AddButtonCaption { get; set; }
+
+        public string EditButtonCaption { get; set; }
+
+        public string DeleteButtonCaption { get; set; }
+
+        public string RefreshButtonCaption { get; set; }
+
+        public BarItemVisibility RefreshButtonVisibility { get; set; }
+
+        public string ReportButtonCaption { get; set; }
+
+        public string HelpButtonCaption { get; set; }
+
+        public BarItemVisibility HelpButtonVisibility { get; set; }
+
+        public string SearchText { get; set; }
+
+        public string ToolTipObjectDeletedText { get; set; }
+
+        public string ToolTipSynchronizationErrorText { get; set; }
+
+        public string ToolTipSynchronizationNotExecutedText { get; set; }
+
+        public string ToolTipSynchronizationSuccessText { get; set; }
+
         public string GridColumnNameCaption { get; set; }
 
         public string GridColumnDescriptionCaption { get; set; }

@@ -2,7 +2,7 @@ using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface IReportDefinitionOptimisticConcurrencyViewEvents : IOptimisticConcurrencyViewEvents
+    public interface IReportDefinitionOptimisticConcurrencyViewEvents
     {
         void OnTestCommand();
     }

@@ -2,7 +2,8 @@ using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Application.Views.StandardView.Common
 {
-    public interface IReportDefinitionGroupAssignViewEvents : IAssignViewEvents
+    public interface IReportDefinitionGroupAssignViewEvents
     {
+        void OnTestCommand();
     }
 }

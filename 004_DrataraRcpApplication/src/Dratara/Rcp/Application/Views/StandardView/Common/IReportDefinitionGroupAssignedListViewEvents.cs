@@ -2,7 +2,7 @@ using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Application.Views.StandardView.Common
 {
-    public interface IReportDefinitionGroupAssignedListViewEvents : IAssignedListViewEvents
+    public interface IReportDefinitionGroupAssignedListViewEvents
     {
         void OnTestCommand();
     }

@@ -2,7 +2,7 @@ using Dratara.Application.Views.Core;
 
 namespace Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport
 {
-    public interface IReportCenterGroupReportViewEvents : IBaseViewEvents
+    public interface IReportCenterGroupReportViewEvents
     {
         void OnReportCommand();
         void OnGenerateResultCommand();
