@@ -16,7 +16,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject Appearance { get; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object CellValue { get; }
+        public object CellValue { get; set; }
         public string DisplayText { get; set; }
         public bool Handled { get; set; }
         public GridCellInfo Cell { get; internal set; }
