@@ -88,7 +88,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
                 // Command 1036 drives the OK button. It stays visible in every state except
                 // Hidden, and it is enabled only as IsEnabled decides.
                 case 1036:
-                    this.btnOK.Enabled = this.IsEnabled(commandState);
+                    this.btnOK.Enabled = IsEnabled(commandState);
                     this.btnOK.Visible = commandState != CommandState.Hidden;
                     break;
                 // Command 1 is handled here on purpose, so it never reaches the base handler.

@@ -55,6 +55,10 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         public string GridColumnDescriptionCaption { get; set; }
 
+        public bool ButtonSelectAllVisible { get; set; }
+
+        public bool ButtonDeselectAllVisible { get; set; }
+
         public object DataSource
         {
             get => gridControl.DataSource;

@@ -1,0 +1,45 @@
+using System.Data;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Terminal.CommonControls;
+
+namespace Dratara.Rcp.Presentation.WindowsForms.Views
+{
+    public class TerminalAddView : AddView, ITerminalAddView
+    {
+        private TerminalFieldsControl terminalFields;
+
+        public TerminalAddView()
+        {
+            InitializeComponent();
+        }
+
+        public void FillControls(Terminal terminal, DataTable communicationTypes) => terminalFields.FillControls(terminal, communicationTypes);
+
+        public void ReadControls(Terminal terminal) => terminalFields.ReadControls(terminal);
+
+        public override void ShowValidatingErrors(ValidationResult validationResult) => ShowErrors(validationResult, terminalFields.Editors);
+
+        private void InitializeComponent()
+        {
+            this.terminalFields = new TerminalFieldsControl();
+            this.SuspendLayout();
+            // 
+            // terminalFields
+            // 
+            this.terminalFields.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.terminalFields.Name = "terminalFields";
+            this.terminalFields.ShowChannel(true, true);
+            // 
+            // TerminalAddView
+            // 
+            this.Controls.Add(this.terminalFields);
+            this.terminalFields.BringToFront();
+            this.Name = "TerminalAddView";
+            this.Size = new System.Drawing.Size(420, 230);
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Rcp.Domain.Entities;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface ITerminalDetailsView : IDetailsView
+    {
+        void FillControls(Terminal terminal, string terminalType, string channel);
+    }
+}

@@ -1,0 +1,10 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface ITerminalListViewEvents : IListViewEvents
+    {
+        void OnCommunicationChannelCommand();
+        void OnResearchTerminalsCommand();
+    }
+}
