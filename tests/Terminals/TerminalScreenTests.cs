@@ -160,5 +160,130 @@ namespace Dratara.Tests.Terminals
                 Assert.Equal(0, Grid(list).RowCount);
             }
         }
+
+        [Fact]
+        public void GenericTerminalTakesTheChosenChannelAndADuplicateNumberIsRefused()
+        {
+            using (var f = Start())
+            {
+                new DataService<Terminal>(f.Database).Add(new Terminal { Name = "Gate", TerminalTAID = 1, CommunicationIPAddress = "127.0.0.1", CommunicationIPPortNumber = 5000 });
+                var list = (TerminalListView)Open(f).ListView;
+                f.Loader.Answers.Enqueue(ChooseType(TerminalType.Generic));
+                f.Loader.Answers.Enqueue(dialog =>
+                {
+                    var view = (ITerminalAddView)dialog;
+                    view.FillControls(new Terminal { Name = "Door", TerminalTAID = 1, CommunicationType = (byte)CommunicationType.SerialPort, CommunicationSerialPortNumber = 2 }, TerminalRules.CommunicationTypes());
+                    AppFixture.Ok(dialog);
+                    Assert.Equal("A terminal with this number already exists.", Error(dialog));
+                    view.FillControls(new Terminal { Name = "Door", TerminalTAID = 5, CommunicationType = (byte)CommunicationType.SerialPort, CommunicationSerialPortNumber = 2 }, TerminalRules.CommunicationTypes());
+                    AppFixture.Ok(dialog);
+                });
+                list.OnAddCommand();
+                var stored = Stored(f, 5);
+                Assert.Equal(((byte)TerminalType.Generic, (byte)CommunicationType.SerialPort, 2), (stored.TerminalType, stored.CommunicationType, stored.CommunicationSerialPortNumber));
+                Assert.Equal(2, Grid(list).RowCount);
+            }
+        }
+
+        [Fact]
+        public void EditMeetingAnotherUsersChangeKeepsMineAfterTheConflictScreen()
+        {
+            using (var f = Start())
+            {
+                var service = new DataService<Terminal>(f.Database);
+                var terminal = new Terminal { Name = "Gate", TerminalTAID = 1, TerminalType = (byte)TerminalType.RCPPoint, CommunicationIPAddress = "127.0.0.1", CommunicationIPPortNumber = 5000 };
+                service.Add(terminal);
+                var list = (TerminalListView)Open(f).ListView;
+                Terminal[] shown = null;
+                f.Loader.Answers.Enqueue(dialog =>
+                {
+                    ((IRCPPointTerminalEditView)dialog).FillControls(new Terminal { Name = "Front gate", TerminalTAID = 1, CommunicationIPAddress = "127.0.0.1", CommunicationIPPortNumber = 5001 });
+                    terminal.Name = "Back gate";
+                    service.Update(terminal);
+                    AppFixture.Ok(dialog);
+                });
+                f.Loader.Answers.Enqueue(dialog =>
+                {
+                    shown = ((System.Collections.Generic.List<Terminal>)((TerminalOptimisticConcurrencyView)dialog).DataSource).ToArray();
+                    AppFixture.Ok(dialog);
+                });
+                list.OnEditCommand();
+                Assert.Equal(new[] { "Gate", "Front gate", "Back gate" }, shown.Select(t => t.Name));
+                Assert.Equal(("Front gate", 5001), (service.Get(terminal.ID).Name, service.Get(terminal.ID).CommunicationIPPortNumber));
+                Assert.Equal("Front gate", Grid(list).GetRowCellValue(0, "Name"));
+            }
+        }
+
+        [Fact]
+        public void CommunicationChannelConnectsToTheTerminalsAddress()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            using (var f = Start())
+            {
+                new DataService<Terminal>(f.Database).Add(new Terminal { Name = "Gate", TerminalTAID = 1, CommunicationIPAddress = "127.0.0.1", CommunicationIPPortNumber = port });
+                var list = (TerminalListView)Open(f).ListView;
+                f.Loader.Answers.Enqueue(dialog =>
+                {
+                    AppFixture.Ok(dialog);
+                    Assert.Equal($"Connected to 127.0.0.1:{port}.", Find<MemoEdit>(dialog).EditValue);
+                    listener.Stop();
+                    AppFixture.Ok(dialog);
+                    Assert.StartsWith($"Cannot connect to 127.0.0.1:{port}: ", (string)Find<MemoEdit>(dialog).EditValue);
+                    AppFixture.Cancel(dialog);
+                });
+                ((ITerminalListViewEvents)list.EventsHandler).OnCommunicationChannelCommand();
+                Assert.Empty(f.Loader.Answers);
+            }
+        }
+
+        [Fact]
+        public void PickersListTheMachinesSerialPortsAndNoControllerWhereNoneAnswers()
+        {
+            using (var f = Start())
+            {
+                var list = (TerminalListView)Open(f).ListView;
+                f.Loader.Answers.Enqueue(ChooseType(TerminalType.Generic));
+                f.Loader.Answers.Enqueue(dialog =>
+                {
+                    var com = Find<COMPortSelectorCtrl>(dialog);
+                    com.ShowPopup();
+                    var ports = Find<ListBoxControl>(com.Properties.PopupControl);
+                    Assert.Equal(System.IO.Ports.SerialPort.GetPortNames().OrderBy(n => n), ports.Items.Cast<System.Collections.Generic.KeyValuePair<string, string>>().Select(p => p.Key).OrderBy(n => n));
+                    if (ports.Items.Count > 0)
+                    {
+                        ports.SelectedIndex = 0;
+                        typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ports, new object[] { EventArgs.Empty });
+                        Assert.Equal(((COMPortListPopupContainerCtrl)com.Properties.PopupControl).SelectedComPort.ToString(), com.EditValue);
+                    }
+                    var ip = Find<IPAddressListSelectorCtrl>(dialog);
+                    ip.EditValue = "127.0.0.1";
+                    ip.ShowPopup();
+                    Assert.Empty(Find<ListBoxControl>(ip.Properties.PopupControl).Items);
+                    ip.ClosePopup();
+                    Assert.Equal("127.0.0.1", ip.EditValue);
+                    AppFixture.Cancel(dialog);
+                });
+                list.OnAddCommand();
+                Assert.Equal(0, Grid(list).RowCount);
+            }
+        }
+
+        [Fact]
+        public void ResearchFindsNoTerminalWithoutADevice()
+        {
+            using (var f = Start())
+            {
+                var list = (TerminalListView)Open(f).ListView;
+                f.Loader.Answers.Enqueue(dialog =>
+                {
+                    Assert.Equal(0, Grid(dialog).RowCount);
+                    AppFixture.Ok(dialog);
+                });
+                ((ITerminalListViewEvents)list.EventsHandler).OnResearchTerminalsCommand();
+                Assert.Empty(new DataService<Terminal>(f.Database).GetAll());
+            }
+        }
     }
 }
