@@ -37,7 +37,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             this.Controls.Add(this.terminalFields);
             this.terminalFields.BringToFront();
             this.Name = "PR602LCDTerminalEditView";
-            this.Size = new System.Drawing.Size(420, 200);
+            this.Size = new System.Drawing.Size(420, 135);
             this.ResumeLayout(false);
         }
     }

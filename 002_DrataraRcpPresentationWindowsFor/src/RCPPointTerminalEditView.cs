@@ -37,7 +37,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             this.Controls.Add(this.terminalFields);
             this.terminalFields.BringToFront();
             this.Name = "RCPPointTerminalEditView";
-            this.Size = new System.Drawing.Size(420, 200);
+            this.Size = new System.Drawing.Size(420, 160);
             this.ResumeLayout(false);
         }
     }

@@ -38,7 +38,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             this.Controls.Add(this.terminalFields);
             this.terminalFields.BringToFront();
             this.Name = "TerminalAddView";
-            this.Size = new System.Drawing.Size(420, 230);
+            this.Size = new System.Drawing.Size(420, 220);
             this.ResumeLayout(false);
         }
     }

@@ -38,6 +38,13 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Terminal.CommonCo
             layoutItemIPAddress.Visibility = layoutItemIPPortNumber.Visibility = ipAddress ? LayoutVisibility.Always : LayoutVisibility.Never;
             layoutItemCOMPort.Visibility = comPort ? LayoutVisibility.Always : LayoutVisibility.Never;
             layoutItemCommunicationType.Visibility = ipAddress && comPort ? LayoutVisibility.Always : LayoutVisibility.Never;
+            var y = 52;
+            foreach (var item in new[] { layoutItemCommunicationType, layoutItemIPAddress, layoutItemIPPortNumber, layoutItemCOMPort })
+            {
+                var shown = item.Visibility == LayoutVisibility.Always;
+                item.Location = new System.Drawing.Point(0, shown ? y : 0);
+                y += shown ? 26 : 0;
+            }
         }
 
         public Control[] Editors => new Control[] { txtName, spinTerminalTAID, ipAddressSelector, spinIPPortNumber, comPortSelector };
@@ -86,6 +93,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Terminal.CommonCo
             this.layoutItemCOMPort = new DevExpress.XtraLayout.LayoutControlItem();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
             this.layoutControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.spinTerminalTAID.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinIPPortNumber.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // txtName
@@ -174,6 +183,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Terminal.CommonCo
             this.Controls.Add(this.layoutControl1);
             this.Name = "TerminalFieldsControl";
             this.Size = new System.Drawing.Size(400, 160);
+            ((System.ComponentModel.ISupportInitialize)(this.spinTerminalTAID.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinIPPortNumber.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
             this.layoutControl1.ResumeLayout(false);
             this.ResumeLayout(false);
