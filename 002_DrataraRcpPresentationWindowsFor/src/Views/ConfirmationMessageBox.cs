@@ -5,8 +5,8 @@ using Dratara.Rcp.Domain.Enumerations;
 namespace Dratara.Rcp.Presentation.WindowsForms.Views
 {
     /// <summary>
-    /// A question with Yes and No, and Cancel when three captions are given; with four captions
-    /// (Yes, Yes to all, No, No to all) the "to all" answers are not offered.
+    /// A question with Yes and No (and Cancel when a third caption is given); the captions of the
+    /// "to all" buttons are not shown.
     /// </summary>
     public static class ConfirmationMessageBox
     {
