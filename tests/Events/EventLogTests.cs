@@ -168,6 +168,36 @@ namespace Dratara.Tests.Events
         }
 
         [Fact]
+        public void AnEditMeetingAnotherUsersChangeShowsBothAndKeepsMine()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var employee = AddEmployee(f, "7", "Smith");
+                var log = new EventLogEntryDataService(f.Database);
+                var stored = new EventLogEntry { EmployeeID = employee.ID, EventTypeID = AddEventType(f, "IN", "Entry").ID, LoggedOn = new DateTime(2026, 3, 2, 8, 0, 0) };
+                log.Add(stored);
+                var list = Open<IEventLogEntryMasterDetailsViewPresenter>(f);
+                var theirs = log.Get(stored.ID);
+                theirs.LoggedOn = new DateTime(2026, 3, 2, 9, 0, 0);
+                log.Update(theirs);
+
+                Focus(list, 0);
+                object[] rows = null;
+                f.Loader.Answers.Enqueue(v => { ((EventLogEntryEditView)v).LoggedOn = new DateTime(2026, 3, 2, 7, 30, 0); AppFixture.Ok(v); });
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    rows = ((System.Collections.IList)((EventLogEntryOptimisticConcurrencyView)v).DataSource).Cast<object>().ToArray();
+                    AppFixture.Ok(v);
+                });
+                ((IListViewEvents)list.EventsHandler).OnEditCommand();
+
+                Assert.Equal(new[] { 8, 7, 9 }, rows.Cast<EventLogEntry>().Select(e => e.LoggedOn.Hour));
+                Assert.Equal(new DateTime(2026, 3, 2, 7, 30, 0), log.Get(stored.ID).LoggedOn);
+            }
+        }
+
+        [Fact]
         public void TheMonitorShowsANewEvent()
         {
             using (var f = new AppFixture())
