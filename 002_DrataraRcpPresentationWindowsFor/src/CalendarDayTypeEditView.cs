@@ -15,7 +15,7 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.CalendarDayType;
-using Dratara.Rcp.Resources;
+using Dratara.Rcp;
 using System.Drawing;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

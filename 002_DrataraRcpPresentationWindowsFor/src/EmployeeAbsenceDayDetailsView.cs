@@ -17,7 +17,7 @@ using Dratara.Rcp.Domain;
 using Dratara.Application.Services.Core;
 using Dratara.Rcp.Application.Services.CalculationEngine.Common;
 using DevExpress.XtraGrid.Views.Grid;
-using Dratara.Rcp.Application.Views.TreeView;
+using Dratara.Rcp.Application.Views;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
@@ -26,7 +26,7 @@ using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendance
 using Dratara.Rcp.Domain.Enumerations.DayDefinition;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.DaysList;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.AttTypeSums;
-using Dratara.Rcp.Application.Services.CalculationEngine.Common.TaWorkResults;
+using static Dratara.Rcp.Application.Services.CalculationEngine.Common.TaWorkResults;
 using Dratara.Rcp.Application.Presenters.StandardView;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Presentation.WindowsForms.Common;

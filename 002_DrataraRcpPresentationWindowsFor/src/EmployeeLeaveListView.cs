@@ -25,7 +25,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Presentation.WindowsForms.Views
 {
-  public partial class EmployeeLeaveListView : ListView, IEmployeeLeaveListView
+  public partial class EmployeeLeaveListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, IEmployeeLeaveListView
   {
     private EmployeeLeaveCollection _employeeLeaveCollection;
     private BarStaticItem _toolbarYearStaticItem;

@@ -25,7 +25,7 @@ using Dratara.Rcp.Presentation.WindowsForms.Properties;
 
 namespace Dratara.Rcp.Presentation.WindowsForms.Views
 {
-  public class EventLogEntryListView : ListView, IEventLogEntryListView
+  public class EventLogEntryListView : Dratara.Presentation.WindowsForms.StandardView.Core.ListView, IEventLogEntryListView
   {
     #region Fields
 

@@ -214,7 +214,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 
 			if (_employees.Any())
 			{
-				foreach (Domain.Entities.Employee employee in _employees)
+				foreach (var employee in _employees)
 				{
 					lookUpEditSelectedObjectsId.Properties.Items.Add(employee.ID, employee.UserFriendlyName,
 						CheckState.Unchecked, true);
@@ -485,7 +485,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 				// pair.
 				int counter = COUNT_COLUMNS_IN_REPORT_ON_PAGE;
 
-				foreach (Domain.Entities.Employee employee in _resultEmployees)
+				foreach (var employee in _resultEmployees)
 				{
 					bool increaseCounterrForColumnName = counter == COUNT_COLUMNS_IN_REPORT_ON_PAGE;
 
@@ -535,7 +535,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 
 					int counter = COUNT_COLUMNS_IN_REPORT_ON_PAGE;
 
-					foreach (Domain.Entities.Employee employee in _resultEmployees)
+					foreach (var employee in _resultEmployees)
 					{
 						// This condition must stay identical to the one in CreateGridColumns,
 						// otherwise the values in the row no longer line up with the columns.
@@ -570,10 +570,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 
 		private RowCellEmployee CreateRowCellEmployee(DateTime day, Domain.Entities.Employee employee)
 		{
-			Domain.Entities.Employee calendarEmployee = _resultEmployees.FirstOrDefault(e => e.ID == employee.ID);
+			var calendarEmployee = _resultEmployees.FirstOrDefault(e => e.ID == employee.ID);
 
 			CalendarDay calendarDay = GetEmployeeCalendarDay(day, calendarEmployee);
-			CalendarDayType calendarDayType = calendarDay.CalendarDayType;
+			var calendarDayType = calendarDay.CalendarDayType;
 
 			RowCellEmployee rowCell = new RowCellEmployee()
 			{

@@ -147,7 +147,7 @@ namespace Dratara.Rcp.Application.Views.MainView
         string MenuItemLicenOrderTrialVersionText { set; }
         string ButtonExportDataToFileText { set; }
         string RibbonPageGroupOptionsCaption { set; }
-        string StatusBarLabelExternalDatabaseText { get; set; }
+        string StatusBarLabelExternalDatabaseText { set; }
         string LabelLicenceServerNotSetMessage { set; }
         string ConfirmationButtonYes { get; set; }
         string ConfirmationButtonYesToAll { get; set; }

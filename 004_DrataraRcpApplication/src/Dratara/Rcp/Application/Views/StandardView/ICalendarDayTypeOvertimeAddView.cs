@@ -12,7 +12,7 @@ namespace Dratara.Rcp.Application.Views.StandardView
         void FillOvertimeCountTypes(IList<ListItem> overtimeCountTypes);
         int? AttendanceTypeID { get; }
         byte OvertimeCountType { get; }
-        int? TypeOfOvertimeCalculation { get; set; }
+        int? TypeOfOvertimeCalculation { set; }
         TimeValue From { get; }
         TimeValue To { get; }
         string LabelAttendanceType { set; }

@@ -13,8 +13,8 @@ namespace Dratara.Rcp.Application.Views.StandardView
         int Year { get; }
         DateTime DateStartOfPeriod { get; }
         DateTime DateEndOfPeriod { get; }
-        int ReportGeneratedBy { get; set; }
-        DateTime ReportGeneratedDate { get; set; }
+        int ReportGeneratedBy { get; }
+        DateTime ReportGeneratedDate { get; }
         string Description { get; }
         string GroupReportHeader { get; }
         string EmployeeReportHeader { get; }
@@ -22,10 +22,10 @@ namespace Dratara.Rcp.Application.Views.StandardView
         string LabelDescription { set; }
         string LabelDateStartOfPeriod { set; }
         string LabelDateEndOfPeriod { set; }
-        string LabelModificationInfo { get; set; }
-        string LabelReportInfo { get; set; }
-        string LabelReportGeneratedBy { get; set; }
-        string LabelReportGeneratedDate { get; set; }
+        string LabelModificationInfo { set; }
+        string LabelReportInfo { set; }
+        string LabelReportGeneratedBy { set; }
+        string LabelReportGeneratedDate { set; }
         string LabelGroupReportHeader { set; }
         string LabelEmployeeReportHeader { set; }
         string GroupGeneralText { set; }

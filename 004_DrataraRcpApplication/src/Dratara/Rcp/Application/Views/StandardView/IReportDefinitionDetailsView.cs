@@ -15,8 +15,8 @@ namespace Dratara.Rcp.Application.Views.StandardView
         string LabelDateRangePeriod { set; }
         string LabelDateStartOfPeriod { set; }
         string LabelDateEndOfPeriod { set; }
-        string LabelModificationInfo { get; set; }
-        string LabelReportInfo { get; set; }
+        string LabelModificationInfo { set; }
+        string LabelReportInfo { set; }
         string LabelReportGeneratedBy { set; }
         string LabelReportGeneratedDate { set; }
         string LabelGroupReportHeader { set; }

@@ -48,7 +48,7 @@ namespace Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport
         string LabelAddFilterBarButtonItem { set; }
         string LabelEditFilterBarButtonItem { set; }
         string LabelRemoveFilterBarButtonItem { set; }
-        string LabelNoFilter { get; set; }
+        string LabelNoFilter { set; }
         string LabelBarBtnItemHeader { set; }
         string LabelEditHeaderBarButtonItem { set; }
         string LabelReportPrintButtonClick { set; }
@@ -61,15 +61,15 @@ namespace Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport
         string LabelPrintForSelectedEmployees { set; }
         string LabelFullExpand { set; }
         string LabelFullCollapse { set; }
-        string CaptionBarButtonItemEditColumnName { get; set; }
-        string CaptionBarButtonItemTextToCenter { get; set; }
-        string CaptionBarButtonItemTextToLeft { get; set; }
-        string CaptionBarButtonItemTextToRight { get; set; }
-        string CaptionBarButtonItemHideColumn { get; set; }
-        string CaptionBarButtonItemCanColumnMove { get; set; }
-        string CaptionBarButtonItemAddSummary { get; set; }
-        string CaptionBarButtonItemRemoveSummary { get; set; }
-        string CaptionTextDialogBoxInputNewValue { get; set; }
+        string CaptionBarButtonItemEditColumnName { set; }
+        string CaptionBarButtonItemTextToCenter { set; }
+        string CaptionBarButtonItemTextToLeft { set; }
+        string CaptionBarButtonItemTextToRight { set; }
+        string CaptionBarButtonItemHideColumn { set; }
+        string CaptionBarButtonItemCanColumnMove { set; }
+        string CaptionBarButtonItemAddSummary { set; }
+        string CaptionBarButtonItemRemoveSummary { set; }
+        string CaptionTextDialogBoxInputNewValue { set; }
         string CaptionGridColumnEmployeeName { set; }
         string CaptionGridColumnEmployeeGroup { set; }
         string CaptionGridColumnEmployeeRcpId { set; }

@@ -12,7 +12,7 @@ namespace Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport
 {
     public interface IReportsCreatorView : IView, ICommandSource
     {
-        string FormCaption { get; set; }
+        string FormCaption { set; }
         string CaptionGridColumnWorkDateStr { get; set; }
         string CaptionGridColumnColorCode { get; set; }
         string CaptionGridColumnWorkDayName { get; set; }
@@ -25,16 +25,16 @@ namespace Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport
         string CaptionGridColumnAttendanceTerminalName { get; set; }
         string CaptionGridColumnCode { get; set; }
         string WorkTotalsGroupCaption { get; set; }
-        string TotalAttendancesCaption { get; set; }
-        string GridColumnAbsenceTypeColorCaption { get; set; }
-        string GridColumnAbsenceTypeCodeCaption { get; set; }
-        string GridColumnAbsenceTypeNameCaption { get; set; }
-        string GridColumnDayCountCaption { get; set; }
-        string GridColumnLeftFromPreviousCaption { get; set; }
-        string GridColumnUsedCaption { get; set; }
-        string GridColumnRemainingCaption { get; set; }
-        string GridColumnIncludeIntoWorkingHoursCaption { get; set; }
-        string ToolbarItemYearText { get; set; }
+        string TotalAttendancesCaption { set; }
+        string GridColumnAbsenceTypeColorCaption { set; }
+        string GridColumnAbsenceTypeCodeCaption { set; }
+        string GridColumnAbsenceTypeNameCaption { set; }
+        string GridColumnDayCountCaption { set; }
+        string GridColumnLeftFromPreviousCaption { set; }
+        string GridColumnUsedCaption { set; }
+        string GridColumnRemainingCaption { set; }
+        string GridColumnIncludeIntoWorkingHoursCaption { set; }
+        string ToolbarItemYearText { set; }
         string CaptionButtonSelectUnselectAllGroups { set; }
         string LabelDateFromCaption { set; }
         string LabelDateToCaption { set; }
@@ -48,33 +48,33 @@ namespace Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport
         string LabelOvertimesCaption { get; set; }
         string WorkPeriodTotalSumsColumnCaption { get; set; }
         string WorkPeriodTotalSumsColumnValue { get; set; }
-        string PrintPreviewSubItem1FileCaption { get; set; }
-        string PrintPreviewSubItem2ViewCaption { get; set; }
-        string PrintPreviewSubItem3BackgroundCaption { get; set; }
-        string PrintPreviewBarItem2DocumentMapCaption { get; set; }
-        string PrintPreviewBarItem3ParametersCaption { get; set; }
-        string PrintPreviewBarItem4SearchCaption { get; set; }
-        string PrintPreviewBarItem5CustomizeCaption { get; set; }
-        string PrintPreviewBarItem6OpenCaption { get; set; }
-        string PrintPreviewBarItem7SaveCaption { get; set; }
-        string PrintPreviewBarItem8PrintCaption { get; set; }
-        string PrintPreviewBarItem9PrintCaption { get; set; }
-        string PrintPreviewBarItem10PageSetupCaption { get; set; }
-        string PrintPreviewBarItem11HeaderAndFooterCaption { get; set; }
-        string PrintPreviewBarItem12ScaleCaption { get; set; }
-        string PrintPreviewBarItem13HandToolCaption { get; set; }
-        string PrintPreviewBarItem14MagnifierCaption { get; set; }
-        string PrintPreviewBarItem15ZoomOutCaption { get; set; }
-        string PrintPreviewBarItem16ZoomInCaption { get; set; }
-        string PrintPreviewBarItem17FirstPageCaption { get; set; }
-        string PrintPreviewBarItem18PreviousPageCaption { get; set; }
-        string PrintPreviewBarItem19NextPageCaption { get; set; }
-        string PrintPreviewBarItem20LastPageCaption { get; set; }
-        string PrintPreviewBarItem21MultiplePagesCaption { get; set; }
-        string PrintPreviewBarItem22ColorCaption { get; set; }
-        string PrintPreviewBarItem23WatermarkCaption { get; set; }
-        string PrintPreviewStaticItem1NothingCaption { get; set; }
-        string PrintPreviewBarItem1StopCaption { get; set; }
+        string PrintPreviewSubItem1FileCaption { set; }
+        string PrintPreviewSubItem2ViewCaption { set; }
+        string PrintPreviewSubItem3BackgroundCaption { set; }
+        string PrintPreviewBarItem2DocumentMapCaption { set; }
+        string PrintPreviewBarItem3ParametersCaption { set; }
+        string PrintPreviewBarItem4SearchCaption { set; }
+        string PrintPreviewBarItem5CustomizeCaption { set; }
+        string PrintPreviewBarItem6OpenCaption { set; }
+        string PrintPreviewBarItem7SaveCaption { set; }
+        string PrintPreviewBarItem8PrintCaption { set; }
+        string PrintPreviewBarItem9PrintCaption { set; }
+        string PrintPreviewBarItem10PageSetupCaption { set; }
+        string PrintPreviewBarItem11HeaderAndFooterCaption { set; }
+        string PrintPreviewBarItem12ScaleCaption { set; }
+        string PrintPreviewBarItem13HandToolCaption { set; }
+        string PrintPreviewBarItem14MagnifierCaption { set; }
+        string PrintPreviewBarItem15ZoomOutCaption { set; }
+        string PrintPreviewBarItem16ZoomInCaption { set; }
+        string PrintPreviewBarItem17FirstPageCaption { set; }
+        string PrintPreviewBarItem18PreviousPageCaption { set; }
+        string PrintPreviewBarItem19NextPageCaption { set; }
+        string PrintPreviewBarItem20LastPageCaption { set; }
+        string PrintPreviewBarItem21MultiplePagesCaption { set; }
+        string PrintPreviewBarItem22ColorCaption { set; }
+        string PrintPreviewBarItem23WatermarkCaption { set; }
+        string PrintPreviewStaticItem1NothingCaption { set; }
+        string PrintPreviewBarItem1StopCaption { set; }
         string LayoutControlGroupReportTypesCaption { set; }
         string CheckBoxReportTypeTimeAndAttendanceDayListCaption { set; }
         string CheckBoxReportTypeTimeAndAttendanceDayListDetailsCaption { set; }
