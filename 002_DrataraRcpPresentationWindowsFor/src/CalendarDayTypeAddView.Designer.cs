@@ -1,3 +1,4 @@
+using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.CalendarDayType;
 namespace Dratara.Rcp.Presentation.WindowsForms.Views
 {
     partial class CalendarDayTypeAddView

@@ -23,14 +23,14 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
     using Dratara.Rcp.Application.Views.StandardView;
     using Dratara.Rcp.Domain.Attributes;
     using Dratara.Rcp.Domain.Entities;
-    using Dratara.Rcp.Presentation.WindowsForms.Utils;
+    using Dratara.Rcp.Presentation.WindowsForms;
     using Dratara.Application.Commands;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Domain.Core;
     using DevExpress.XtraBars;
     using Dratara.Rcp.Domain.Collections;
     using Dratara.Rcp.Domain.Exceptions;
-    using Dratara.Infrastructure.Utils.Resources;
+    using Dratara.Infrastructure.Utils;
     using Dratara.Rcp.Domain.Enumerations;
     using DevExpress.XtraLayout.Utils;
 

@@ -5,7 +5,7 @@ using DevExpress.XtraLayout;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Common.Events;
+using Dratara.Presentation.WindowsForms;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;

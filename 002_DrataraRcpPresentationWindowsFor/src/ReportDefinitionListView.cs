@@ -13,7 +13,7 @@ using Dratara.Presentation.Utils.Attributes;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Common;
-using Dratara.Presentation.WindowsForms.Common.Dialogs;
+using Dratara.Presentation.WindowsForms;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Collections;
