@@ -8,7 +8,7 @@ using Dratara.Rcp.Domain.Enumerations;
 
 namespace Dratara.Rcp.Application.Views.MainView
 {
-    public interface IMainView : IBaseView, ICommandSource
+    public interface IMainView : IView, ICommandSource
     {
         void ShowWarning(string message);
         void HideWarning();
