@@ -779,7 +779,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         public void ShowContextHelp(string contextId)
         {
         }
-        IBaseViewEvents IBaseView.EventsHandler { get; set; }
+        object IView.EventsHandler { get; set; }
 
         public void ClearControls()
         {
@@ -834,8 +834,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         /// </summary>
         public new IMainViewEvents EventsHandler
         {
-            get { return (IMainViewEvents) ((IBaseView)this).EventsHandler; }
-            set { ((IBaseView) this).EventsHandler = value; }
+            get { return (IMainViewEvents) ((IView)this).EventsHandler; }
+            set { ((IView) this).EventsHandler = value; }
         }
 
         public void FillCurrentServerName(string serverName)
