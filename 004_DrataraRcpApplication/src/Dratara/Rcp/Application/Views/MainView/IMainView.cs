@@ -8,7 +8,7 @@ using Dratara.Rcp.Domain.Enumerations;
 
 namespace Dratara.Rcp.Application.Views.MainView
 {
-    public interface IMainView : IBaseView, ICommandSource
+    public interface IMainView : IView, ICommandSource
     {
         void ShowWarning(string message);
         void HideWarning();
@@ -147,7 +147,7 @@ namespace Dratara.Rcp.Application.Views.MainView
         string MenuItemLicenOrderTrialVersionText { set; }
         string ButtonExportDataToFileText { set; }
         string RibbonPageGroupOptionsCaption { set; }
-        string StatusBarLabelExternalDatabaseText { get; set; }
+        string StatusBarLabelExternalDatabaseText { set; }
         string LabelLicenceServerNotSetMessage { set; }
         string ConfirmationButtonYes { get; set; }
         string ConfirmationButtonYesToAll { get; set; }
