@@ -31,8 +31,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             this.calendarDayTypeDefinitionBoundaryControl1 = new Dratara.Rcp.Presentation.WindowsForms.Views.Standard.CalendarDayType.CalendarDayTypeDefinitionBoundaryControl();
             this.timeEditSunAndHolidayBeginHour = new DevExpress.XtraEditors.TimeEdit();
             this.panelWorkTimeControl = new DevExpress.XtraEditors.PanelControl();
-            this.calendarDayTypeFixedTimeControl2 = new CalendarDayTypeFixedTimeControl();
-            this.calendarDayTypeFixedTimeControl1 = new CalendarDayTypeFixedTimeControl();
+            this.calendarDayTypeFixedTimeControl2 = new Standard.CalendarDayType.CalendarDayTypeFixedTimeControl();
+            this.calendarDayTypeFixedTimeControl1 = new Standard.CalendarDayType.CalendarDayTypeFixedTimeControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.lblMin4 = new DevExpress.XtraEditors.LabelControl();
             this.lblMin3 = new DevExpress.XtraEditors.LabelControl();
@@ -1600,8 +1600,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         private DevExpress.XtraEditors.PanelControl panelDayDefBoundaryControl;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem14;
         private Dratara.Rcp.Presentation.WindowsForms.Views.Standard.CalendarDayType.CalendarDayTypeDefinitionBoundaryControl calendarDayTypeDefinitionBoundaryControl1;
-        private CalendarDayTypeFixedTimeControl calendarDayTypeFixedTimeControl2;
-        private CalendarDayTypeFixedTimeControl calendarDayTypeFixedTimeControl1;
+        private Standard.CalendarDayType.CalendarDayTypeFixedTimeControl calendarDayTypeFixedTimeControl2;
+        private Standard.CalendarDayType.CalendarDayTypeFixedTimeControl calendarDayTypeFixedTimeControl1;
         private DevExpress.XtraEditors.CheckEdit checkMarkAsNightHours;
         private DevExpress.XtraLayout.LayoutControlItem itemNightHours;
         private DevExpress.XtraLayout.LayoutControlItem itemTypeOfOvertimeCalculation;

@@ -15,12 +15,10 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.CalendarDayType;
-using Dratara.Rcp.Resources;
 using System.Drawing;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Rcp.Application.Presenters.StandardView;
 

@@ -21,7 +21,7 @@ namespace DevExpress.XtraEditors
         }
         public DateTime Time
         {
-            get => EditValue is DateTime d ? d : EditValue is TimeSpan ts ? DateTime.MinValue + ts : DateTime.MinValue;
+            get => EditValue is DateTime d ? d : EditValue is TimeSpan ts ? DateTime.MinValue + ts : TimeSpan.TryParse(EditValue?.ToString(), out var t) ? DateTime.MinValue + t : DateTime.MinValue;
             set => EditValue = value;
         }
         protected override void OnKeyDown(KeyEventArgs e)

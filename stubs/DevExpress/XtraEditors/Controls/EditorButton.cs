@@ -15,6 +15,10 @@ namespace DevExpress.XtraEditors.Controls
             Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible;
             ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Tag = tag;
         }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
+            : this(kind, caption, width, enabled, visible, isLeft, new EditorButtonImageOptions { Image = image }, shortcut, appearance, null, null, null, toolTip, tag, superTip, default(ToolTipAnchor))
+        {
+        }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; } = -1;

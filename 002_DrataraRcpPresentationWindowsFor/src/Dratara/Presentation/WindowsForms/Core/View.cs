@@ -59,6 +59,18 @@ namespace Dratara.Presentation.WindowsForms.Core
             events?.OnLoaded();
         }
 
+        public void OnLoading() => (EventsHandler as IBaseViewEvents)?.OnLoading();
+
+        public void OnLoaded() => (EventsHandler as IBaseViewEvents)?.OnLoaded();
+
+        public void OnActivated() => (EventsHandler as IBaseViewEvents)?.OnActivated();
+
+        public void OnDeactive() => (EventsHandler as IBaseViewEvents)?.OnDeactive();
+
+        public bool OnClosing() => (EventsHandler as IBaseViewEvents)?.OnClosing() ?? true;
+
+        public void OnClosed() => (EventsHandler as IBaseViewEvents)?.OnClosed();
+
         public virtual void SetCommandState(ICommand command, CommandState commandState)
         {
         }

@@ -2,7 +2,7 @@ using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Rcp.Domain.Entities
 {
-    public class CalendarDayTypeHoursAtWork : Entity
+    public class CalendarDayTypeHoursAtWork : Entity, ICalendarDayTypePart
     {
         public int CalendarDayTypeID { get; set; }
         public TimeValue From { get; set; }

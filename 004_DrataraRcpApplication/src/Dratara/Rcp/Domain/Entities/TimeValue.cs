@@ -16,6 +16,8 @@ namespace Dratara.Rcp.Domain.Entities
 
         public static TimeValue FromTimeSpan(TimeSpan time) => new TimeValue((int)time.TotalMinutes);
 
+        public static implicit operator TimeValue(TimeSpan? time) => time == null ? null : FromTimeSpan(time.Value);
+
         public TimeSpan ToTimeSpan() => TimeSpan.FromMinutes(Minutes);
 
         public override string ToString() => $"{Minutes / 60:00}:{Minutes % 60:00}";

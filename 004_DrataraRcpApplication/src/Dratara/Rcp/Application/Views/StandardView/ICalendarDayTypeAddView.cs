@@ -7,7 +7,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeAddView : IAddView
+    public interface ICalendarDayTypeAddView : IAddView, ICalendarDayTypeInputView
     {
         void SetDefaultValues(CalendarDayType calendarDayType);
         void FillCalendarDayTypes(IList<ListItem> calendarDayTypes);

@@ -7,7 +7,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeCopyView : IAddView, ICalendarDayTypeCopyViewLocalizableElements
+    public interface ICalendarDayTypeCopyView : IAddView, ICalendarDayTypeInputView, ICalendarDayTypeCopyViewLocalizableElements
     {
         void FillControls(CalendarDayType calendarDayType);
         void FillCalendarDayTypes(IList<ListItem> calendarDayTypes);

@@ -50,7 +50,7 @@ namespace Dratara.Rcp.Application.Views.StandardView
         string LabelMarkAsLateArrival { set; }
         string LabelMarkAsEarlyDeparture { set; }
         string FixedOvertimesNullValueText { set; }
-        string ClearButtonTex { get; set; }
+        string ClearButtonTex { set; }
         string LabelNightHoursRange { set; }
         string LabelStartWorkRounding { set; }
         string LabelCountStartEvery { set; }

@@ -6,13 +6,13 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeOvertimeAddView : IAddView
+    public interface ICalendarDayTypeOvertimeAddView : ITimeRangeAddView
     {
         void FillAttendanceTypes(IList<OvertimeType> types);
         void FillOvertimeCountTypes(IList<ListItem> overtimeCountTypes);
         int? AttendanceTypeID { get; }
         byte OvertimeCountType { get; }
-        int? TypeOfOvertimeCalculation { get; set; }
+        int? TypeOfOvertimeCalculation { set; }
         TimeValue From { get; }
         TimeValue To { get; }
         string LabelAttendanceType { set; }

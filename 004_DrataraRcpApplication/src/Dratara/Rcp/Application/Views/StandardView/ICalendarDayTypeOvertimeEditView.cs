@@ -6,7 +6,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeOvertimeEditView : IEditView
+    public interface ICalendarDayTypeOvertimeEditView : ITimeRangeEditView
     {
         void FillControls(CalendarDayTypeOvertime calendarDayTypeOvertime);
         void FillAttendanceTypes(IList<OvertimeType> types);

@@ -1,0 +1,7 @@
+namespace Dratara.Application.Commands
+{
+    public enum EditViewCommands
+    {
+        Save = CommandCode.CommandOK
+    }
+}

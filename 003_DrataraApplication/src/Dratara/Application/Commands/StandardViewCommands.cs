@@ -1,0 +1,7 @@
+namespace Dratara.Application.Commands
+{
+    public enum StandardViewCommands
+    {
+        Edit = AppCommandID.Edit
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+using Dratara.Rcp.Infrastructure.Data;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    public class CalendarAddViewPresenter : AddViewPresenter<Calendar, ICalendarAddView>, ICalendarAddViewPresenter, IAddViewEvents
+    {
+        public CalendarAddViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID, services.EntitySource<Calendar>())
+        {
+        }
+
+        public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new CalendarAddViewPresenter(services, viewUID);
+
+        public override void FillView() => View.SetDefaultValues(new Calendar { Year = DateTime.Today.Year });
+
+        protected override void ReadView(Calendar entity)
+        {
+            entity.Name = View.FullName;
+            entity.Year = View.Year;
+            entity.Description = View.Description;
+        }
+
+        protected override ValidationResult Validate(Calendar entity) => CalendarValidation.Validate(entity);
+    }
+}

@@ -1,0 +1,20 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    public class CalendarDayTypeBreakEditViewPresenter : DayTypePartEditViewPresenter<CalendarDayTypeBreak, ICalendarDayTypeBreakEditView, ICalendarDayTypeBreakOptimisticConcurrencyViewPresenter>, ICalendarDayTypeBreakEditViewPresenter
+    {
+        public CalendarDayTypeBreakEditViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
+        {
+        }
+
+        public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new CalendarDayTypeBreakEditViewPresenter(services, viewUID);
+
+        public override void FillView() => View.FillControls(Entity);
+    }
+}

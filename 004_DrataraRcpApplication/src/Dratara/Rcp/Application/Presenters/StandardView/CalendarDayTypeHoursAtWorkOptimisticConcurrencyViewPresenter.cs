@@ -1,0 +1,18 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    public class CalendarDayTypeHoursAtWorkOptimisticConcurrencyViewPresenter : ConflictViewPresenter<CalendarDayTypeHoursAtWork, ICalendarDayTypeHoursAtWorkOptimisticConcurrencyView>, ICalendarDayTypeHoursAtWorkOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
+    {
+        public CalendarDayTypeHoursAtWorkOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
+        {
+        }
+
+        public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new CalendarDayTypeHoursAtWorkOptimisticConcurrencyViewPresenter(services, viewUID);
+    }
+}

@@ -1,0 +1,30 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    public class CalendarDayTypeOvertimeEditViewPresenter : DayTypePartEditViewPresenter<CalendarDayTypeOvertime, ICalendarDayTypeOvertimeEditView, ICalendarDayTypeOvertimeOptimisticConcurrencyViewPresenter>, ICalendarDayTypeOvertimeEditViewPresenter, ICalendarDayTypeOvertimeEditViewEvents
+    {
+        public CalendarDayTypeOvertimeEditViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
+        {
+        }
+
+        public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new CalendarDayTypeOvertimeEditViewPresenter(services, viewUID);
+
+        public override void FillView()
+        {
+            View.FillAttendanceTypes(Services.EntitySource<OvertimeType>().GetAll());
+            View.FillOvertimeCountTypes(CalendarDayTypeLists.OvertimeCountTypes);
+            View.FillControls(Entity);
+        }
+
+        protected override void ReadView(CalendarDayTypeOvertime entity)
+        {
+            base.ReadView(entity);
+            entity.AttendanceTypeID = View.AttendanceTypeID;
+            entity.OvertimeCountType = View.OvertimeCountType;
+        }
+    }
+}

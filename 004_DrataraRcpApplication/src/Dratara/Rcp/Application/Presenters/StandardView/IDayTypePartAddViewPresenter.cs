@@ -1,0 +1,10 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    public interface IDayTypePartAddViewPresenter : IAddViewPresenter
+    {
+        int CalendarDayTypeID { set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Rcp.Domain.Entities;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface ICalendarDayEditView : IEditView
+    {
+        void FillCalendarDayTypes(IList<CalendarDayType> calendarDayTypes);
+        void FillControls(Calendar calendar, IList<CalendarDay> days);
+        DateTime[] SelectedDates { get; }
+        int? CalendarDayTypeID { get; }
+    }
+}

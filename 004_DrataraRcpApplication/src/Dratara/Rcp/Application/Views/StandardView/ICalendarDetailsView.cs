@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Rcp.Domain.Entities;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface ICalendarDetailsView : IDetailsView
+    {
+        void FillControls(Calendar calendar);
+    }
+}
