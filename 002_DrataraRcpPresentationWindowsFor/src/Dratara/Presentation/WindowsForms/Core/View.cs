@@ -61,10 +61,6 @@ namespace Dratara.Presentation.WindowsForms.Core
             events?.OnLoaded();
         }
 
-        public virtual void SetCommandState(ICommand command, CommandState commandState)
-        {
-        }
-
         public void OnLoading() => (EventsHandler as IBaseViewEvents)?.OnLoading();
 
         public void OnLoaded() => (EventsHandler as IBaseViewEvents)?.OnLoaded();
@@ -76,6 +72,10 @@ namespace Dratara.Presentation.WindowsForms.Core
         public bool OnClosing() => (EventsHandler as IBaseViewEvents)?.OnClosing() ?? true;
 
         public void OnClosed() => (EventsHandler as IBaseViewEvents)?.OnClosed();
+
+        public virtual void SetCommandState(ICommand command, CommandState commandState)
+        {
+        }
 
         protected static bool IsEnabled(CommandState commandState) => commandState == CommandState.Enabled;
 
