@@ -28,6 +28,15 @@ namespace Dratara.Tests.Employees
             f.Presenters.AddPresenterCreator<IEmployeeCardFindViewPresenter>(new PresenterCreatorCallback(EmployeeCardFindViewPresenter.PresenterCreatorCallback));
             f.Presenters.AddPresenterCreator<IEmployeeAssignCalendarViewPresenter>(new PresenterCreatorCallback(EmployeeAssignCalendarViewPresenter.PresenterCreatorCallback));
             f.Presenters.AddPresenterCreator<ICredentialAuthenticationFactorCardNumberReadViewPresenter>(new PresenterCreatorCallback(CredentialAuthenticationFactorCardNumberReadViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveListViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveListViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveAddViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveAddViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveEditViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveEditViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveAddSerialAbcencesViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveAddSerialAbcencesViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeAbsenceDayEditViewPresenter>(new PresenterCreatorCallback(EmployeeAbsenceDayEditViewPresenter.PresenterCreatorCallback));
+            f.Loader.Map<IEmployeeLeaveAddView>(() => new EmployeeLeaveAddView())
+                .Map<IEmployeeLeaveEditView>(() => new EmployeeLeaveEditView())
+                .Map<IEmployeeLeaveAddSerialAbcencesView>(() => new Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Employee.Leave.AddSerialLimitOfEmployeeAbcencesView())
+                .Map<IEmployeeAbsenceDayEditView>(() => new EmployeeAbsenceDayEditView());
             f.Loader.Map<IEmployeeAddView>(() => new EmployeeAddView())
                 .Map<IEmployeeEditView>(() => new EmployeeEditView())
                 .Map<IEmployeeCardAddView>(() => new EmployeeCardAddView())
@@ -46,6 +55,16 @@ namespace Dratara.Tests.Employees
         }
 
         private static string Error(Control view) => view.Controls["lblError"].Visible ? view.Controls["lblError"].Text : null;
+
+        private static Form Show(AppFixture f, Control view)
+        {
+            view.Dock = DockStyle.Fill;
+            var form = new Form();
+            form.Controls.Add(view);
+            f.Loader.Documents.Add(form);
+            form.Show();
+            return form;
+        }
 
         private static EmployeeListViewPresenter ShowList(AppFixture f, out EmployeeListView view)
         {
@@ -160,5 +179,64 @@ namespace Dratara.Tests.Employees
             ((EmployeeCardAddView)v).Number = number;
             AppFixture.Ok(v);
         };
+    
+        [Fact]
+        public void AddsALeaveASerialAbsenceLimitAndASerialAbsence()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var db = f.Database;
+                var holiday = new AbsenceType { Code = "UW", Name = "Holiday", Color = 1 };
+                new DataService<AbsenceType>(db).Add(holiday);
+                var employees = f.Services.GetService<EmployeeDataService>();
+                var anna = new Employee { RcpID = "1", LastName = "Nowak" };
+                employees.Add(anna);
+                employees.Add(new Employee { RcpID = "2", LastName = "Kowalski" });
+                var leaves = (EmployeeLeaveListViewPresenter)f.Presenters.CreatePresenterInstance<IEmployeeLeaveListViewPresenter>();
+                var leaveView = new EmployeeLeaveListView();
+                Show(f, leaveView);
+                leaves.ShowLeaves(leaveView, anna.ID);
+                string error = null;
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var add = (EmployeeLeaveAddView)v;
+                    add.DayCount = 26;
+                    AppFixture.Ok(v);
+                    error = Error(v);
+                    add.AbsenceTypeID = holiday.ID;
+                    AppFixture.Ok(v);
+                });
+                leaveView.OnAddCommand();
+                Assert.Equal("Select the absence type.", error);
+                var leave = new DataService<EmployeeLeave>(db).GetAll().Single();
+                Assert.Equal(new[] { anna.ID, 26, System.DateTime.Today.Year }, new[] { leave.EmployeeID, leave.DayCount, leave.Year });
+                Assert.Equal("UW", leaveView.SelectedLeave().LeaveTypeCode);
+
+                ShowList(f, out var listView);
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    Find<DevExpress.XtraEditors.LookUpEdit>(v, "lookUpEditAbsenceTypes").EditValue = "UW";
+                    Find<DevExpress.XtraEditors.SpinEdit>(v, "spinCountOfDays").EditValue = 20;
+                    AppFixture.Ok(v);
+                });
+                listView.ShowModalAddSerialAbsenceLimitView();
+                Assert.Equal(new[] { 20, 20 }, new DataService<EmployeeLeave>(db).GetAll().OrderBy(l => l.EmployeeID).Select(l => l.DayCount));
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var edit = (EmployeeAbsenceDayEditView)v;
+                    edit.AbsenceTypeID = holiday.ID;
+                    edit.DateFrom = new System.DateTime(2024, 7, 1);
+                    edit.DateTo = new System.DateTime(2024, 7, 3);
+                    AppFixture.Ok(v);
+                });
+                listView.ShowModalAddSerialAbsenceView();
+                var days = new DataService<EmployeeAbsenceDay>(db).GetWhere(nameof(EmployeeAbsenceDay.EmployeeID), anna.ID);
+                Assert.Equal(new[] { 1, 2, 3 }, days.Select(d => d.Date.Day).OrderBy(d => d));
+                Assert.Equal(6, new DataService<EmployeeAbsenceDay>(db).GetAll().Count);
+            }
+        }
     }
 }

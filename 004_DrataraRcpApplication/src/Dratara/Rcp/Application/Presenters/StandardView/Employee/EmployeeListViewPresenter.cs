@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -53,13 +54,13 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         protected override IEditViewPresenter CreateEditViewPresenter() => Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeEditViewPresenter>();
 
-        public void ShowModalAddSerialAbsenceView()
-        {
-        }
+        private IViewPresenterManager Presenters => Services.GetService<IViewPresenterManager>();
 
-        public void ShowModalAddSerialAbsenceLimitView()
-        {
-        }
+        public void ShowModalAddSerialAbsenceView() =>
+            Presenters.CreatePresenterInstance<IEmployeeAbsenceDayEditViewPresenter>().ShowDialog(r => { }, Items, DateTime.Today, DateTime.Today);
+
+        public void ShowModalAddSerialAbsenceLimitView() =>
+            Presenters.CreatePresenterInstance<IEmployeeLeaveAddSerialAbcencesViewPresenter>().ShowDialog(r => { }, Items);
 
         public void ShowModalAddSerialEventView()
         {

@@ -1,0 +1,8 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface IEmployeeLeaveEditView : IEditView, IEmployeeLeaveDataView
+    {
+    }
+}
