@@ -33,6 +33,8 @@ namespace Dratara.Tests.Employees
             f.Presenters.AddPresenterCreator<IEmployeeLeaveEditViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveEditViewPresenter.PresenterCreatorCallback));
             f.Presenters.AddPresenterCreator<IEmployeeLeaveAddSerialAbcencesViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveAddSerialAbcencesViewPresenter.PresenterCreatorCallback));
             f.Presenters.AddPresenterCreator<IEmployeeAbsenceDayEditViewPresenter>(new PresenterCreatorCallback(EmployeeAbsenceDayEditViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IReviseWorkHistoryDayViewPresenter>(new PresenterCreatorCallback(ReviseWorkHistoryDayViewPresenter.PresenterCreatorCallback));
+            f.Loader.Map<IReviseWorkHistoryDayView>(() => new ReviseWorkHistoryDayView());
             f.Loader.Map<IEmployeeLeaveAddView>(() => new EmployeeLeaveAddView())
                 .Map<IEmployeeLeaveEditView>(() => new EmployeeLeaveEditView())
                 .Map<IEmployeeLeaveAddSerialAbcencesView>(() => new Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Employee.Leave.AddSerialLimitOfEmployeeAbcencesView())
@@ -236,6 +238,44 @@ namespace Dratara.Tests.Employees
                 var days = new DataService<EmployeeAbsenceDay>(db).GetWhere(nameof(EmployeeAbsenceDay.EmployeeID), anna.ID);
                 Assert.Equal(new[] { 1, 2, 3 }, days.Select(d => d.Date.Day).OrderBy(d => d));
                 Assert.Equal(6, new DataService<EmployeeAbsenceDay>(db).GetAll().Count);
+            }
+        }
+    
+        [Fact]
+        public void RevisesWhereAWorkHistoryDayBeginsAndRefusesADayOutsideTheCalendar()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var db = f.Database;
+                var type = new CalendarDayType { Code = "D", Name = "Day", WorkTime = new Dratara.Rcp.Domain.WorkTime { Type = 1 }, DayDefBegin = new TimeValue(360) };
+                new DataService<CalendarDayType>(db).Add(type);
+                var calendar = new Calendar { Name = "Standard", Year = 2024 };
+                new DataService<Calendar>(db).Add(calendar);
+                new DataService<CalendarDay>(db).Add(new CalendarDay { CalendarID = calendar.ID, CalendarDayTypeID = type.ID, Date = new System.DateTime(2024, 3, 4) });
+                var anna = new Employee { RcpID = "1", LastName = "Nowak", CalendarID = calendar.ID };
+                f.Services.GetService<EmployeeDataService>().Add(anna);
+                string shown = null, error = null;
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    shown = ((ReviseWorkHistoryDayView)v).DayDefBegin.ToString();
+                    ((ReviseWorkHistoryDayView)v).DayDefBegin = new TimeValue(270);
+                    AppFixture.Ok(v);
+                });
+                f.Presenters.CreatePresenterInstance<IReviseWorkHistoryDayViewPresenter>().ShowDialog(r => { }, anna.ID, new System.DateTime(2024, 3, 4));
+                Assert.Equal("06:00", shown);
+                var day = new DataService<EmployeeCalendarDay>(db).GetAll().Single();
+                Assert.Equal(new[] { anna.ID, type.ID, 270 }, new[] { day.EmployeeID, day.CalendarDayTypeID, day.CorrectedDayDefBegin.Value });
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    error = Error(v);
+                    AppFixture.Ok(v);
+                });
+                f.Presenters.CreatePresenterInstance<IReviseWorkHistoryDayViewPresenter>().ShowDialog(r => { }, anna.ID, new System.DateTime(2024, 3, 5));
+                Assert.Equal("The employee's calendar has no day on this date.", error);
+                Assert.Single(new DataService<EmployeeCalendarDay>(db).GetAll());
             }
         }
     }
