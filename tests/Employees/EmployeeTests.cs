@@ -34,6 +34,8 @@ namespace Dratara.Tests.Employees
             f.Presenters.AddPresenterCreator<IEmployeeLeaveAddSerialAbcencesViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveAddSerialAbcencesViewPresenter.PresenterCreatorCallback));
             f.Presenters.AddPresenterCreator<IEmployeeAbsenceDayEditViewPresenter>(new PresenterCreatorCallback(EmployeeAbsenceDayEditViewPresenter.PresenterCreatorCallback));
             f.Presenters.AddPresenterCreator<IReviseWorkHistoryDayViewPresenter>(new PresenterCreatorCallback(ReviseWorkHistoryDayViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeSelectorViewPresenter>(new PresenterCreatorCallback(EmployeeSelectorViewPresenter.PresenterCreatorCallback));
+            f.Loader.Map<IEmployeeSelectorView>(() => new EmployeeSelectorView());
             f.Loader.Map<IReviseWorkHistoryDayView>(() => new ReviseWorkHistoryDayView());
             f.Loader.Map<IEmployeeLeaveAddView>(() => new EmployeeLeaveAddView())
                 .Map<IEmployeeLeaveEditView>(() => new EmployeeLeaveEditView())
@@ -276,6 +278,22 @@ namespace Dratara.Tests.Employees
                 f.Presenters.CreatePresenterInstance<IReviseWorkHistoryDayViewPresenter>().ShowDialog(r => { }, anna.ID, new System.DateTime(2024, 3, 5));
                 Assert.Equal("The employee's calendar has no day on this date.", error);
                 Assert.Single(new DataService<EmployeeCalendarDay>(db).GetAll());
+            }
+        }
+    
+        [Fact]
+        public void SelectsEmployees()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var employees = f.Services.GetService<EmployeeDataService>();
+                employees.Add(new Employee { RcpID = "1", LastName = "Nowak" });
+                employees.Add(new Employee { RcpID = "2", LastName = "Kowalski" });
+                var selector = f.Presenters.CreatePresenterInstance<IEmployeeSelectorViewPresenter>();
+                f.Loader.Answers.Enqueue(AppFixture.Ok);
+                selector.ShowDialog(r => { });
+                Assert.Equal(new[] { "Nowak" }, selector.SelectedEmployees.Select(e => e.LastName));
             }
         }
     }
