@@ -1,0 +1,6 @@
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface IEmployeeCalendarDayDetailsView : ICalendarDayDetailsView
+    {
+    }
+}
