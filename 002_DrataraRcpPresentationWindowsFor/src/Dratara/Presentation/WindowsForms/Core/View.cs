@@ -57,8 +57,20 @@ namespace Dratara.Presentation.WindowsForms.Core
         {
             var events = EventsHandler as IBaseViewEvents;
             events?.OnLoading();
+            InitControls();
             base.OnLoad(e);
             events?.OnLoaded();
+        }
+
+        /// <summary>
+        /// Builds what shows the presenter's captions, which the presenter sets while the view loads.
+        /// </summary>
+        protected virtual void InitControls()
+        {
+        }
+
+        public virtual void SetCommandState(ICommand command, CommandState commandState)
+        {
         }
 
         public void OnLoading() => (EventsHandler as IBaseViewEvents)?.OnLoading();
@@ -72,10 +84,6 @@ namespace Dratara.Presentation.WindowsForms.Core
         public bool OnClosing() => (EventsHandler as IBaseViewEvents)?.OnClosing() ?? true;
 
         public void OnClosed() => (EventsHandler as IBaseViewEvents)?.OnClosed();
-
-        public virtual void SetCommandState(ICommand command, CommandState commandState)
-        {
-        }
 
         protected static bool IsEnabled(CommandState commandState) => commandState == CommandState.Enabled;
 
