@@ -6,7 +6,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeOvertimeAddView : IAddView
+    public interface ICalendarDayTypeOvertimeAddView : ITimeRangeAddView
     {
         void FillAttendanceTypes(IList<OvertimeType> types);
         void FillOvertimeCountTypes(IList<ListItem> overtimeCountTypes);
