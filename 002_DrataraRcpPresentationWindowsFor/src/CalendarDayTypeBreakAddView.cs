@@ -1,0 +1,26 @@
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+
+namespace Dratara.Rcp.Presentation.WindowsForms.Views
+{
+    public class CalendarDayTypeBreakAddView : AddView, ICalendarDayTypeBreakAddView
+    {
+        private readonly TimeRangeControls _time;
+
+        public CalendarDayTypeBreakAddView()
+        {
+            _time = new TimeRangeControls(this);
+            Name = "CalendarDayTypeBreakAddView";
+        }
+
+        public TimeValue From => _time.From;
+
+        public TimeValue To => _time.To;
+
+        public override void ClearControls() => _time.From = _time.To = null;
+
+        public override void ShowValidatingErrors(ValidationResult validationResult) => ShowErrors(validationResult, _time.TimeEditFrom, _time.TimeEditTo);
+    }
+}
