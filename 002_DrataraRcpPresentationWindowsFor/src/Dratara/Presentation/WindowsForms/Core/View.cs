@@ -69,10 +69,6 @@ namespace Dratara.Presentation.WindowsForms.Core
         {
         }
 
-        public virtual void SetCommandState(ICommand command, CommandState commandState)
-        {
-        }
-
         public void OnLoading() => (EventsHandler as IBaseViewEvents)?.OnLoading();
 
         public void OnLoaded() => (EventsHandler as IBaseViewEvents)?.OnLoaded();
@@ -84,6 +80,10 @@ namespace Dratara.Presentation.WindowsForms.Core
         public bool OnClosing() => (EventsHandler as IBaseViewEvents)?.OnClosing() ?? true;
 
         public void OnClosed() => (EventsHandler as IBaseViewEvents)?.OnClosed();
+
+        public virtual void SetCommandState(ICommand command, CommandState commandState)
+        {
+        }
 
         protected static bool IsEnabled(CommandState commandState) => commandState == CommandState.Enabled;
 
