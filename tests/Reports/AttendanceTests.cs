@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using System.Linq;
 using DevExpress.XtraGrid;
 using Dratara.Rcp.Application.Presenters.StandardView;
@@ -44,6 +47,62 @@ namespace Dratara.Tests.Reports
                 Assert.Equal(new[] { "Kowalski Out", "Nowak In" }, rows.Select(r => r.EmployeeLastName + (r.Status == 1 ? " In" : " Out")).OrderBy(s => s));
                 Assert.Equal("1", view.EmployeePresentCount);
                 Assert.Equal("1", view.EmployeeAbsenteeCount);
+            }
+        }
+
+        [Fact]
+        public void AttendanceListOfAWeekShowsALateArrivalAndAnAbsence()
+        {
+            using (var f = new AppFixture())
+            {
+                f.Presenters.AddPresenterCreator<IAttendanceListPresenter>(AttendanceListPresenter.PresenterCreatorCallback);
+                f.Loader.Map<IAttendanceListView>(() => new AttendanceListView());
+                var (nowak, kowalski, _) = SeedMarch(f);
+                var list = f.Presenters.CreatePresenterInstance<IAttendanceListPresenter>();
+                list.ShowView();
+                var view = (AttendanceListView)list.View;
+
+                view.OnGenerateResultCommand();
+                Assert.Equal("Select at least one employee or group.", Error(view));
+
+                Check(Field<CheckedComboBoxEdit>(view, "lookUpEditSelectedObjectsId"), nowak.ID, kowalski.ID);
+                Field<RadioButton>(view, "radioTimeRangePeriod").Checked = true;
+                Field<DateEdit>(view, "dateEditDateStartOfPeriod").EditValue = new DateTime(2024, 3, 4);
+                Field<DateEdit>(view, "dateEditDateEndOfPeriod").EditValue = new DateTime(2024, 3, 10);
+                view.OnGenerateResultCommand();
+
+                var table = (DataTable)Field<GridControl>(view, "gridControlSource").DataSource;
+                Assert.Equal(7, table.Rows.Count);
+                Assert.Equal("Late 0:40, 08:40-16:00, 7:20", table.Rows[1][nowak.ID.ToString()]);
+                Assert.Equal("Absent", table.Rows[2][kowalski.ID.ToString()]);
+                Assert.Equal(1, table.Rows[2]["Absent"]);
+                Assert.Null(Error(view));
+            }
+        }
+
+        [Fact]
+        public void WorkScheduleOfAMonthForAGroup()
+        {
+            using (var f = new AppFixture())
+            {
+                f.Presenters.AddPresenterCreator<IWorkScheduleListPresenter>(WorkScheduleListPresenter.PresenterCreatorCallback);
+                f.Loader.Map<IWorkScheduleListView>(() => new WorkScheduleListView());
+                var (nowak, _, office) = SeedMarch(f);
+                var schedule = f.Presenters.CreatePresenterInstance<IWorkScheduleListPresenter>();
+                schedule.ShowView();
+                var view = (WorkScheduleListView)schedule.View;
+
+                Field<RadioGroup>(view, "radioGroupWho").EditValue = WorkHistorySelection.Groups;
+                Check(Field<CheckedComboBoxEdit>(view, "lookUpEditSelectedObjectsId"), office.ID);
+                Field<SpinEdit>(view, "spinEditDateRangeYear").EditValue = 2024;
+                Field<LookUpEdit>(view, "lueDateRangeMonth").EditValue = 3;
+                view.OnGenerateResults();
+
+                var table = (DataTable)Field<GridControl>(view, "gridControlSource").DataSource;
+                Assert.Equal(new[] { "Date", "DayOfWeek", nowak.ID.ToString() }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                Assert.Equal(31, table.Rows.Count);
+                Assert.Equal("Office", table.Rows[0][nowak.ID.ToString()]);
+                Assert.Equal("", table.Rows[1][nowak.ID.ToString()]);
             }
         }
     }

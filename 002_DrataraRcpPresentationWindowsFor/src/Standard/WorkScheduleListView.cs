@@ -573,7 +573,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 			Domain.Entities.Employee calendarEmployee = _resultEmployees.FirstOrDefault(e => e.ID == employee.ID);
 
 			CalendarDay calendarDay = GetEmployeeCalendarDay(day, calendarEmployee);
-			CalendarDayType calendarDayType = calendarDay.CalendarDayType;
+			var calendarDayType = calendarDay.CalendarDayType;
 
 			RowCellEmployee rowCell = new RowCellEmployee()
 			{

@@ -16,6 +16,12 @@ namespace Dratara.Infrastructure.Utils.Helpers
 
         public static byte AsByteValue(this object value) => (byte)AsIntValue(value);
 
+        public static int ToIntValue(this object value, int defaultValue = 0) => int.TryParse(Convert.ToString(value), out var result) ? result : defaultValue;
+
+        public static DateTime ToDateTimeValue(this object value, DateTime defaultValue) => value is DateTime date ? date : DateTime.TryParse(Convert.ToString(value), out var result) ? result : defaultValue;
+
+        public static T ToEnumValue<T>(this object value, T defaultValue) where T : struct => Enum.TryParse(Convert.ToString(value), out T result) ? result : defaultValue;
+
         public static DateTime? AsDateTimeValue(this object value) => value == null || value is DBNull ? (DateTime?)null : Convert.ToDateTime(value);
     }
 }

@@ -30,6 +30,7 @@ namespace Dratara.Rcp.Domain.Entities
         public string CalendarDisplay => Calendar?.UserFriendlyName;
         public int? CalendarYear => Calendar?.Year;
         public string UserFriendlyNameWithoutRcpId => $"{LastName} {FirstName}";
+        public bool IsHiredAndNotDismissed(DateTime day) => (EmploymentDate == null || EmploymentDate.Value.Date <= day.Date) && (ReleaseDate == null || ReleaseDate.Value.Date >= day.Date);
         public string UserFriendlyName => $"{UserFriendlyNameWithoutRcpId} ({RcpID})";
     }
 }
