@@ -17,7 +17,7 @@ using Dratara.Rcp.Domain;
 using Dratara.Application.Services.Core;
 using Dratara.Rcp.Application.Services.CalculationEngine.Common;
 using DevExpress.XtraGrid.Views.Grid;
-using Dratara.Rcp.Application.Views.TreeView;
+using Dratara.Rcp.Application.Views;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
