@@ -779,7 +779,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         public void ShowContextHelp(string contextId)
         {
         }
-        IBaseViewEvents IBaseView.EventsHandler { get; set; }
+        IBaseViewEvents IMainView.EventsHandler { get; set; }
 
         public void ClearControls()
         {
@@ -834,8 +834,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         /// </summary>
         public new IMainViewEvents EventsHandler
         {
-            get { return (IMainViewEvents) ((IBaseView)this).EventsHandler; }
-            set { ((IBaseView) this).EventsHandler = value; }
+            get { return (IMainViewEvents) ((IMainView)this).EventsHandler; }
+            set { ((IMainView) this).EventsHandler = value; }
         }
 
         public void FillCurrentServerName(string serverName)
@@ -857,11 +857,11 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             return ConfirmationMessageBox.Show(title, message, ConfirmationButtonYes, ConfirmationButtonNo, ConfirmationButtonCancel);
         }
 
-        public string ExecutablePath => Application.ExecutablePath;
+        public string ExecutablePath => System.Windows.Forms.Application.ExecutablePath;
 
         public string GetExecutablePath()
         {
-            return Application.ExecutablePath;
+            return System.Windows.Forms.Application.ExecutablePath;
         }
 
         public void SetFrequencOfArrivlEvents(double frequency)

@@ -40,6 +40,7 @@ namespace Dratara.Tests.Operators
             p.AddPresenterCreator<IDomainUsersListViewPresenter>(DomainUsersListViewPresenter.PresenterCreatorCallback);
             p.AddPresenterCreator<ILoginViewPresenter>(LoginViewPresenter.PresenterCreatorCallback);
             p.AddPresenterCreator<IWorkModeSelectionViewPresenter>(WorkModeSelectionViewPresenter.PresenterCreatorCallback);
+            p.AddPresenterCreator<Dratara.Rcp.Application.Presenters.MainView.IMainViewPresenter>(Dratara.Rcp.Application.Presenters.MainView.MainViewPresenter.PresenterCreatorCallback);
             p.AddPresenterCreator<IRcpOperatorMasterDetailsViewPresenter>(RcpOperatorMasterDetailsViewPresenter.PresenterCreatorCallback);
             p.AddPresenterCreator<IOperatorGroupAssignedListViewPresenter>(OperatorGroupAssignedListViewPresenter.PresenterCreatorCallback);
             p.AddPresenterCreator<IOperatorGroupAssignViewPresenter>(OperatorGroupAssignViewPresenter.PresenterCreatorCallback);

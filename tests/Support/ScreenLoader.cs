@@ -28,12 +28,12 @@ namespace Dratara.Tests.Support
             return this;
         }
 
-        private Form Show(IBaseViewPresenter viewPresenter)
+        private Form Show(IBaseViewPresenter viewPresenter, bool document = false)
         {
             Shown.Add(viewPresenter.ViewType);
             var view = _views[viewPresenter.ViewType]();
             viewPresenter.View = (IBaseView)view;
-            var form = new Form { ClientSize = view.Size };
+            var form = new Form { ClientSize = view.Size, MdiParent = document ? MainForm : null };
             view.Dock = DockStyle.Fill;
             form.Controls.Add(view);
             form.Show();
@@ -41,7 +41,18 @@ namespace Dratara.Tests.Support
             return form;
         }
 
-        public override void LoadDocument(IBaseViewPresenter viewPresenter) => Documents.Add(Show(viewPresenter));
+        /// <summary>A document is a tab of the main window once that is loaded.</summary>
+        public override void LoadDocument(IBaseViewPresenter viewPresenter) => Documents.Add(Show(viewPresenter, true));
+
+        public override void LoadToolView(IBaseViewPresenter viewPresenter) => Documents.Add(Show(viewPresenter));
+
+        /// <summary>The main window, when its view is mapped; the test shows it.</summary>
+        public override void LoadFloatView(IBaseViewPresenter viewController)
+        {
+            Func<Control> create;
+            if (_views.TryGetValue(viewController.ViewType, out create))
+                viewController.View = (IBaseView)(MainForm = (Form)create());
+        }
 
         public override void BringViewToFront(IBaseViewPresenter viewPresenter)
         {

@@ -12,6 +12,7 @@ namespace DevExpress.XtraSplashScreen
         public SplashScreen() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterScreen; ShowInTaskbar = false; }
         public ShowMode ShowMode { get; set; }
         public Image SplashImage { get; set; }
+        public bool AllowControlsInImageMode { get; set; }
         public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 }

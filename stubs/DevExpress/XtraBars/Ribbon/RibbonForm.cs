@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraBars.Ribbon.RibbonForm.
+// Stand-in for DevExpress.XtraBars.Ribbon.RibbonForm and RibbonVisibility.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -12,5 +12,9 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
+        public DefaultBoolean AllowFormGlass { get; set; }
+        public RibbonVisibility RibbonVisibility { get; set; }
     }
+
+    public enum RibbonVisibility { Auto, Visible, Hidden }
 }

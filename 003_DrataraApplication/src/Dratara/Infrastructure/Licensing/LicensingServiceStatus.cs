@@ -5,5 +5,7 @@ namespace Dratara.Infrastructure.Licensing
         public bool IsAvailable { get; set; }
 
         public string ServiceAddress { get; set; }
+
+        public string Details { get; set; }
     }
 }

@@ -7,6 +7,7 @@ using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Services.AuthorizationService;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Domain.Security.Entities;
+using Dratara.Rcp.Application.Presenters.MainView;
 using Dratara.Rcp.Application.Presenters.WorkModeSelection;
 using Dratara.Rcp.Application.Services.Security;
 using Dratara.Rcp.Domain.Enumerations;
@@ -120,8 +121,7 @@ namespace Dratara.Rcp.Application
             ServiceContainer.AddService<IAuthorizationService>(session);
             ServiceContainer.AddService<IServerProxy>(session);
             LOGGER.Info("Operator {0} logged in, work mode {1}", loggedIn.Login, workMode);
-            // The main view is opened here once it is part of the program (IMainViewPresenter),
-            // which sets the view loader's MainView for Program's message loop.
+            PresenterManager.CreatePresenterInstance<IMainViewPresenter>().ShowView();
             return true;
         }
 

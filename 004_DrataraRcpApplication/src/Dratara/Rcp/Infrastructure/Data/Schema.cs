@@ -273,6 +273,24 @@ CREATE TABLE [ReportDefinitionGroup] (
     [ReportDefinitionID] INT NOT NULL REFERENCES [ReportDefinition]([ID]),
     [GroupID] INT NOT NULL REFERENCES [Group]([ID])
 );
+CREATE TABLE [ApplicationSettings] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [CheckUpdatesBeforeStart] BIT NOT NULL,
+    [WinterSummerTime] BIT NOT NULL,
+    [SkinName] NVARCHAR(100),
+    [CultureName] NVARCHAR(20)
+);
+CREATE TABLE [EmailAccountConfig] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [ServerSMTP] NVARCHAR(200),
+    [Port] INT NOT NULL,
+    [EmailAddress] NVARCHAR(200),
+    [AuthenticationNeeded] BIT NOT NULL,
+    [Login] NVARCHAR(100),
+    [Password] NVARCHAR(100)
+);
 CREATE TABLE [SchemaVersion] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,
     [Version] INT NOT NULL

@@ -3,6 +3,7 @@ using System.Drawing;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Domain.Core.Entities;
+using Dratara.Infrastructure.IO;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Rcp.Domain.Enumerations;
 
@@ -10,6 +11,8 @@ namespace Dratara.Rcp.Application.Views.MainView
 {
     public interface IMainView : IBaseView, ICommandSource
     {
+        IBaseViewEvents EventsHandler { get; set; }
+        void FillLanguages(IEnumerable<Language> languages);
         void ShowWarning(string message);
         void HideWarning();
         void SetOpacity(int opacity);
@@ -147,7 +150,7 @@ namespace Dratara.Rcp.Application.Views.MainView
         string MenuItemLicenOrderTrialVersionText { set; }
         string ButtonExportDataToFileText { set; }
         string RibbonPageGroupOptionsCaption { set; }
-        string StatusBarLabelExternalDatabaseText { get; set; }
+        string StatusBarLabelExternalDatabaseText { set; }
         string LabelLicenceServerNotSetMessage { set; }
         string ConfirmationButtonYes { get; set; }
         string ConfirmationButtonYesToAll { get; set; }

@@ -11,7 +11,7 @@ namespace Dratara.Rcp.Application.Views.StandardView
         string Login { get; set; }
         string Password { get; set; }
         string ServerSMTP { get; set; }
-        bool AutomaticUpdateEventsMode { get; set; }
+        bool AutomaticUpdateEventsMode { get; }
         void FillControls(string serverSMTP, string port, string adressEmail, bool authenticationNedded, string login, string password);
         string LabelName { set; }
         string LabelServerSMPT { set; }

@@ -1,0 +1,9 @@
+namespace Dratara.Domain.Security.Enumerations
+{
+    public enum LicenseType
+    {
+        None,
+        Trial,
+        Full
+    }
+}

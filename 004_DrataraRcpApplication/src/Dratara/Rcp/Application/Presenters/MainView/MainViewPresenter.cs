@@ -1,0 +1,256 @@
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using Dratara.Application;
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Infrastructure.IO;
+using Dratara.Infrastructure.Licensing;
+using Dratara.Rcp.Application.Services.Security;
+using Dratara.Rcp.Application.Views.MainView;
+using Dratara.Rcp.Domain.Entities;
+using Dratara.Rcp.Infrastructure.Data;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Rcp.Application.Presenters.MainView
+{
+    /// <summary>
+    /// The main window: its commands open their screens (ScreenCommands) as the operator's roles
+    /// permit; it shows the operator, the database, the licence status, and keeps the skin and
+    /// language chosen in the application settings. Opens the navigation panel and the start page.
+    /// </summary>
+    public class MainViewPresenter : ViewPresenter<IMainView>, IMainViewPresenter, IMainViewEvents
+    {
+        public static readonly Language[] Languages = { new Language("en", "English"), new Language("pl", "Polski") };
+
+        public const string NotLicensedText = "Not licensed";
+
+        public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new MainViewPresenter(services, viewUID);
+
+        protected MainViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
+        {
+            foreach (var code in ScreenCommands.Presenters.Keys)
+            {
+                var command = services.GetService<ICommandManager>().GetCommand(code);
+                CommandTargetBindings.AddBinding(command, (s, e) => { Execute(code); e.Handled = true; }, (s, e) => { e.CommandState = GetState(code); e.Handled = true; });
+                CommandSourceAdapter.AddBinding(command);
+            }
+            SetStartingState(new MainViewUnloadedState(this));
+            StartStateMachine();
+        }
+
+        public new IServiceProvider Services => base.Services;
+
+        public new IMainView View => (IMainView)base.View;
+
+        private SettingsDataSource<ApplicationSettings> Settings => new SettingsDataSource<ApplicationSettings>(Services.GetService<Database>());
+
+        protected override void SetView(IBaseView view)
+        {
+            base.SetView(view);
+            if (view != null)
+                ((IMainView)view).EventsHandler = this;
+        }
+
+        public override void LoadView() => Services.GetService<IViewLoader>().LoadFloatView(this);
+
+        public override GetDataFromDatasourceResult GetDataFromDatasource() => GetDataFromDatasourceResult.Ok;
+
+        /// <summary>A command the operator's roles do not permit is unsupported: disabled, or hidden when the view hides unsupported options.</summary>
+        private CommandState GetState(int code)
+        {
+            var state = ScreenCommands.GetState(Services, code);
+            return state == CommandState.Hidden ? CommandState.Unsupported : state;
+        }
+
+        private void Execute(int code)
+        {
+            if (GetState(code) == CommandState.Enabled)
+                ScreenCommands.Execute(Services, code);
+        }
+
+        public override void LocalizeView()
+        {
+            View.StatusBarLabelServerText = "Server";
+            View.StatusBarLabelDatabaseText = "Database";
+            View.StatusBarLabelOperatorText = "Operator";
+            View.StatusBarLabelLicensingServiceStatus = "Licensing server";
+        }
+
+        public override void FillView()
+        {
+            var session = Services.GetService<OperatorSession>();
+            var dataSource = Services.GetService<DataSource>();
+            var appSettings = Services.GetService<AppSettings>();
+            if (session != null)
+            {
+                View.WorkModeType = session.WorkMode;
+                View.FillCurrentOperatorLogin(session.CurrentOperator.Login);
+            }
+            View.FillCurrentServerName(dataSource.IsCompact ? "SQL Server Compact" : "MS SQL Server");
+            View.FillCurrentDatabaseName(dataSource.Name);
+            View.FillAvailableConnections(appSettings.DataSources.Select(d => d.Name).ToArray(), dataSource.Name);
+            var settings = Settings.Read();
+            View.FillLanguages(Languages);
+            View.SetDefaultValues(Languages[0].CultureName, null);
+            View.FillCurrentCulture(settings.CultureName ?? Languages[0].CultureName);
+            if (settings.SkinName != null)
+                View.CurrentSkinName = settings.SkinName;
+            View.SetLicensingServiceStatus(new LicensingServiceStatus { IsAvailable = false, ServiceAddress = appSettings.LicensingServerAddress, Details = NotLicensedText });
+            ApplyCommandStatesToCommandSource();
+            View.MarkAsFilled();
+            Execute((int)StandardCommands.ShowNavigationViewCommand);
+            Execute((int)StandardCommands.ShowStartPageCommand);
+            View.BlockCloseAndFloatForStartPage();
+        }
+
+        private void SaveSettings(System.Action<ApplicationSettings> change)
+        {
+            var settings = Settings;
+            var row = settings.Read();
+            change(row);
+            settings.Update(row);
+        }
+
+        #region IMainViewEvents
+
+        public void OnShowAllEventLogEntrysCommand() => Execute((int)RcpCommands.ShowAllEvents);
+        public void OnShowAllEventLogEntrysMonitorCommand() => Execute((int)RcpCommands.EventsMonitor);
+        public void OnShowAllEventTypesCommand() => Execute((int)RcpCommands.ShowAllEventTypes);
+        public void OnShowAllGroupsCommand() => Execute((int)RcpCommands.ShowAllGroups);
+        public void OnShowAllOvertimeTypesCommand() => Execute((int)RcpCommands.ShowAllOvertimeTypes);
+        public void OnShowAllRangeAttendanceTypesCommand() => Execute((int)RcpCommands.ShowAllRangeAttendanceTypes);
+        public void OnShowAllTerminalsCommand() => Execute((int)RcpCommands.ShowAllTerminals);
+        public void OnShowCompleteDataCheckOfEventLogCommand() => Execute((int)RcpCommands.ShowCompleteDAtaCheckOfEventLogCommand);
+        public void OnFindFactorCommand() => Execute((int)RcpCommands.FindFactorCommand);
+        public void OnShowReportDefinitionCommand() => Execute((int)RcpCommands.ShowReportDefinition);
+        public void OnShowReportsCreatorCommand() => Execute((int)RcpCommands.ShowReportCreatorCommand);
+        public void OnShowExportFileGeneratorCommand() => Execute((int)RcpCommands.ShowExportFileGeneratorCommand);
+        public void OnShowAllAbsenceTypesCommand() => Execute((int)RcpCommands.ShowAllAbsenceTypes);
+        public void OnShowAllCalendarsCommand() => Execute((int)RcpCommands.ShowAllCalendars);
+        public void OnShowAllCalendarDayTypesCommand() => Execute((int)RcpCommands.ShowAllCalendarDayTypes);
+        public void OnShowAllEmployeesCommand() => Execute((int)RcpCommands.ShowAllEmployees);
+        public void OnShowAttendanceMonitorCommand() => Execute((int)RcpCommands.AttendanceMonitor);
+        public void OnShowWorkScheduleCommand() => Execute((int)RcpCommands.WorkSchedule);
+        public void OnShowAttendanceListCommand() => Execute((int)RcpCommands.AttendanceList);
+        public void OnShowAllOperatorsCommand() => Execute((int)RcpCommands.ShowAllOperators);
+        public void OnShowOperatorActivityLogCommand() => Execute((int)RcpCommands.ShowOperatorActivityLog);
+        public void OnShowAllRolesCommand() => Execute((int)RcpCommands.ShowAllAccessGroups);
+        public void OnShowReportCenterReportListCommand() => Execute((int)RcpCommands.ShowReportCenterReportListCommand);
+        public void OnShowReportCenterGroupReportCommand() => Execute((int)RcpCommands.ShowReportCenterReportListCommand);
+        public void OnShowReportCenterIndividualReportCommand() => Execute((int)RcpCommands.ShowReportCenterGroupReportCommand);
+        public void OnShowNavigationView() => Execute((int)StandardCommands.ShowNavigationViewCommand);
+        public void OnShowStartPageView() => Execute((int)StandardCommands.ShowStartPageCommand);
+        public void OnAddNewConnectionCommand() => Execute((int)StandardCommands.ShowAddNewConnectionView);
+        public void OnImportDataCommand() => Execute((int)StandardCommands.ImportData);
+        public void OnExportCommand() => Execute((int)StandardCommands.ExportDataButton);
+        public void OnShowOptionsCommand() => Execute((int)RcpCommands.OptionsCommand);
+        public void OnShowLicensingServerSelectViewCommand() => Execute((int)RcpCommands.ShowLicensingServerSelectViewCommand);
+        public void OnShowOrderTrialVersionViewCommand() => Execute((int)RcpCommands.SeeOrderTrialVersionCommand);
+        public void OnShowLicenseInformationViewCommand() => View.ShowInfo(NotLicensedText);
+
+        public void OnConnectionItemClick()
+        {
+            var appSettings = Services.GetService<AppSettings>();
+            appSettings.LastDataSourceName = View.SelectedConnectionName;
+            appSettings.Save();
+            Services.GetService<IApp>().Restart();
+        }
+
+        public void OnRemoveConnectionItemClick()
+        {
+            var appSettings = Services.GetService<AppSettings>();
+            appSettings.DataSources.RemoveAll(d => d.Name == View.SelectedConnectionName);
+            appSettings.Save();
+            View.FillAvailableConnections(appSettings.DataSources.Select(d => d.Name).ToArray(), Services.GetService<DataSource>().Name);
+        }
+
+        public void OnOperatorLogoutCommand() => Services.GetService<IApp>().Restart();
+
+        public void OnChangeLanguageCommand()
+        {
+            SaveSettings(s => s.CultureName = View.CultureName);
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(View.CultureName);
+        }
+
+        public void OnSkinChanged()
+        {
+            if (CurrentState is MainViewIdleState)
+                SaveSettings(s => s.SkinName = View.CurrentSkinName);
+        }
+
+        public void OnUnsupportedOptionsVisibleStyleChanged()
+        {
+            View.SetUnsupportedCommandDisableKind(View.HideUnsupportedOptions ? UnsupportedCommandDisableStyle.HiddenOrDeleted : UnsupportedCommandDisableStyle.Disabled);
+            ApplyCommandStatesToCommandSource();
+        }
+
+        public void OnShowAboutViewCommand() =>
+            Services.GetService<IViewLoader>().ShowAboutView(View, GetType().Assembly.GetName().Version.ToString(), Schema.CurrentVersion.ToString(), "Dratara RCP", NotLicensedText, "Dratara", "");
+
+        public void OnShowAutomaticImportRCPEventsInfoLogsCommand() { }
+        public void OnShowAccptanceTestsListCommand() { }
+        public void OnReportCenterCurrentReportDefinitionChanged() { }
+        public void OnDatabaseDumpCommand() { }
+        public void OnAvailableConnectionsSubMenuPopup() { }
+        public void OnCloseCurrentDocumentCommand() { }
+        public void OnCurrentTabDocumentsChangedCommand() { }
+        public void OnCurrentTabDocumentRefreshCommand() { }
+        public void OnSaveChangesCommand() { }
+        public void OnChangeLogoutOnWorkstationInactivityTypeCommand() { }
+        public void OnShowExternalConnectionManagerCommand() { }
+        public void OnShowRemoteSupportCommand() { }
+        public void OnCheckUpdates() { }
+
+        #endregion
+
+        private class MainViewUnloadedState : ViewState
+        {
+            private readonly MainViewPresenter _presenter;
+
+            public MainViewUnloadedState(MainViewPresenter presenter) : base(presenter, presenter)
+            {
+                _presenter = presenter;
+            }
+
+            public override void ShowView() => _presenter.LoadView();
+
+            public override void OnLoading() => _presenter.NotifyViewLoading();
+
+            public override void OnLoaded()
+            {
+                PresenterFSM.CurrentState = new MainViewIdleState(_presenter);
+                _presenter.NotifyViewLoaded();
+                _presenter.FillView();
+            }
+        }
+
+        private class MainViewIdleState : ViewState
+        {
+            private readonly MainViewPresenter _presenter;
+
+            public MainViewIdleState(MainViewPresenter presenter) : base(presenter, presenter)
+            {
+                _presenter = presenter;
+            }
+
+            public override void ShowView() { }
+
+            public override void OnLoaded() { }
+
+            public override bool OnClosing()
+            {
+                _presenter.NotifyViewClosing();
+                return true;
+            }
+
+            public override void OnClosed()
+            {
+                _presenter.NotifyViewClosed();
+                PresenterFSM.CurrentState = null;
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    public class ApplicationSettingsDetailsViewPresenter : DetailsViewPresenter<ApplicationSettings, IApplicationSettingsDetailsView>, IApplicationSettingsDetailsViewPresenter
+    {
+        public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new ApplicationSettingsDetailsViewPresenter(services, viewUID);
+
+        protected ApplicationSettingsDetailsViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
+        {
+        }
+
+        public override void FillView() => View.FillControls(Entity.CheckUpdatesBeforeStart, Entity.WinterSummerTime);
+    }
+}
