@@ -5,7 +5,7 @@ using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars
 {
-    public class PopupControlContainer : Panel
+    public class PopupControlContainer : Panel, ISupportInitialize
     {
         public PopupControlContainer() { }
         public PopupControlContainer(IContainer container) { container.Add(this); }
@@ -14,5 +14,7 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public RibbonControl Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

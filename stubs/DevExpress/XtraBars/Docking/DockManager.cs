@@ -19,7 +19,8 @@ namespace DevExpress.XtraBars.Docking
         Control form;
         public DockManager() { }
         public DockManager(IContainer container) { container.Add(this); }
-        public Control Form { get => form; set { form = value; Arrange(); } }
+        internal static readonly List<DockManager> OfForms = new List<DockManager>();
+        public Control Form { get => form; set { form = value; if (!OfForms.Contains(this)) OfForms.Add(this); Arrange(); } }
         public DockPanelCollection RootPanels { get; } = new DockPanelCollection();
         public AutoHideContainerCollection AutoHideContainers { get; } = new AutoHideContainerCollection();
         public ReadOnlyPanelCollection Panels => new ReadOnlyPanelCollection(all.Concat(RootPanels).Concat(AutoHideContainers.SelectMany(a => a.Controls.OfType<DockPanel>())).Distinct().ToList());
