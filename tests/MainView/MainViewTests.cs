@@ -24,6 +24,8 @@ using Dratara.Rcp.Application.Views.NavigationView;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Application.Views.StandardView.Options.OptionsMasterDetails;
 using Dratara.Rcp.Application.Views.WorkModeSelection;
+using Dratara.Domain.Security.Entities;
+using Dratara.Rcp;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Domain.Enumerations;
 using Dratara.Rcp.Infrastructure.Data;
@@ -82,12 +84,12 @@ namespace Dratara.Tests.MainView
         }
 
         /// <summary>Logs the administrator in and shows the main window that App.Run opened.</summary>
-        private static Form Run(AppFixture f)
+        private static Form Run(AppFixture f, string login = "admin", string password = "admin")
         {
             f.Loader.Answers.Enqueue(v =>
             {
-                ((ILoginView)v).OperatorLogin = "admin";
-                ((ILoginView)v).Password = "admin";
+                ((ILoginView)v).OperatorLogin = login;
+                ((ILoginView)v).Password = password;
                 AppFixture.Ok(v);
             });
             f.Loader.Answers.Enqueue(v => { ((IWorkModeSelectionView)v).SelectedWorkMode = WorkMode.RcpMasterWorkModeTypes.Standalone; AppFixture.Ok(v); });
@@ -136,6 +138,149 @@ namespace Dratara.Tests.MainView
                 Assert.Single(f.Loader.Shown, typeof(IOperatorMasterDetailsView));
                 var rows = (System.Collections.IEnumerable)All(list).OfType<GridControl>().First().DataSource;
                 Assert.Contains("admin", rows.Cast<object>().Select(r => r.GetType().GetProperty("Login").GetValue(r)));
+            }
+        }
+
+        [Fact]
+        public void NavigationTreesListThePermittedScreensAndANodeOpensItsScreen()
+        {
+            using (var f = Start())
+            {
+                Run(f);
+                var navigation = View<SystemNavigationView>(f);
+                var configuration = All(navigation).OfType<System.Windows.Forms.TreeView>().First();
+                var administration = All(navigation).OfType<System.Windows.Forms.TreeView>().Last();
+
+                configuration.Nodes[0].Expand();
+                administration.Nodes[0].Expand();
+                System.Windows.Forms.Application.DoEvents();
+
+                Assert.Equal(ScreenCommands.ConfigurationScreens.Select(s => s.Name), configuration.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                administration.SelectedNode = administration.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Roles");
+                ((IBaseTreeNodeViewEvents)navigation.AdministrationTreeView.SelectedNode.EventsHandler).OnMouseDoubleClick();
+
+                Assert.Contains(typeof(IRoleMasterDetailsView), f.Loader.Shown);
+                Assert.Same(f.Loader.MainForm, View<RoleMasterDetailsView>(f).FindForm().MdiParent);
+            }
+        }
+
+        [Fact]
+        public void StartPageTileOpensItsScreen()
+        {
+            using (var f = Start())
+            {
+                Run(f);
+                var tiles = All(View<StartPageTileView>(f)).OfType<SimpleButton>().ToList();
+                Assert.Equal(ScreenCommands.StartPageTiles.Select(t => t.Name), tiles.Select(t => t.Text));
+
+                tiles.Single(t => t.Text == "Options").PerformClick();
+
+                Assert.Same(f.Loader.MainForm, View<OptionsMasterDetailsView>(f).FindForm().MdiParent);
+            }
+        }
+
+        [Fact]
+        public void TwoApplicationSettingsChangedAreSavedAndShownAgainAfterARestart()
+        {
+            using (var f = Start())
+            {
+                var options = OpenOptions(f);
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    foreach (var check in All(v).OfType<CheckEdit>())
+                        check.Checked = true;
+                    AppFixture.Ok(v);
+                });
+                Edit(options.CurrentTabDetailsView);
+                View<OptionsMasterDetailsView>(f).FindForm().Close();
+
+                var settings = new SettingsDataSource<ApplicationSettings>(f.Database).Read();
+                Assert.True(settings.CheckUpdatesBeforeStart && settings.WinterSummerTime);
+                var shown = All((Control)OpenOptions(f).ApplicationSettingsDetailsView).OfType<CheckEdit>().ToList();
+                Assert.Equal(2, shown.Count);
+                Assert.All(shown, c => Assert.True(c.Checked));
+            }
+        }
+
+        [Fact]
+        public void EmailAccountRefusesAnInvalidAddressThenIsSaved()
+        {
+            using (var f = Start())
+            {
+                var options = OpenOptions(f);
+                All(View<OptionsMasterDetailsView>(f)).OfType<DevExpress.XtraTab.XtraTabControl>().First().SelectedIndex = 1;
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var view = (IEmailAccountConfigEditView)v;
+                    view.ServerSMTP = "localhost";
+                    view.Port = "2525";
+                    view.EmailAdress = "rcp at example";
+                    AppFixture.Ok(v);
+                    Assert.Equal(EmailAccountConfigEditPresenter.InvalidEmailAddressText, Error(v));
+                    view.EmailAdress = "rcp@example.com";
+                    AppFixture.Ok(v);
+                });
+                Edit(options.CurrentTabDetailsView);
+
+                var account = new SettingsDataSource<EmailAccountConfig>(f.Database).Read();
+                Assert.Equal(new object[] { "localhost", 2525, "rcp@example.com" }, new object[] { account.ServerSMTP, account.Port, account.EmailAddress });
+                Assert.Contains("rcp@example.com", All((Control)options.EmailAccountConfigDetailsView).OfType<TextEdit>().Select(t => t.Text));
+            }
+        }
+
+        [Fact]
+        public void ScreensTheOperatorsRolesDoNotPermitAreLeftOutOrDisabledOrHidden()
+        {
+            using (var f = Start())
+            {
+                var security = new SecurityDataService(f.Database);
+                var role = new Role { Name = "Clerks" };
+                security.Roles.Add(role);
+                security.Permit(role.ID, (int)RcpCommands.ShowAllEmployees);
+                security.Permit(role.ID, (int)RcpCommands.OptionsCommand);
+                var clerk = new Operator { Login = "clerk", Name = "Clerk", PasswordHash = PasswordHasher.Hash("pass") };
+                security.Operators.Add(clerk);
+                security.AssignRole(clerk.ID, role.ID);
+
+                var main = Run(f, "clerk", "pass");
+                var configuration = All(View<SystemNavigationView>(f)).OfType<System.Windows.Forms.TreeView>().First();
+                configuration.Nodes[0].Expand();
+
+                Assert.Equal(new[] { "Employees" }, configuration.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "Employees", "Options" }, All(View<StartPageTileView>(f)).OfType<SimpleButton>().Select(t => t.Text));
+                var operators = Item(main, "btnOperators");
+                Assert.False(operators.Enabled);
+                Assert.Equal(BarItemVisibility.Always, operators.Visibility);
+                ((BarCheckItem)Item(main, "chkHideUnsupportedOptions")).Checked = true;
+                ((IMainViewEvents)((IMainView)main).EventsHandler).OnUnsupportedOptionsVisibleStyleChanged();
+                Assert.Equal(BarItemVisibility.Never, operators.Visibility);
+                Assert.True(Item(main, "barButtonItemOptions").Enabled);
+            }
+        }
+
+        [Fact]
+        public void LanguageChosenIsKeptInTheSettingsAndShownByTheNextMainWindow()
+        {
+            using (var f = Start())
+            {
+                var culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+                try
+                {
+                    var main = Run(f);
+                    ((BarEditItem)Item(main, "cmbLanguages")).EditValue = "pl";
+                    Assert.Equal("pl", new SettingsDataSource<ApplicationSettings>(f.Database).Read().CultureName);
+
+                    var next = f.Presenters.CreatePresenterInstance<IMainViewPresenter>();
+                    next.ShowView();
+                    var nextMain = (Form)next.View;
+                    f.Loader.Documents.Add(nextMain);
+                    nextMain.Show();
+                    Assert.Equal("pl", ((IMainView)nextMain).CultureName);
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
+                }
             }
         }
     }
