@@ -16,12 +16,14 @@ using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Rcp.Application.Presenters.MainView;
 using Dratara.Rcp.Application.Presenters.NavigationView;
 using Dratara.Rcp.Application.Presenters.StandardView;
+using Dratara.Rcp.Application.Presenters.StandardView.AcceptanceTests;
 using Dratara.Rcp.Application.Presenters.StandardView.Options.OptionsMasterDetails.Presenter;
 using Dratara.Rcp.Application.Presenters.TreeView;
 using Dratara.Rcp.Application.Presenters.WorkModeSelection;
 using Dratara.Rcp.Application.Views.MainView;
 using Dratara.Rcp.Application.Views.NavigationView;
 using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Application.Views.StandardView.AcceptanceTests;
 using Dratara.Rcp.Application.Views.StandardView.Options.OptionsMasterDetails;
 using Dratara.Rcp.Application.Views.WorkModeSelection;
 using Dratara.Domain.Security.Entities;
@@ -30,6 +32,7 @@ using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Domain.Enumerations;
 using Dratara.Rcp.Infrastructure.Data;
 using Dratara.Rcp.Presentation.WindowsForms.Views;
+using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.AcceptanceTests;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Options;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettings;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Options.EmailAccountConfig;
@@ -280,6 +283,41 @@ namespace Dratara.Tests.MainView
                 finally
                 {
                     System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
+                }
+            }
+        }
+
+        [Fact]
+        public void AcceptanceTestsSendATestMessageThroughTheEmailAccount()
+        {
+            using (var f = Start())
+            using (var smtp = new SmtpServer())
+            {
+                f.Presenters.AddPresenterCreator<IAcceptanceTestsViewPresenter>(AcceptanceTestsViewPresenter.PresenterCreatorCallback);
+                f.Loader.Map<IAcceptanceTestsView>(() => new AcceptanceTestsView());
+                var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                free.Start();
+                f.Services.GetService<Dratara.Application.AppSettings>().LicensingServerAddress = "localhost:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                var accounts = new SettingsDataSource<EmailAccountConfig>(f.Database);
+                var account = accounts.Read();
+                account.ServerSMTP = "localhost";
+                account.Port = smtp.Port;
+                account.EmailAddress = "rcp@example.com";
+                accounts.Update(account);
+                var presenter = f.Presenters.CreatePresenterInstance<IAcceptanceTestsViewPresenter>();
+                presenter.ShowView();
+
+                All((Control)presenter.View).OfType<SimpleButton>().Single().PerformClick();
+
+                var results = All((Control)presenter.View).OfType<ListView>().Single().Items.Cast<ListViewItem>().ToDictionary(i => i.Text, i => i.SubItems[1].Text);
+                Assert.Equal(AcceptanceTestsViewPresenter.PassedText, results["Database schema"]);
+                Assert.Equal(AcceptanceTestsViewPresenter.PassedText, results["E-mail account"]);
+                Assert.Contains("cannot be reached", results["Licensing server"]);
+                lock (smtp.Lines)
+                {
+                    Assert.Contains("RCPT TO:<rcp@example.com>", smtp.Lines);
+                    Assert.Contains("Subject: Dratara RCP acceptance test", smtp.Lines);
                 }
             }
         }

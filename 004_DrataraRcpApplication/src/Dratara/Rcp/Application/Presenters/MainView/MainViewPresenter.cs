@@ -150,6 +150,8 @@ namespace Dratara.Rcp.Application.Presenters.MainView
         public void OnShowLicensingServerSelectViewCommand() => Execute((int)RcpCommands.ShowLicensingServerSelectViewCommand);
         public void OnShowOrderTrialVersionViewCommand() => Execute((int)RcpCommands.SeeOrderTrialVersionCommand);
         public void OnShowLicenseInformationViewCommand() => View.ShowInfo(NotLicensedText);
+        public void OnShowAccptanceTestsListCommand() => ScreenCommands.Open(Services, "IAcceptanceTestsViewPresenter");
+        public void OnShowAutomaticImportRCPEventsInfoLogsCommand() => ScreenCommands.Open(Services, "IAutoImportEventResultsPresenter");
 
         public void OnConnectionItemClick()
         {
@@ -190,8 +192,6 @@ namespace Dratara.Rcp.Application.Presenters.MainView
         public void OnShowAboutViewCommand() =>
             Services.GetService<IViewLoader>().ShowAboutView(View, GetType().Assembly.GetName().Version.ToString(), Schema.CurrentVersion.ToString(), "Dratara RCP", NotLicensedText, "Dratara", "");
 
-        public void OnShowAutomaticImportRCPEventsInfoLogsCommand() { }
-        public void OnShowAccptanceTestsListCommand() { }
         public void OnReportCenterCurrentReportDefinitionChanged() { }
         public void OnDatabaseDumpCommand() { }
         public void OnAvailableConnectionsSubMenuPopup() { }

@@ -75,7 +75,7 @@ namespace Dratara.Rcp.Application.Presenters.MainView
         public static IList<ListItem> Permitted(IServiceProvider services, IEnumerable<ListItem> screens) =>
             screens.Where(s => GetState(services, (int)s.Value) != CommandState.Hidden).ToList();
 
-        private static readonly Dictionary<Tuple<IServiceProvider, Type>, IViewPresenter> Open = new Dictionary<Tuple<IServiceProvider, Type>, IViewPresenter>();
+        private static readonly Dictionary<Tuple<IServiceProvider, Type>, IViewPresenter> OpenPresenters = new Dictionary<Tuple<IServiceProvider, Type>, IViewPresenter>();
 
         /// <summary>Enabled unless the operator's roles do not permit the command.</summary>
         public static CommandState GetState(IServiceProvider services, int commandCode) =>
@@ -85,15 +85,18 @@ namespace Dratara.Rcp.Application.Presenters.MainView
         /// Opens the command's screen: a dialog modally, a document as a tab. A screen whose
         /// presenter is not registered throws NotSupportedException.
         /// </summary>
-        public static void Execute(IServiceProvider services, int commandCode)
+        public static void Execute(IServiceProvider services, int commandCode) => Open(services, Presenters[commandCode]);
+
+        /// <summary>Opens the screen of the presenter interface named.</summary>
+        public static void Open(IServiceProvider services, string presenterInterface)
         {
             var type = AppDomain.CurrentDomain.GetAssemblies().SelectMany(Types)
-                .FirstOrDefault(t => t.IsInterface && t.Name == Presenters[commandCode]);
+                .FirstOrDefault(t => t.IsInterface && t.Name == presenterInterface);
             if (type == null)
-                throw new NotSupportedException("No presenter registered for " + Presenters[commandCode] + ".");
+                throw new NotSupportedException("No presenter registered for " + presenterInterface + ".");
             var key = Tuple.Create(services, type);
             IViewPresenter open;
-            if (Open.TryGetValue(key, out open) && open.View != null)
+            if (OpenPresenters.TryGetValue(key, out open) && open.View != null)
             {
                 open.ShowView();
                 return;
@@ -107,8 +110,8 @@ namespace Dratara.Rcp.Application.Presenters.MainView
                 return;
             }
             var viewPresenter = (IViewPresenter)presenter;
-            Open[key] = viewPresenter;
-            presenter.GetType().GetEvent("ViewClosed")?.AddEventHandler(presenter, new EventHandler((s, e) => Open.Remove(key)));
+            OpenPresenters[key] = viewPresenter;
+            presenter.GetType().GetEvent("ViewClosed")?.AddEventHandler(presenter, new EventHandler((s, e) => OpenPresenters.Remove(key)));
             viewPresenter.ShowView();
         }
 
