@@ -13,7 +13,7 @@ using Dratara.Presentation.Utils.Attributes;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Common;
-using Dratara.Presentation.WindowsForms.Common.Dialogs;
+using Dratara.Presentation.WindowsForms;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Collections;
@@ -282,7 +282,6 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             // imageList
             // 
             imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
-            imageList.Images.AddStrip(new System.Drawing.Bitmap(64, 16));
             imageList.Images.SetKeyName(0, "synchronize_success_16x16.png");
             imageList.Images.SetKeyName(1, "synchronize_warn_16x16.png");
             imageList.Images.SetKeyName(2, "synchronize_error_16x16.png");

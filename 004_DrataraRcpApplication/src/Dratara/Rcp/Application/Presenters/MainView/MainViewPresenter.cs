@@ -5,7 +5,6 @@ using Dratara.Application;
 using Dratara.Application.Commands;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Views.Core;
 using Dratara.Infrastructure.IO;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Rcp.Application.Services.Security;
@@ -46,13 +45,6 @@ namespace Dratara.Rcp.Application.Presenters.MainView
         public new IMainView View => (IMainView)base.View;
 
         private SettingsDataSource<ApplicationSettings> Settings => new SettingsDataSource<ApplicationSettings>(Services.GetService<Database>());
-
-        protected override void SetView(IBaseView view)
-        {
-            base.SetView(view);
-            if (view != null)
-                ((IMainView)view).EventsHandler = this;
-        }
 
         public override void LoadView() => Services.GetService<IViewLoader>().LoadFloatView(this);
 

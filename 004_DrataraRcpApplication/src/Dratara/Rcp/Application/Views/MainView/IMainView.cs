@@ -9,9 +9,8 @@ using Dratara.Rcp.Domain.Enumerations;
 
 namespace Dratara.Rcp.Application.Views.MainView
 {
-    public interface IMainView : IBaseView, ICommandSource
+    public interface IMainView : IView, ICommandSource
     {
-        IBaseViewEvents EventsHandler { get; set; }
         void FillLanguages(IEnumerable<Language> languages);
         void ShowWarning(string message);
         void HideWarning();
