@@ -11,5 +11,7 @@ namespace Dratara.Application.Presenters.Core
         /// The view interface that the view loader makes a view for.
         /// </summary>
         Type ViewType { get; }
+
+        object Parameters { get; }
     }
 }

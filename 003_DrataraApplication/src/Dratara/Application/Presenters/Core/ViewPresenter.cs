@@ -50,6 +50,8 @@ namespace Dratara.Application.Presenters.Core
 
         public Type ViewType { get; private set; }
 
+        public object Parameters { get; set; }
+
         public CommandState RefreshCommandState { get; set; }
 
         public Logger Logger
