@@ -63,6 +63,8 @@ namespace Dratara.Tests.MainView
             p.AddPresenterCreator<IEmailAccountConfigEditPresenter>(EmailAccountConfigEditPresenter.PresenterCreatorCallback);
             p.AddPresenterCreator<IApplicationSettingsDetailsViewPresenter>(ApplicationSettingsDetailsViewPresenter.PresenterCreatorCallback);
             p.AddPresenterCreator<IApplicationSettingsEditPresenter>(ApplicationSettingsEditPresenter.PresenterCreatorCallback);
+            p.AddPresenterCreator<IAutoImportEventConfigDetailsViewPresenter>(AutoImportEventConfigDetailsViewPresenter.PresenterCreatorCallback);
+            p.AddPresenterCreator<IAutoImportEventConfigEditPresenter>(AutoImportEventConfigEditPresenter.PresenterCreatorCallback);
             p.AddPresenterCreator<IDomainUsersListViewPresenter>(DomainUsersListViewPresenter.PresenterCreatorCallback);
             p.AddPresenterCreator<IRcpOperatorMasterDetailsViewPresenter>(RcpOperatorMasterDetailsViewPresenter.PresenterCreatorCallback);
             p.AddPresenterCreator<IOperatorGroupAssignedListViewPresenter>(OperatorGroupAssignedListViewPresenter.PresenterCreatorCallback);

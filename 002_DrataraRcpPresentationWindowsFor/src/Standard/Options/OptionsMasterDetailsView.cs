@@ -17,8 +17,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Options
         private XtraTabControl tabControlOptions;
         private XtraTabPage tabPageApplicationSettings;
         private XtraTabPage tabPageEmailAccountConfig;
+        private XtraTabPage tabPageAutoImportEventConfig;
         private ApplicationSettingsDetailsView applicationSettingsDetailsView1;
         private EmailAccountConfigDetailsView emailAccountConfigDetailsView1;
+        private AutoImportEventConfigDetailsView autoImportEventConfigDetailsView1;
 
         public OptionsMasterDetailsView()
         {
@@ -29,7 +31,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Options
 
         public IEmailAccountConfigDetailsView EmailAccountConfigDetailsView => emailAccountConfigDetailsView1;
 
-        public IView CurrentTabDetailsView => tabControlOptions.SelectedTabPage == tabPageEmailAccountConfig ? (IView)emailAccountConfigDetailsView1 : applicationSettingsDetailsView1;
+        public IAutoImportEventConfigDetailsView AutoImportEventConfigDetailsView => autoImportEventConfigDetailsView1;
+
+        public IView CurrentTabDetailsView => tabControlOptions.SelectedTabPage == tabPageEmailAccountConfig ? (IView)emailAccountConfigDetailsView1
+            : tabControlOptions.SelectedTabPage == tabPageAutoImportEventConfig ? (IView)autoImportEventConfigDetailsView1 : applicationSettingsDetailsView1;
 
         private void InitializeComponent()
         {
@@ -39,8 +44,11 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Options
             tabPageApplicationSettings.Controls.Add(applicationSettingsDetailsView1);
             tabPageEmailAccountConfig = new XtraTabPage { Name = "tabPageEmailAccountConfig", Text = "E-mail account" };
             tabPageEmailAccountConfig.Controls.Add(emailAccountConfigDetailsView1);
+            autoImportEventConfigDetailsView1 = new AutoImportEventConfigDetailsView { Name = "autoImportEventConfigDetailsView1", Dock = DockStyle.Fill };
+            tabPageAutoImportEventConfig = new XtraTabPage { Name = "tabPageAutoImportEventConfig", Text = "Automatic import" };
+            tabPageAutoImportEventConfig.Controls.Add(autoImportEventConfigDetailsView1);
             tabControlOptions = new XtraTabControl { Name = "tabControlOptions", Dock = DockStyle.Fill };
-            tabControlOptions.TabPages.AddRange(new TabPage[] { tabPageApplicationSettings, tabPageEmailAccountConfig });
+            tabControlOptions.TabPages.AddRange(new TabPage[] { tabPageApplicationSettings, tabPageEmailAccountConfig, tabPageAutoImportEventConfig });
             tabControlOptions.SelectedPageChanged += (s, e) => (EventsHandler as IMasterDetailsViewEvents)?.OnCurrentDetailsTabChanged();
             Controls.Add(tabControlOptions);
             tabControlOptions.BringToFront();

@@ -10,6 +10,8 @@ namespace Dratara.Rcp.Application.Views.StandardView.Options.OptionsMasterDetail
 
         IEmailAccountConfigDetailsView EmailAccountConfigDetailsView { get; }
 
+        IAutoImportEventConfigDetailsView AutoImportEventConfigDetailsView { get; }
+
         IView CurrentTabDetailsView { get; }
     }
 }

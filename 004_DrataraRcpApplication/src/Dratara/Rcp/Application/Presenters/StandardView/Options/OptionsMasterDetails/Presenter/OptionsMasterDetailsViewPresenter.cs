@@ -14,13 +14,15 @@ namespace Dratara.Rcp.Application.Presenters.StandardView.Options.OptionsMasterD
 {
     /// <summary>
     /// The options document: each tab shows a group of settings read from the database; Edit opens
-    /// the edit dialog of the tab shown and the tabs show what it saved.
+    /// the edit dialog of the tab shown and the tabs show what it saved (the automatic import tab edits through
+    /// its own presenter).
     /// </summary>
     public class OptionsMasterDetailsViewPresenter : ViewPresenter<IOptionsMasterDetailsView>, IOptionsMasterDetailsViewPresenter,
         IMasterDetailsViewPresenterFSM, IMasterDetailsViewPresenterActions, IMasterDetailsViewEvents
     {
         private readonly IDetailsViewPresenter _applicationSettings;
         private readonly IDetailsViewPresenter _emailAccountConfig;
+        private readonly IDetailsViewPresenter _autoImportEventConfig;
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new OptionsMasterDetailsViewPresenter(services, viewUID);
 
@@ -28,6 +30,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView.Options.OptionsMasterD
         {
             _applicationSettings = services.Create<IApplicationSettingsDetailsViewPresenter>();
             _emailAccountConfig = services.Create<IEmailAccountConfigDetailsViewPresenter>();
+            _autoImportEventConfig = services.Create<IAutoImportEventConfigDetailsViewPresenter>();
             _applicationSettings.ParentCommandTarget = _emailAccountConfig.ParentCommandTarget = this;
             var edit = services.GetService<ICommandManager>().GetCommand(AppCommandID.Edit);
             CommandTargetBindings.AddBinding(edit, (s, e) => { Edit(); e.Handled = true; }, (s, e) => { e.CommandState = CommandState.Enabled; e.Handled = true; });
@@ -56,6 +59,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView.Options.OptionsMasterD
             {
                 _applicationSettings.View = View.ApplicationSettingsDetailsView;
                 _emailAccountConfig.View = View.EmailAccountConfigDetailsView;
+                _autoImportEventConfig.View = View.AutoImportEventConfigDetailsView;
             }
         }
 
@@ -66,6 +70,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView.Options.OptionsMasterD
             var db = Services.GetService<Database>();
             _applicationSettings.ShowEntity(new SettingsDataSource<ApplicationSettings>(db).Read());
             _emailAccountConfig.ShowEntity(new SettingsDataSource<EmailAccountConfig>(db).Read());
+            _autoImportEventConfig.ShowEntity(null);
         }
 
         public void ShowSelectedEntityDetails() => FillView();
