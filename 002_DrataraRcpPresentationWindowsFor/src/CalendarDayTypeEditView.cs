@@ -20,7 +20,6 @@ using System.Drawing;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Rcp.Application.Presenters.StandardView;
 
