@@ -10,10 +10,5 @@ namespace Dratara.Infrastructure.Utils.Extensions
         {
             return string.Format(CultureInfo.CurrentCulture, format, args);
         }
-
-        public static bool IsNullOrEmpty(this string value)
-        {
-            return string.IsNullOrEmpty(value);
-        }
     }
 }
