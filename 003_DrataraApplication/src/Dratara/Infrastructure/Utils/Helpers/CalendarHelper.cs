@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Dratara.Infrastructure.Utils.Helpers
 {
     public static class CalendarHelper
     {
+        public static string GetMonthName(int month) => CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(month);
+
         public static IEnumerable<DateTime> SelectDatesByPredicate(int year, Func<DateTime, bool> predicate = null)
         {
             return SelectDatesByPredicate(new DateTime(year, 1, 1), new DateTime(year, 12, 31), predicate);

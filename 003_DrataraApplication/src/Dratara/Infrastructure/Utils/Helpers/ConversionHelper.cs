@@ -18,5 +18,7 @@ namespace Dratara.Infrastructure.Utils.Helpers
         public static int AsIntValue(this object value) => AsNullableIntValue(value) ?? 0;
 
         public static byte AsByteValue(this object value) => (byte)AsIntValue(value);
+
+        public static DateTime? AsDateTimeValue(this object value) => value == null || value is DBNull ? (DateTime?)null : Convert.ToDateTime(value);
     }
 }

@@ -204,12 +204,56 @@ CREATE TABLE [EventLogEntry] (
     [IsDeleted] BIT NOT NULL,
     [IsFotoExist] BIT NOT NULL
 );
+CREATE TABLE [AutoImportEventConfig] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [IsEnabled] BIT NOT NULL,
+    [FolderPath] NVARCHAR(260),
+    [IntervalMinutes] INT NOT NULL
+);
+CREATE TABLE [AutoImportEventResult] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [ImportedOn] DATETIME NOT NULL,
+    [FileName] NVARCHAR(260),
+    [ImportedCount] INT NOT NULL,
+    [Error] NVARCHAR(500)
+);
 CREATE TABLE [Operator] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,
     [Version] INT NOT NULL,
     [Login] NVARCHAR(100),
     [Name] NVARCHAR(100),
-    [HasSystemAdministratorScope] BIT NOT NULL
+    [HasSystemAdministratorScope] BIT NOT NULL,
+    [Scope] INT,
+    [PasswordHash] NVARCHAR(200)
+);
+INSERT INTO [Operator] ([Version], [Login], [Name], [HasSystemAdministratorScope], [Scope], [PasswordHash]) VALUES (1, 'admin', 'Administrator', 1, 0, 'PBKDF2$10000$AQIDBAUGBwgJCgsMDQ4PEA==$I6bxoKcqrDo14GArHWiH2Ee7JPuczTPzF5QyAvgc/Qc=');
+CREATE TABLE [Role] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [Name] NVARCHAR(100),
+    [Description] NVARCHAR(500)
+);
+CREATE TABLE [OperatorRole] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [OperatorID] INT NOT NULL REFERENCES [Operator]([ID]),
+    [RoleID] INT NOT NULL REFERENCES [Role]([ID])
+);
+CREATE TABLE [RoleCommandPermission] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [RoleID] INT NOT NULL REFERENCES [Role]([ID]),
+    [CommandCode] INT NOT NULL
+);
+CREATE TABLE [OperatorActivityLogEntry] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [OperatorLogin] NVARCHAR(100),
+    [LoggedOn] DATETIME NOT NULL,
+    [Action] NVARCHAR(100),
+    [Description] NVARCHAR(500)
 );
 CREATE TABLE [ReportDefinition] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,
