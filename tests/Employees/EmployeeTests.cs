@@ -1,0 +1,300 @@
+using System.Linq;
+using System.Windows.Forms;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Rcp.Application.Presenters.StandardView;
+using Dratara.Rcp.Application.Views.StandardView;
+using Dratara.Rcp.Domain.Entities;
+using Dratara.Rcp.Infrastructure.Data;
+using Dratara.Rcp.Presentation.WindowsForms.Views;
+using Dratara.Rcp.Presentation.WindowsForms.Views.Standard;
+using Dratara.Tests.Support;
+using Xunit;
+
+namespace Dratara.Tests.Employees
+{
+    public class EmployeeTests
+    {
+        private static void Register(AppFixture f)
+        {
+            f.Presenters.AddPresenterCreator<IEmployeeListViewPresenter>(new PresenterCreatorCallback(EmployeeListViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeAddViewPresenter>(new PresenterCreatorCallback(EmployeeAddViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeEditViewPresenter>(new PresenterCreatorCallback(EmployeeEditViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeOptimisticConcurrencyViewPresenter>(new PresenterCreatorCallback(EmployeeOptimisticConcurrencyViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeCardListViewPresenter>(new PresenterCreatorCallback(EmployeeCardListViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeCardAddViewPresenter>(new PresenterCreatorCallback(EmployeeCardAddViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeCardEditViewPresenter>(new PresenterCreatorCallback(EmployeeCardEditViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeCardFindViewPresenter>(new PresenterCreatorCallback(EmployeeCardFindViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeAssignCalendarViewPresenter>(new PresenterCreatorCallback(EmployeeAssignCalendarViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<ICredentialAuthenticationFactorCardNumberReadViewPresenter>(new PresenterCreatorCallback(CredentialAuthenticationFactorCardNumberReadViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveListViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveListViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveAddViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveAddViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveEditViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveEditViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveAddSerialAbcencesViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveAddSerialAbcencesViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeAbsenceDayEditViewPresenter>(new PresenterCreatorCallback(EmployeeAbsenceDayEditViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IReviseWorkHistoryDayViewPresenter>(new PresenterCreatorCallback(ReviseWorkHistoryDayViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeSelectorViewPresenter>(new PresenterCreatorCallback(EmployeeSelectorViewPresenter.PresenterCreatorCallback));
+            f.Loader.Map<IEmployeeSelectorView>(() => new EmployeeSelectorView());
+            f.Loader.Map<IReviseWorkHistoryDayView>(() => new ReviseWorkHistoryDayView());
+            f.Loader.Map<IEmployeeLeaveAddView>(() => new EmployeeLeaveAddView())
+                .Map<IEmployeeLeaveEditView>(() => new EmployeeLeaveEditView())
+                .Map<IEmployeeLeaveAddSerialAbcencesView>(() => new Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Employee.Leave.AddSerialLimitOfEmployeeAbcencesView())
+                .Map<IEmployeeAbsenceDayEditView>(() => new EmployeeAbsenceDayEditView());
+            f.Loader.Map<IEmployeeAddView>(() => new EmployeeAddView())
+                .Map<IEmployeeEditView>(() => new EmployeeEditView())
+                .Map<IEmployeeCardAddView>(() => new EmployeeCardAddView())
+                .Map<IEmployeeCardFindView>(() => new EmployeeCardFindView())
+                .Map<IEmployeeAssignCalendarView>(() => new EmployeeAssignCalendarView())
+                .Map<ICredentialAuthenticationFactorCardNumberReadView>(() => new RcpCredentialAuthenticationFactorCardNumberReadView());
+        }
+
+        private static T Find<T>(Control view, string name) where T : Control => (T)view.Controls.Find(name, true).First();
+
+        private static void Fill(Control view, string rcpId, string firstName, string lastName)
+        {
+            Find<Control>(view, "txtRcpID").Text = rcpId;
+            Find<Control>(view, "txtFirstName").Text = firstName;
+            Find<Control>(view, "txtLastName").Text = lastName;
+        }
+
+        private static string Error(Control view) => view.Controls["lblError"].Visible ? view.Controls["lblError"].Text : null;
+
+        private static Form Show(AppFixture f, Control view)
+        {
+            view.Dock = DockStyle.Fill;
+            var form = new Form();
+            form.Controls.Add(view);
+            f.Loader.Documents.Add(form);
+            form.Show();
+            return form;
+        }
+
+        private static EmployeeListViewPresenter ShowList(AppFixture f, out EmployeeListView view)
+        {
+            var list = (EmployeeListViewPresenter)f.Presenters.CreatePresenterInstance<IEmployeeListViewPresenter>();
+            view = new EmployeeListView { Dock = DockStyle.Fill };
+            list.View = view;
+            var form = new Form();
+            form.Controls.Add(view);
+            f.Loader.Documents.Add(form);
+            form.Show();
+            list.UpdateViewFromDatasource();
+            return list;
+        }
+
+        /// <summary>Answers the next message box with the button captioned so.</summary>
+        private static void AnswerMessageBox(string button)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var box = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(fm => fm.Modal);
+                var found = box == null ? null : All(box).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
+                if (found == null)
+                    return;
+                timer.Stop();
+                found.PerformClick();
+            };
+            timer.Start();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        [Fact]
+        public void AddRefusesAnEmptyLastNameAndADuplicateNumberThenEditsFindsByCardAssignsACalendarAndDeletes()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var calendar = new Calendar { Name = "Standard", Year = 2024 };
+                new DataService<Calendar>(f.Database).Add(calendar);
+                var list = ShowList(f, out var listView);
+                string error = null;
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    Fill(v, "7", "Anna", "");
+                    AppFixture.Ok(v);
+                    error = Error(v);
+                    Find<Control>(v, "txtLastName").Text = "Nowak";
+                    AppFixture.Ok(v);
+                });
+                listView.OnAddCommand();
+                Assert.Equal("Enter the last name.", error);
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    Fill(v, "7", "Jan", "Kowalski");
+                    AppFixture.Ok(v);
+                    error = Error(v);
+                    Find<Control>(v, "txtRcpID").Text = "8";
+                    AppFixture.Ok(v);
+                });
+                listView.OnAddCommand();
+                Assert.Equal("Another employee has this RCP number.", error);
+
+                var employees = f.Services.GetService<EmployeeDataService>();
+                Assert.Equal(new[] { "Nowak", "Kowalski" }, employees.GetAll().Select(e => e.LastName));
+                Assert.Equal("Kowalski", ((Employee)listView.FocusedRow).LastName);
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    Find<Control>(v, "txtFirstName").Text = "Janusz";
+                    f.Loader.Answers.Enqueue(AddCard("1234567"));
+                    ((EmployeeCardListView)((EmployeeEditView)v).EmployeeCardListView).OnAddCommand();
+                    AppFixture.Ok(v);
+                });
+                listView.OnEditCommand();
+                var kowalski = employees.GetWhere(nameof(Employee.RcpID), "8").Single();
+                Assert.Equal("Janusz", kowalski.FirstName);
+                Assert.Equal("Janusz", ((Employee)listView.FocusedRow).FirstName);
+
+                var find = f.Presenters.CreatePresenterInstance<IEmployeeCardFindViewPresenter>();
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    ((EmployeeCardFindView)v).FillValue("999");
+                    AppFixture.Ok(v);
+                    error = Error(v);
+                    ((EmployeeCardFindView)v).FillValue("1234567");
+                    AppFixture.Ok(v);
+                });
+                find.ShowDialog(r => { });
+                Assert.Equal("No employee has a card with this number.", error);
+                Assert.Equal(kowalski.ID, find.Employee.ID);
+
+                var assign = f.Presenters.CreatePresenterInstance<IEmployeeAssignCalendarViewPresenter>();
+                f.Loader.Answers.Enqueue(AppFixture.Ok);
+                assign.ShowDialog(r => { }, kowalski.ID);
+                Assert.Equal(calendar.ID, employees.Get(kowalski.ID).CalendarID);
+
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView)
+                    .GetField("gridView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(listView);
+                grid.FocusedRowHandle = 0;
+                AnswerMessageBox("Yes");
+                listView.OnDeleteCommand();
+                Assert.Equal(new[] { "Kowalski" }, employees.GetAll().Select(e => e.LastName));
+                Assert.Equal("Kowalski", ((Employee)listView.FocusedRow).LastName);
+            }
+        }
+
+        private static System.Action<Control> AddCard(string number) => v =>
+        {
+            ((EmployeeCardAddView)v).Number = number;
+            AppFixture.Ok(v);
+        };
+    
+        [Fact]
+        public void AddsALeaveASerialAbsenceLimitAndASerialAbsence()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var db = f.Database;
+                var holiday = new AbsenceType { Code = "UW", Name = "Holiday", Color = 1 };
+                new DataService<AbsenceType>(db).Add(holiday);
+                var employees = f.Services.GetService<EmployeeDataService>();
+                var anna = new Employee { RcpID = "1", LastName = "Nowak" };
+                employees.Add(anna);
+                employees.Add(new Employee { RcpID = "2", LastName = "Kowalski" });
+                var leaves = (EmployeeLeaveListViewPresenter)f.Presenters.CreatePresenterInstance<IEmployeeLeaveListViewPresenter>();
+                var leaveView = new EmployeeLeaveListView();
+                Show(f, leaveView);
+                leaves.ShowLeaves(leaveView, anna.ID);
+                string error = null;
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var add = (EmployeeLeaveAddView)v;
+                    add.DayCount = 26;
+                    AppFixture.Ok(v);
+                    error = Error(v);
+                    add.AbsenceTypeID = holiday.ID;
+                    AppFixture.Ok(v);
+                });
+                leaveView.OnAddCommand();
+                Assert.Equal("Select the absence type.", error);
+                var leave = new DataService<EmployeeLeave>(db).GetAll().Single();
+                Assert.Equal(new[] { anna.ID, 26, System.DateTime.Today.Year }, new[] { leave.EmployeeID, leave.DayCount, leave.Year });
+                Assert.Equal("UW", leaveView.SelectedLeave().LeaveTypeCode);
+
+                ShowList(f, out var listView);
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    Find<DevExpress.XtraEditors.LookUpEdit>(v, "lookUpEditAbsenceTypes").EditValue = "UW";
+                    Find<DevExpress.XtraEditors.SpinEdit>(v, "spinCountOfDays").EditValue = 20;
+                    AppFixture.Ok(v);
+                });
+                listView.ShowModalAddSerialAbsenceLimitView();
+                Assert.Equal(new[] { 20, 20 }, new DataService<EmployeeLeave>(db).GetAll().OrderBy(l => l.EmployeeID).Select(l => l.DayCount));
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var edit = (EmployeeAbsenceDayEditView)v;
+                    edit.AbsenceTypeID = holiday.ID;
+                    edit.DateFrom = new System.DateTime(2024, 7, 1);
+                    edit.DateTo = new System.DateTime(2024, 7, 3);
+                    AppFixture.Ok(v);
+                });
+                listView.ShowModalAddSerialAbsenceView();
+                var days = new DataService<EmployeeAbsenceDay>(db).GetWhere(nameof(EmployeeAbsenceDay.EmployeeID), anna.ID);
+                Assert.Equal(new[] { 1, 2, 3 }, days.Select(d => d.Date.Day).OrderBy(d => d));
+                Assert.Equal(6, new DataService<EmployeeAbsenceDay>(db).GetAll().Count);
+            }
+        }
+    
+        [Fact]
+        public void RevisesWhereAWorkHistoryDayBeginsAndRefusesADayOutsideTheCalendar()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var db = f.Database;
+                var type = new CalendarDayType { Code = "D", Name = "Day", WorkTime = new Dratara.Rcp.Domain.WorkTime { Type = 1 }, DayDefBegin = new TimeValue(360) };
+                new DataService<CalendarDayType>(db).Add(type);
+                var calendar = new Calendar { Name = "Standard", Year = 2024 };
+                new DataService<Calendar>(db).Add(calendar);
+                new DataService<CalendarDay>(db).Add(new CalendarDay { CalendarID = calendar.ID, CalendarDayTypeID = type.ID, Date = new System.DateTime(2024, 3, 4) });
+                var anna = new Employee { RcpID = "1", LastName = "Nowak", CalendarID = calendar.ID };
+                f.Services.GetService<EmployeeDataService>().Add(anna);
+                string shown = null, error = null;
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    shown = ((ReviseWorkHistoryDayView)v).DayDefBegin.ToString();
+                    ((ReviseWorkHistoryDayView)v).DayDefBegin = new TimeValue(270);
+                    AppFixture.Ok(v);
+                });
+                f.Presenters.CreatePresenterInstance<IReviseWorkHistoryDayViewPresenter>().ShowDialog(r => { }, anna.ID, new System.DateTime(2024, 3, 4));
+                Assert.Equal("06:00", shown);
+                var day = new DataService<EmployeeCalendarDay>(db).GetAll().Single();
+                Assert.Equal(new[] { anna.ID, type.ID, 270 }, new[] { day.EmployeeID, day.CalendarDayTypeID, day.CorrectedDayDefBegin.Value });
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    error = Error(v);
+                    AppFixture.Ok(v);
+                });
+                f.Presenters.CreatePresenterInstance<IReviseWorkHistoryDayViewPresenter>().ShowDialog(r => { }, anna.ID, new System.DateTime(2024, 3, 5));
+                Assert.Equal("The employee's calendar has no day on this date.", error);
+                Assert.Single(new DataService<EmployeeCalendarDay>(db).GetAll());
+            }
+        }
+    
+        [Fact]
+        public void SelectsEmployees()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var employees = f.Services.GetService<EmployeeDataService>();
+                employees.Add(new Employee { RcpID = "1", LastName = "Nowak" });
+                employees.Add(new Employee { RcpID = "2", LastName = "Kowalski" });
+                var selector = f.Presenters.CreatePresenterInstance<IEmployeeSelectorViewPresenter>();
+                f.Loader.Answers.Enqueue(AppFixture.Ok);
+                selector.ShowDialog(r => { });
+                Assert.Equal(new[] { "Nowak" }, selector.SelectedEmployees.Select(e => e.LastName));
+            }
+        }
+    }
+}
