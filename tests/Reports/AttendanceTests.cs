@@ -94,6 +94,7 @@ namespace Dratara.Tests.Reports
 
                 Field<RadioGroup>(view, "radioGroupWho").EditValue = WorkHistorySelection.Groups;
                 Check(Field<CheckedComboBoxEdit>(view, "lookUpEditSelectedObjectsId"), office.ID);
+                Field<RadioButton>(view, "radioMonth").Checked = true;
                 Field<SpinEdit>(view, "spinEditDateRangeYear").EditValue = 2024;
                 Field<LookUpEdit>(view, "lueDateRangeMonth").EditValue = 3;
                 view.OnGenerateResults();

@@ -176,6 +176,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Merge(a, c.AppearanceCell);
             foreach (var f in FormatConditions.Where(f => f.Enabled && (f.Column == c || f.ApplyToRow)))
                 if (f.Column != null && f.Matches(GetRowCellValue(row, f.Column))) Merge(a, f.Appearance, true);
+            if (RowCellStyle != null && a.Font == null) a.Font = AppearanceObject.DefaultFont;
             RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(row, c, GetRowCellValue(row, c), a));
             return a;
         }
