@@ -18,6 +18,7 @@ using Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.ReportCenter.Reports;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.ReportCenter.Reports.ReportPreview;
+using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.AttTypeSums;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.DaysDetails;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.DaysList;

@@ -24,7 +24,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
         public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
         public string ActiveFilterString { get; set; } = "";
-        public IEnumerable<GridColumn> SortInfo => Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.GroupIndex < 0 ? 1 : 0).ThenBy(c => c.GroupIndex).ThenBy(c => c.SortIndex);
+        public List<GridColumn> GroupedColumns => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
+        public GridColumnSortInfoCollection SortInfo => new GridColumnSortInfoCollection(this, Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.GroupIndex < 0 ? 1 : 0).ThenBy(c => c.GroupIndex).ThenBy(c => c.SortIndex));
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CustomColumnSortEventHandler CustomColumnSort;
         public event EventHandler EndSorting;

@@ -39,7 +39,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FooterPanelHeight { get; set; } = -1;
         public int FixedLineWidth { get; set; } = 2;
         public int RowHeight { get; set; } = -1;
-        public List<GridColumn> GroupedColumns => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
 
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
