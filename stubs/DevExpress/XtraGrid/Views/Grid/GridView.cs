@@ -39,7 +39,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FooterPanelHeight { get; set; } = -1;
         public int FixedLineWidth { get; set; } = 2;
         public int RowHeight { get; set; } = -1;
-        public List<GridColumn> GroupedColumns => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
 
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
@@ -176,6 +175,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Merge(a, c.AppearanceCell);
             foreach (var f in FormatConditions.Where(f => f.Enabled && (f.Column == c || f.ApplyToRow)))
                 if (f.Column != null && f.Matches(GetRowCellValue(row, f.Column))) Merge(a, f.Appearance, true);
+            if (RowCellStyle != null && a.Font == null) a.Font = AppearanceObject.DefaultFont;
             RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(row, c, GetRowCellValue(row, c), a));
             return a;
         }
