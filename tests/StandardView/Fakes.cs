@@ -185,6 +185,7 @@ namespace Dratara.Tests.StandardView
         public string[] Entries;
         public IBaseView View { get; set; }
         public Type ViewType => typeof(IDialog);
+        public object Parameters => null;
 
         public void ShowDialog(DialogResultCallback resultCallback, DeletingTransactionExceptionViewParameters viewParameters)
         {

@@ -128,6 +128,7 @@ namespace Dratara.Tests.TreeView
         public object Parameters;
         public IBaseView View { get; set; }
         public Type ViewType => null;
+        object IBaseViewPresenter.Parameters => Parameters;
 
         public void ShowDialog(DialogResultCallback resultCallback, DeletingTransactionExceptionViewParameters viewParameters)
         {
