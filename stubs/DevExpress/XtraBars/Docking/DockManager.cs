@@ -36,6 +36,7 @@ namespace DevExpress.XtraBars.Docking
         public DockPanel AddPanel(DockingStyle dock)
         {
             var p = new DockPanel { DockManager = this };
+            p.Controls.Add(new ControlContainer());
             all.Add(p);
             p.Dock = dock;
             form?.Controls.Add(p);

@@ -29,7 +29,7 @@ using Dratara.Application.Presenters.DatabaseConnectionView.Core;
 using Dratara.Application.Presenters.NavigationView.Core;
 using Dratara.Rcp.Application.Presenters.NavigationView;
 using Dratara.Rcp.Application.Presenters.TreeView;
-using Dratara.Application.Presenters.TreeView.Common;
+//using Dratara.Application.Presenters.TreeView.Common;
 
 
 namespace Dratara.Rcp.Presentation.WindowsForms
