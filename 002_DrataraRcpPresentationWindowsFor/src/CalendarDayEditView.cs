@@ -14,7 +14,7 @@ using Dratara.Rcp.Domain.Entities;
 namespace Dratara.Rcp.Presentation.WindowsForms.Views
 {
     /// <summary>The days of a calendar: the days selected get the calendar day type chosen.</summary>
-    public class CalendarDayEditView : EditView, ICalendarDayEditView
+    public class CalendarDayEditView : EditView, IEmployeeCalendarDayEditView
     {
         private LayoutControl layoutControl1;
         private CalendarDayEditControl calendarDayEditControl;

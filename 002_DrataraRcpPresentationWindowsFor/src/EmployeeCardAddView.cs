@@ -12,6 +12,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
     {
         private LayoutControl layoutControl1;
         private TextEdit txtNumber;
+        protected LayoutControlItem itemNumber;
 
         public EmployeeCardAddView()
         {
@@ -28,7 +29,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             layoutControl1 = new LayoutControl { Name = "layoutControl1", Dock = DockStyle.Fill };
             layoutControl1.Controls.Add(txtNumber);
             var root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
-            root.Items.Add(new LayoutControlItem { Control = txtNumber, Text = "Card number:", Location = new Point(0, 0), Size = new Size(420, 24) });
+            itemNumber = new LayoutControlItem { Control = txtNumber, Text = "Card number:", Location = new Point(0, 0), Size = new Size(420, 24) };
+            root.Items.Add(itemNumber);
             layoutControl1.Root = root;
             Controls.Add(layoutControl1);
             layoutControl1.BringToFront();

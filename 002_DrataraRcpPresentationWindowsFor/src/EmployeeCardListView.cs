@@ -12,6 +12,13 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
     {
         private BindingList<EmployeeCard> _cards = new BindingList<EmployeeCard>();
 
+        public EmployeeCardListView()
+        {
+            ListControlToolbar.AddBarButton("_toolbarAddCode", "Add code", 0, null, true, BarItemLinkAlignment.Default).ItemClick += (s, e) => OnAddAlphaNumericFactorCommand();
+        }
+
+        public void OnAddAlphaNumericFactorCommand() => (EventsHandler as IEmployeeCardListViewEvents)?.OnAddAlphaNumericFactorCommand();
+
         /// <summary>Raised before Add in the employee add dialog, which first saves the employee and then sets CanAdd.</summary>
         public event System.Action AddButtonClickEventHandler;
 
@@ -37,7 +44,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
         protected override void InitGridColumns()
         {
-            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(EmployeeCard.Number), 1, false, 200, GridColumnCardPinNumberCaption ?? "Card number", -1));
+            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(EmployeeCard.Number), 1, false, 200, GridColumnCardPinNumberCaption ?? "Card number or code", -1));
+            AddColumnToGrid(GridControlHelper.CreateColumn(nameof(EmployeeCard.FactorTypeName), 2, false, 100, GridColumnFactorTypeCaption ?? "Type", -1));
         }
 
         public void FillControls(System.Collections.Generic.IList<EmployeeCard> cards)

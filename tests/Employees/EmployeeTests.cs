@@ -35,6 +35,17 @@ namespace Dratara.Tests.Employees
             f.Presenters.AddPresenterCreator<IEmployeeAbsenceDayEditViewPresenter>(new PresenterCreatorCallback(EmployeeAbsenceDayEditViewPresenter.PresenterCreatorCallback));
             f.Presenters.AddPresenterCreator<IReviseWorkHistoryDayViewPresenter>(new PresenterCreatorCallback(ReviseWorkHistoryDayViewPresenter.PresenterCreatorCallback));
             f.Presenters.AddPresenterCreator<IEmployeeSelectorViewPresenter>(new PresenterCreatorCallback(EmployeeSelectorViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeMasterDetailsViewPresenter>(new PresenterCreatorCallback(EmployeeMasterDetailsViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeDetailsViewPresenter>(new PresenterCreatorCallback(EmployeeDetailsViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeAbsenceDayDetailsViewPresenter>(new PresenterCreatorCallback(EmployeeAbsenceDayDetailsViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeCalendarDayDetailsViewPresenter>(new PresenterCreatorCallback(EmployeeCalendarDayDetailsViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeCalendarDayEditViewPresenter>(new PresenterCreatorCallback(EmployeeCalendarDayEditViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter>(new PresenterCreatorCallback(EmployeeAlphaNumericAuthenticationFactorAddViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeAlphaNumericAuthenticationFactorEditViewPresenter>(new PresenterCreatorCallback(EmployeeAlphaNumericAuthenticationFactorEditViewPresenter.PresenterCreatorCallback));
+            f.Loader.Map<IEmployeeMasterDetailsView>(() => new EmployeeMasterDetailsView())
+                .Map<IEmployeeCalendarDayEditView>(() => new CalendarDayEditView())
+                .Map<IEmployeeAlphaNumericAuthenticationFactorAddView>(() => new Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Employee.AlphaNumericAuthenticationFactor.AlphaNumericAuthenticationFactorAddView())
+                .Map<IEmployeeAlphaNumericAuthenticationFactorEditView>(() => new Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Employee.AlphaNumericAuthenticationFactor.AlphaNumericAuthenticationFactorEditView());
             f.Loader.Map<IEmployeeSelectorView>(() => new EmployeeSelectorView());
             f.Loader.Map<IReviseWorkHistoryDayView>(() => new ReviseWorkHistoryDayView());
             f.Loader.Map<IEmployeeLeaveAddView>(() => new EmployeeLeaveAddView())
@@ -294,6 +305,108 @@ namespace Dratara.Tests.Employees
                 f.Loader.Answers.Enqueue(AppFixture.Ok);
                 selector.ShowDialog(r => { });
                 Assert.Equal(new[] { "Nowak" }, selector.SelectedEmployees.Select(e => e.LastName));
+            }
+        }
+
+        private static EmployeeMasterDetailsView OpenEmployees(AppFixture f)
+        {
+            ((IViewPresenter)f.Presenters.CreatePresenterInstance<IEmployeeMasterDetailsViewPresenter>()).ShowView();
+            return f.Loader.Documents.Last().Controls.OfType<EmployeeMasterDetailsView>().Single();
+        }
+
+        private static T Child<T>(EmployeeMasterDetailsView view) => (T)(object)view.GetChildView(typeof(T));
+
+        [Fact]
+        public void EmployeesScreenShowsTheSelectedEmployeeAndItsLeaveAndSerialAbsenceAmongItsAbsenceDays()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var db = f.Database;
+                var holiday = new AbsenceType { Code = "UW", Name = "Holiday", Color = 1 };
+                var sick = new AbsenceType { Code = "CH", Name = "Sick leave", Color = 2 };
+                new DataService<AbsenceType>(db).Add(holiday);
+                new DataService<AbsenceType>(db).Add(sick);
+                var type = new CalendarDayType { Code = "D", Name = "Day", WorkTime = new Dratara.Rcp.Domain.WorkTime { Type = 1 }, DayDefBegin = new TimeValue(360) };
+                new DataService<CalendarDayType>(db).Add(type);
+                var calendar = new Calendar { Name = "Standard", Year = 2024 };
+                new DataService<Calendar>(db).Add(calendar);
+                for (var day = 1; day <= 5; day++)
+                    new DataService<CalendarDay>(db).Add(new CalendarDay { CalendarID = calendar.ID, CalendarDayTypeID = type.ID, Date = new System.DateTime(2024, 7, day) });
+                var employees = f.Services.GetService<EmployeeDataService>();
+                employees.Add(new Employee { RcpID = "1", FirstName = "Anna", LastName = "Nowak", CalendarID = calendar.ID });
+                employees.Add(new Employee { RcpID = "2", LastName = "Kowalski", CalendarID = calendar.ID });
+
+                var view = OpenEmployees(f);
+                Assert.Equal("Nowak", Find<Control>(Child<EmployeeDetailsView>(view), "txtLastName").Text);
+                var absences = Child<EmployeeAbsenceDayDetailsView>(view);
+                absences.DateTimeRangeFrom = new System.DateTime(2024, 7, 1);
+                absences.DateTimeRangeTo = new System.DateTime(2024, 7, 5);
+                absences.SetDateTimeRange = true;
+                absences.OnChangeDateRangeCommand();
+                var navigator = Find<CustomDateNavigator>(absences, "DateNavigator");
+                navigator.SelectedRanges.Add(new DevExpress.XtraEditors.Calendar.DateRange(new System.DateTime(2024, 7, 2)));
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    ((EmployeeAbsenceDayEditView)v).AbsenceTypeID = holiday.ID;
+                    AppFixture.Ok(v);
+                });
+                absences.OnEditCommand();
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var edit = (EmployeeAbsenceDayEditView)v;
+                    edit.AbsenceTypeID = sick.ID;
+                    edit.DateFrom = new System.DateTime(2024, 7, 4);
+                    edit.DateTo = new System.DateTime(2024, 7, 5);
+                    AppFixture.Ok(v);
+                });
+                ((EmployeeListView)view.ListView).ShowModalAddSerialAbsenceView();
+                absences.OnChangeDateRangeCommand();
+
+                Assert.Equal(new[] { 2, 4, 5 }, navigator.CalendarDaysInfo.Where(d => d.Appearance.BackColor2 != System.Drawing.Color.Empty).Select(d => d.Date.Day).OrderBy(d => d));
+                var days = (System.Collections.Generic.IEnumerable<Dratara.Rcp.Application.Services.CalculationEngine.Common.TaWorkResults.TaDaysListItem>)((DevExpress.XtraGrid.GridControl)absences.WorkHistoryDaysListGridControl).DataSource;
+                Assert.Equal(new[] { "Day", "Holiday", "Day", "Sick leave", "Sick leave" }, days.Select(d => d.WorkDayName));
+            }
+        }
+
+        [Fact]
+        public void AddsAnAlphanumericFactorRefusingADuplicateCodeAndEditsIt()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var employees = f.Services.GetService<EmployeeDataService>();
+                var anna = new Employee { RcpID = "1", LastName = "Nowak" };
+                employees.Add(anna);
+                var jan = new Employee { RcpID = "2", LastName = "Kowalski" };
+                employees.Add(jan);
+                var factors = new DataService<EmployeeCard>(f.Database);
+                factors.Add(new EmployeeCard { EmployeeID = jan.ID, Number = "A1B2", FactorType = EmployeeCard.AlphaNumericFactor });
+                var cards = Child<EmployeeCardListView>(OpenEmployees(f));
+                string error = null;
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    ((EmployeeCardAddView)v).Number = "A1B2";
+                    AppFixture.Ok(v);
+                    error = Error(v);
+                    ((EmployeeCardAddView)v).Number = "X9Y8";
+                    AppFixture.Ok(v);
+                });
+                cards.OnAddAlphaNumericFactorCommand();
+                Assert.Equal("Another employee has this code.", error);
+                Assert.Equal("Code", ((EmployeeCard)cards.FocusedRow).FactorTypeName);
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    ((EmployeeCardEditView)v).Number = "Z7";
+                    AppFixture.Ok(v);
+                });
+                cards.OnEditCommand();
+                var code = factors.GetWhere(nameof(EmployeeCard.EmployeeID), anna.ID).Single();
+                Assert.Equal(new object[] { "Z7", EmployeeCard.AlphaNumericFactor }, new object[] { code.Number, code.FactorType });
+                Assert.Equal("Z7", ((EmployeeCard)cards.FocusedRow).Number);
             }
         }
     }

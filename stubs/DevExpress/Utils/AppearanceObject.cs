@@ -12,7 +12,8 @@ namespace DevExpress.Utils
         public Color BackColor2 { get; set; }
         public Color ForeColor { get; set; }
         public Color BorderColor { get; set; }
-        public Font Font { get; set; }
+        Font font;
+        public Font Font { get => font ?? DefaultFont; set => font = value; }
         public Image Image { get; set; }
         public ContentAlignment ImageAlign { get; set; }
         public int ImageIndex { get; set; } = -1;

@@ -45,6 +45,7 @@ namespace DevExpress.XtraBars
         readonly BarItemLinkCollection links;
         internal LinksInfo(BarItemLinkCollection links) { this.links = links; }
         public void AddRange(LinkPersistInfo[] infos) => links.AddPersist(infos);
+        public void Add(LinkPersistInfo info) => links.AddPersist(new[] { info });
         public LinkPersistInfo this[int index] => new LinkPersistInfo(links[index]);
     }
 }

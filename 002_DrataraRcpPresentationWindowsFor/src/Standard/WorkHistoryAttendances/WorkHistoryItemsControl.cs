@@ -26,6 +26,12 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttend
                 gridView1.Columns.Add(new GridColumn { FieldName = fieldName, Name = fieldName, Visible = true });
         }
 
+        protected void Caption(string fieldName, string caption)
+        {
+            if (gridView1.Columns[fieldName] != null)
+                gridView1.Columns[fieldName].Caption = caption;
+        }
+
         public event EventHandler OnAddEventLogEntry;
         public event EventHandler OnEditAbsenceCommand;
         public event EventHandler OnReviseCurrentDefinitionCommand;

@@ -42,6 +42,11 @@ namespace Dratara.Rcp
         ShowReportCenterReportListCommand,
         ShowReportCreatorCommand,
         ShowReportDefinition,
-        WorkSchedule
+        WorkSchedule,
+        AddEventLogEntry,
+        UpdateEventLogEntry,
+        DeleteEventLogEntry,
+        ReviseCurrentDefinition,
+        MakeSnapshot
     }
 }

@@ -163,7 +163,8 @@ CREATE TABLE [EmployeeCard] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,
     [Version] INT NOT NULL,
     [EmployeeID] INT NOT NULL REFERENCES [Employee]([ID]),
-    [Number] NVARCHAR(50)
+    [Number] NVARCHAR(50),
+    [FactorType] INT NOT NULL
 );
 CREATE TABLE [EmployeeLeave] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,

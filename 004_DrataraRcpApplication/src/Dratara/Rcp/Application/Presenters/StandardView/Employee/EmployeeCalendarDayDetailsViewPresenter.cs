@@ -22,12 +22,15 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         public override void FillView()
         {
             var days = EmployeeCalendarDayEditViewPresenter.Days(Services, Entity, out var calendar);
-            View.FillControls(calendar, days);
+            if (calendar == null)
+                View.ClearControls();
+            else
+                View.FillControls(calendar, days);
         }
 
         public new void ExecuteEditCommand()
         {
-            if (Entity == null)
+            if (Entity?.CalendarID == null)
                 return;
             var result = EditViewDialogResult.Canceled;
             Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCalendarDayEditViewPresenter>()

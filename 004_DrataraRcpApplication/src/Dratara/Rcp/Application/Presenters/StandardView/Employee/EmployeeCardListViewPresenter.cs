@@ -15,8 +15,10 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
     }
 
     /// <summary>The cards of one employee, in the employee's add, edit and details views.</summary>
-    public class EmployeeCardListViewPresenter : ListViewPresenter<EmployeeCard, IEmployeeCardListView>, IEmployeeCardListViewPresenter
+    public class EmployeeCardListViewPresenter : ListViewPresenter<EmployeeCard, IEmployeeCardListView>, IEmployeeCardListViewPresenter, IEmployeeCardListViewEvents
     {
+        private bool _addingCode;
+
         public EmployeeCardListViewPresenter(IServiceProvider services, string viewUID)
             : base(services, viewUID, new EntityDataSource<EmployeeCard>(new DataService<EmployeeCard>(services.GetService<Database>())))
         {
@@ -56,13 +58,36 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public override void FillView() => View.FillControls(Items);
 
+        public void OnAddAlphaNumericFactorCommand()
+        {
+            _addingCode = true;
+            try
+            {
+                OnAddCommand();
+            }
+            finally
+            {
+                _addingCode = false;
+            }
+        }
+
+        private IViewPresenterManager Presenters => Services.GetService<IViewPresenterManager>();
+
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            var presenter = (EmployeeCardAddViewPresenter)Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCardAddViewPresenter>();
+            if (_addingCode)
+            {
+                var code = (EmployeeAlphaNumericAuthenticationFactorAddViewPresenter)Presenters.CreatePresenterInstance<IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter>();
+                code.EmployeeId = EmployeeId;
+                return code;
+            }
+            var presenter = (EmployeeCardAddViewPresenter)Presenters.CreatePresenterInstance<IEmployeeCardAddViewPresenter>();
             presenter.EmployeeId = EmployeeId;
             return presenter;
         }
 
-        protected override IEditViewPresenter CreateEditViewPresenter() => Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCardEditViewPresenter>();
+        protected override IEditViewPresenter CreateEditViewPresenter() => (SelectedEntity as EmployeeCard)?.FactorType == EmployeeCard.AlphaNumericFactor
+            ? (IEditViewPresenter)Presenters.CreatePresenterInstance<IEmployeeAlphaNumericAuthenticationFactorEditViewPresenter>()
+            : Presenters.CreatePresenterInstance<IEmployeeCardEditViewPresenter>();
     }
 }

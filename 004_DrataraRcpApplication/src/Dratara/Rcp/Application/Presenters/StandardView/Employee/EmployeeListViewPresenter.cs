@@ -62,8 +62,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         public void ShowModalAddSerialAbsenceLimitView() =>
             Presenters.CreatePresenterInstance<IEmployeeLeaveAddSerialAbcencesViewPresenter>().ShowDialog(r => { }, Items);
 
-        public void ShowModalAddSerialEventView()
-        {
-        }
+        public void ShowModalAddSerialEventView() =>
+            Presenters.CreatePresenterInstance<IEventLogEntryAddSerialViewPresenter>().ShowDialog(r => { });
     }
 }

@@ -1,0 +1,8 @@
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    public enum EmployeeAbsenceDayDetailsViewCommandCodes
+    {
+        ReviseCurrentDefinition = RcpCommands.ReviseCurrentDefinition,
+        MakeSnapshot = RcpCommands.MakeSnapshot
+    }
+}

@@ -1,0 +1,9 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface IEmployeeCardListViewEvents : IListViewEvents
+    {
+        void OnAddAlphaNumericFactorCommand();
+    }
+}
