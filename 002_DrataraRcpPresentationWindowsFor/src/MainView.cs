@@ -857,11 +857,11 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             return ConfirmationMessageBox.Show(title, message, ConfirmationButtonYes, ConfirmationButtonNo, ConfirmationButtonCancel);
         }
 
-        public string ExecutablePath => Application.ExecutablePath;
+        public string ExecutablePath => System.Windows.Forms.Application.ExecutablePath;
 
         public string GetExecutablePath()
         {
-            return Application.ExecutablePath;
+            return System.Windows.Forms.Application.ExecutablePath;
         }
 
         public void SetFrequencOfArrivlEvents(double frequency)

@@ -409,5 +409,43 @@ namespace Dratara.Tests.Employees
                 Assert.Equal("Z7", ((EmployeeCard)cards.FocusedRow).Number);
             }
         }
+
+        [Fact]
+        public void GivesAnEmployeeCalendarDayItsOwnTypeAfterRefusingAnEmptySelection()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var db = f.Database;
+                var work = new CalendarDayType { Code = "D", Name = "Day", Color = 10, WorkTime = new Dratara.Rcp.Domain.WorkTime { Type = 1 } };
+                var free = new CalendarDayType { Code = "H", Name = "Free", Color = 20, WorkTime = new Dratara.Rcp.Domain.WorkTime { Type = 1 } };
+                new DataService<CalendarDayType>(db).Add(work);
+                new DataService<CalendarDayType>(db).Add(free);
+                var calendar = new Calendar { Name = "Standard", Year = 2024 };
+                new DataService<Calendar>(db).Add(calendar);
+                for (var day = 1; day <= 2; day++)
+                    new DataService<CalendarDay>(db).Add(new CalendarDay { CalendarID = calendar.ID, CalendarDayTypeID = work.ID, Date = new System.DateTime(2024, 7, day) });
+                var anna = new Employee { RcpID = "1", LastName = "Nowak", CalendarID = calendar.ID };
+                f.Services.GetService<EmployeeDataService>().Add(anna);
+                var days = Child<EmployeeCalendarDayDetailsView>(OpenEmployees(f));
+                string error = null;
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var edit = (CalendarDayEditView)v;
+                    edit.CalendarDayTypeID = free.ID;
+                    AppFixture.Ok(v);
+                    error = Find<Control>(v, "lblError").Text;
+                    edit.DateNavigator.SelectedRanges.Add(new DevExpress.XtraEditors.Calendar.DateRange(new System.DateTime(2024, 7, 2)));
+                    AppFixture.Ok(v);
+                });
+                days.OnEditCommand();
+                Assert.Equal(CalendarDayEditViewPresenter.SelectDaysAndType, error);
+                var own = new DataService<EmployeeCalendarDay>(db).GetAll().Single();
+                Assert.Equal(new[] { anna.ID, free.ID, 2 }, new[] { own.EmployeeID, own.CalendarDayTypeID, own.Date.Day });
+                Assert.Equal(new[] { 10, 20 }, days.Days.OrderBy(d => d.Date).Select(d => d.Appearance.BackColor.ToArgb() & 0xFFFFFF));
+                Assert.Equal(new[] { work.ID, work.ID }, new DataService<CalendarDay>(db).GetAll().Select(d => d.CalendarDayTypeID));
+            }
+        }
     }
 }

@@ -41,12 +41,6 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             var db = Services.GetService<Database>();
             DateTime from = From, to = To;
             var data = WorkHistoryDataLoader.Load(db, Entity.ID, from, to);
-            var absenceTypes = new DataService<AbsenceType>(db).GetAll().ToDictionary(t => t.ID);
-            var dayTypes = new DataService<CalendarDayType>(db).GetAll().ToDictionary(t => t.ID);
-            foreach (var day in data.AbsenceDays)
-                day.AbsenceType = absenceTypes[day.AbsenceTypeID];
-            foreach (var day in data.CalendarDays.Concat<CalendarDayBase>(data.EmployeeCalendarDays))
-                day.CalendarDayType = dayTypes[day.CalendarDayTypeID];
             var history = new WorkHistoryCalculator(data).Calculate(from, to);
             var own = data.EmployeeCalendarDays.Select(d => d.Date.Date).ToList();
             var days = new List<DayBase>();

@@ -48,7 +48,10 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             var own = new DataService<EmployeeCalendarDay>(db).GetWhere(nameof(EmployeeCalendarDay.EmployeeID), employee.ID).ToDictionary(d => d.Date.Date);
             var days = new DataService<CalendarDay>(db).GetWhere(nameof(CalendarDay.CalendarID), calendar.ID);
             foreach (var day in days.Where(d => own.ContainsKey(d.Date.Date)))
+            {
                 day.CalendarDayTypeID = own[day.Date.Date].CalendarDayTypeID;
+                day.CalendarDayType = own[day.Date.Date].CalendarDayType;
+            }
             return days;
         }
 
