@@ -85,9 +85,8 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             }
             View.HideError();
             var db = Services.GetService<Database>();
-            DateTime from = View.TimeRangeMonth ? new DateTime(View.Year, View.Month, 1) : View.DateStartOfPeriod.Date;
-            DateTime to = View.TimeRangeMonth ? from.AddMonths(1).AddDays(-1) : View.DateEndOfPeriod.Date;
-            var employees = Resolve(db, View.RadioGroupWho, ids);
+            var (from, to) = Range(View.TimeRangeMonth, View.Year, View.Month, View.DateStartOfPeriod, View.DateEndOfPeriod);
+            var employees = Resolve(db, View.RadioGroupWho == Groups, ids);
             var histories = Calculate(db, employees, from, to);
             var table = new DataTable();
             table.Columns.Add("Date", typeof(string)).Caption = "Date";

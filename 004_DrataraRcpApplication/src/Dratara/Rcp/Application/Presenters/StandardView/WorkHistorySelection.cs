@@ -15,16 +15,22 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public const string EmptySelection = "Select at least one employee or group.";
 
-        public static List<Employee> Resolve(Database db, int who, List<int> ids)
+        public static List<Employee> Resolve(Database db, bool byGroups, IEnumerable<int> ids)
         {
             return new EmployeeDataService(db).GetAll()
-                .Where(e => who == Groups ? ids.Contains(e.GroupID ?? 0) : ids.Contains(e.ID))
+                .Where(e => byGroups ? ids.Contains(e.GroupID ?? 0) : ids.Contains(e.ID))
                 .OrderBy(e => e.LastName).ThenBy(e => e.FirstName).ToList();
         }
 
         public static List<TaWorkHistoryWrapper> Calculate(Database db, IEnumerable<Employee> employees, DateTime from, DateTime to)
         {
             return employees.Select(e => new WorkHistoryCalculator(WorkHistoryDataLoader.Load(db, e.ID, from, to)).Calculate(from, to)).ToList();
+        }
+
+        public static (DateTime From, DateTime To) Range(bool month, int year, int monthNumber, DateTime start, DateTime end)
+        {
+            var first = new DateTime(year, monthNumber, 1);
+            return month ? (first, first.AddMonths(1).AddDays(-1)) : (start.Date, end.Date);
         }
 
         public static List<DateTime> Days(DateTime from, DateTime to)

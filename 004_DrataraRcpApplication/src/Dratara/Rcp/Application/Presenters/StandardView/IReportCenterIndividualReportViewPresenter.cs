@@ -1,0 +1,8 @@
+using Dratara.Application.Presenters.Core;
+
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    public interface IReportCenterIndividualReportViewPresenter : IViewPresenter
+    {
+    }
+}

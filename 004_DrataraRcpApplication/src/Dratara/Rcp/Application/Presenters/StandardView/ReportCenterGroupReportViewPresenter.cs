@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using DevExpress.XtraPrinting;
+using Dratara.Application.Presenters.Core;
+using Dratara.Rcp.Application.Services.CalculationEngine.Common.Report;
+using Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport;
+using Dratara.Rcp.Domain.Entities;
+using Dratara.Rcp.Infrastructure.Data;
+using static Dratara.Rcp.Application.Presenters.StandardView.WorkHistorySelection;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Rcp.Application.Presenters.StandardView
+{
+    /// <summary>The group report: a row per chosen employee with the totals of the period, as the calculation engine gives it.</summary>
+    public class ReportCenterGroupReportViewPresenter : DocumentViewPresenter<IReportCenterGroupReportView>, IReportCenterGroupReportViewPresenter, IReportCenterGroupReportViewEvents
+    {
+        public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new ReportCenterGroupReportViewPresenter(services, viewUID);
+
+        protected ReportCenterGroupReportViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
+        {
+        }
+
+        public override void LocalizeView()
+        {
+            View.FormCaption = "Group report";
+            View.LabelBtnGenerateResult = "Get results";
+            View.LabelReportPrintButtonClick = "Print";
+            View.LabelDockPanelSettings = "Settings";
+            View.LabelDockPanelAvailableColumns = "Columns";
+            View.LabelNoFilter = "No filter";
+            View.CaptionTextDialogBoxInputNewValue = "New value";
+        }
+
+        public override void FillView()
+        {
+            var db = Services.GetService<Database>();
+            View.FillGroupAndEmployeeSelector(new GroupDataService(db).GetAll(), new EmployeeDataService(db).GetAll());
+            var month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            View.SetDefaultValues(true, month, month.AddMonths(1).AddDays(-1), 0, new int[0]);
+            View.FillReportFilters(new List<OperatorViewFilter>());
+            var columns = WorkHistoryReport.GroupColumns();
+            columns.ForEach(c => c.Width = 80);
+            View.InitGridReportDetailsColumns(columns);
+            View.RestoreTemplate(columns, null, columns);
+        }
+
+        public void OnGenerateResultCommand()
+        {
+            if (View.SelectedObjectsId.Length == 0)
+            {
+                View.ShowError(EmptySelection);
+                return;
+            }
+            View.HideError();
+            var db = Services.GetService<Database>();
+            var (from, to) = Range(View.TimeRangeMonth, View.Year, View.Month, View.DateStartOfPeriod, View.DateEndOfPeriod);
+            var employees = Resolve(db, View.RadioGroupWho == 1, View.SelectedObjectsId);
+            View.FillReportData(WorkHistoryReport.GroupRows(Calculate(db, employees, from, to)));
+        }
+
+        public void OnReportCommand() => new PrintableComponentLink { Component = View.ReportCenterGroupReportGridControl }.ShowRibbonPreviewDialog(null);
+
+
+        public void OnChangeReportTemplateCommand() { }
+
+        public void OnLayoutUpdateCommand() { }
+
+        public void OnSaveLayoutCommand() { }
+
+        public void OnSaveAsNewLayoutCommand() { }
+
+        public void OnRemoveLayoutCommand() { }
+
+        public void OnEditLayoutNameCommand() { }
+
+        public void OnEditHeaderCommand() { }
+
+        public void OnEditFilterNameCommand() { }
+
+        public void OnSaveAsNewFilterCommand() { }
+
+        public void OnSaveFilterCommand() { }
+
+        public void OnRemoveFilterCommand() { }
+    }
+}
