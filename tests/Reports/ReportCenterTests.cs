@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
 using System.Linq;
 using DevExpress.XtraGrid;
 using Dratara.Rcp.Application.Presenters.StandardView;
 using Dratara.Rcp.Application.Services.CalculationEngine;
 using Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport;
+using Dratara.Rcp.Domain.Entities;
+using Dratara.Rcp.Infrastructure.Data;
 using Dratara.Rcp.Presentation.WindowsForms.Views;
+using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.ReportCenter;
 using Dratara.Tests.Support;
 using Xunit;
 using static Dratara.Tests.Reports.ReportsScreens;
@@ -72,6 +76,83 @@ namespace Dratara.Tests.Reports
                     Assert.Equal(sums.LateEntries, row["LateEntries"]);
                 }
                 Assert.Equal(TimeSpan.FromHours(40) - TimeSpan.FromMinutes(40), rows.Single(r => (string)r["RcpId"] == "1")["WorkTime"]);
+            }
+        }
+
+        private static ReportsCreatorView ReportsCreator(AppFixture f, int type)
+        {
+            f.Presenters.AddPresenterCreator<IReportsCreatorViewPresenter>(ReportsCreatorViewPresenter.PresenterCreatorCallback);
+            f.Loader.Map<IReportsCreatorView>(() => new ReportsCreatorView());
+            var creator = f.Presenters.CreatePresenterInstance<IReportsCreatorViewPresenter>();
+            creator.ShowView();
+            var view = (ReportsCreatorView)creator.View;
+            view.CheckTypesOfReports(new List<int> { type });
+            view.SelectUnselectGroups(true);
+            view.SetDateRange(true, March, EndOfMarch);
+            view.SetDestinationPath(f.Folder);
+            view.SetFileFormat("xls");
+            return view;
+        }
+
+        [Fact]
+        public void ReportCreatorExportsAReportToAFile()
+        {
+            using (var f = new AppFixture())
+            {
+                SeedMarch(f);
+                var view = ReportsCreator(f, ReportsCreatorViewPresenter.DaysList);
+
+                view.OnGenerateReportToFile();
+
+                var text = File.ReadAllText(Path.Combine(f.Folder, "days-all-20240301-20240331.xls"));
+                Assert.Contains("Nowak Anna [1]", text);
+                Assert.Contains("2024-03-05\tOffice\t08:40\t16:00\t8:00\t7:20\t0:40", text);
+                Assert.Contains("Kowalski Jan [2]", text);
+            }
+        }
+
+        [Fact]
+        public void LeaveReportOfTwoEmployees()
+        {
+            using (var f = new AppFixture())
+            {
+                var (nowak, kowalski, _) = SeedMarch(f);
+                var leave = new AbsenceType { Code = "UW", Name = "Annual leave" };
+                new DataService<AbsenceType>(f.Database).Add(leave);
+                foreach (var (employee, days) in new[] { (nowak, 26), (kowalski, 20) })
+                    new DataService<EmployeeLeave>(f.Database).Add(new EmployeeLeave { EmployeeID = employee.ID, AbsenceTypeID = leave.ID, Year = 2024, DayCount = days, UsedLeaveDayCount = 2 });
+                var view = ReportsCreator(f, ReportsCreatorViewPresenter.Leaves);
+
+                view.OnGenerateReportToFile();
+
+                var text = File.ReadAllText(Path.Combine(f.Folder, "leaves-all-20240301-20240331.xls"));
+                Assert.Contains("Nowak", text);
+                Assert.Contains("Kowalski", text);
+                Assert.Contains("Annual leave", text);
+            }
+        }
+
+        [Fact]
+        public void ExportFileGeneratorWritesItsFile()
+        {
+            using (var f = new AppFixture())
+            {
+                f.Presenters.AddPresenterCreator<IExportFileGeneratorViewPresenter>(ExportFileGeneratorViewPresenter.PresenterCreatorCallback);
+                f.Loader.Map<IExportFileGeneratorView>(() => new ExportFileGeneratorView());
+                var (nowak, kowalski, _) = SeedMarch(f);
+                var generator = f.Presenters.CreatePresenterInstance<IExportFileGeneratorViewPresenter>();
+                generator.ShowView();
+                var view = (ExportFileGeneratorView)generator.View;
+                var file = Path.Combine(f.Folder, "march.csv");
+                view.SetDefaultValues(true, March, EndOfMarch, file);
+                Field<Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Common.GroupAndPersonSelectorLayoutControl>(view, "groupAndPersonSelectorLayoutControl").GroupAndPersonSelector.SetDefaultValues(0, new[] { nowak.ID, kowalski.ID });
+
+                Find<DevExpress.XtraEditors.SimpleButton>(view, "btnGenerate").PerformClick();
+
+                var sums = new WorkHistoryCalculator(WorkHistoryDataLoader.Load(f.Database, nowak.ID, March, EndOfMarch)).Calculate(March, EndOfMarch).BottomSumsItems;
+                var lines = File.ReadAllLines(file);
+                Assert.Equal(3, lines.Length);
+                Assert.StartsWith($"1;Nowak;Anna;2024-03-01;2024-03-31;{(int)sums.CalendarWorkingHours.TotalMinutes};{(int)sums.CalculatedWorkingHours.TotalMinutes};1;", lines.Single(l => l.StartsWith("1;")));
             }
         }
     }

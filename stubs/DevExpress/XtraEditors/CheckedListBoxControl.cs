@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
         public CheckedListBoxControl() { base.ItemCheck += (s, e) => BeginInvoke(new Action(() => ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(e.Index, GetItemCheckState(e.Index))))); base.ItemCheck += (s, e) => { if (Items[e.Index] is CheckedListBoxItem i) i.CheckState = e.NewValue; }; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -17,6 +17,9 @@ namespace DevExpress.XtraEditors
         public int ItemCount => Items.Count;
         public IStyleController StyleController { get; set; }
         public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+        public new System.Collections.Generic.List<CheckedListBoxItem> CheckedItems => Items.Where(i => i.CheckState == CheckState.Checked).ToList();
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         protected override void OnCreateControl()
         {
             base.OnCreateControl();

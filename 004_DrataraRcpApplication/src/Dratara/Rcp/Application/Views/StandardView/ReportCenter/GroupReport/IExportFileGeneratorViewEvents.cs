@@ -1,0 +1,9 @@
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport
+{
+    public interface IExportFileGeneratorViewEvents : IBaseViewEvents
+    {
+        void OnGenerateFileCommand();
+    }
+}
