@@ -1,0 +1,33 @@
+using System;
+using Dratara.Rcp.Application.Services.CalculationEngine.Common;
+
+namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances
+{
+    /// <summary>The work-history tabs (days list, day details, attendance type sums, discrepancies) over the range totals.</summary>
+    public partial class WorkHistoryAttendancesContainer : DevExpress.XtraEditors.XtraUserControl
+    {
+        public WorkHistoryAttendancesContainer()
+        {
+            InitializeComponent();
+        }
+
+        public int SelectedTabPageIndex => xtraTabControl1.SelectedTabPageIndex;
+
+        public void FillControlls(TaWorkHistoryWrapper workHistory)
+        {
+            workHistoryDaysListControl1.FillControls(workHistory.DaysListViewItems);
+            workHistoryDaysDetailsControl1.FillControls(workHistory);
+            workHistoryAttTypeSumsControl1.FillControls(workHistory.AttTypeSumsItems);
+            workHistoryDiscrepanciesControl1.FillControls(workHistory.DiscrepanciesItems);
+            totalSumsBottomContainer.FillControls(workHistory.BottomSumsItems);
+        }
+
+        public void SetRowsToSelectedDate(DateTime date)
+        {
+            workHistoryDaysListControl1.SetRowsToSelectedDate(date);
+            workHistoryDaysDetailsControl1.SetRowsToSelectedDate(date);
+            workHistoryAttTypeSumsControl1.SetRowsToSelectedDate(date);
+            workHistoryDiscrepanciesControl1.SetRowsToSelectedDate(date);
+        }
+    }
+}
