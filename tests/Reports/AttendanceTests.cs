@@ -77,6 +77,7 @@ namespace Dratara.Tests.Reports
                 Assert.Equal("Absent", table.Rows[2][kowalski.ID.ToString()]);
                 Assert.Equal(1, table.Rows[2]["Absent"]);
                 Assert.Null(Error(view));
+                Assert.True(Find<SimpleButton>(view, "btnShowReport").Enabled);
             }
         }
 

@@ -25,6 +25,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         protected AttendanceListPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
         {
+            EnableReportCommand();
         }
 
         public override void LocalizeView()

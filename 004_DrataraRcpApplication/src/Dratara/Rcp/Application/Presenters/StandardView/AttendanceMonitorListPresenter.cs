@@ -79,21 +79,15 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
                 View.SetInfo("Select at least one group.");
                 return;
             }
-            var db = Services.GetService<Database>();
             var now = DateTime.Now;
             var events = Services.GetService<EventLogEntryDataService>().Find(new EventLogEntrySearchParameters { From = now.AddHours(-Math.Max(View.BackwardObservationTimoValue, 0)) })
                 .Where(e => !e.IsDeleted && e.LoggedOn <= now).ToList();
-            var types = new DataService<EventType>(db).GetAll();
-            var terminals = new DataService<Terminal>(db).GetAll();
-            var dutyStarts = new DataService<OvertimeType>(db).GetAll().Select(t => t.StartEventTypeID).ToList();
+            var dutyStarts = new DataService<OvertimeType>(Services.GetService<Database>()).GetAll().Select(t => t.StartEventTypeID).ToList();
             var results = new List<EventLogEntry>();
             foreach (var employee in Services.GetService<EmployeeDataService>().GetAll().Where(e => View.RadioGroupWhoValue != 1 || groups.Contains(e.GroupID ?? 0)))
             {
                 var own = events.Where(e => e.EmployeeID == employee.ID).ToList();
-                var last = own.LastOrDefault() ?? new EventLogEntry { EmployeeID = employee.ID };
-                last.Employee = employee;
-                last.EventType = types.FirstOrDefault(t => t.ID == last.EventTypeID);
-                last.Terminal = terminals.FirstOrDefault(t => t.ID == last.TerminalID);
+                var last = own.LastOrDefault() ?? new EventLogEntry { EmployeeID = employee.ID, Employee = employee };
                 last.Status = own.Count % 2 == 1 ? Present : own.Count > 0 && dutyStarts.Contains(last.EventTypeID) ? ExitOnDuty : Absent;
                 results.Add(last);
             }

@@ -1,3 +1,5 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Views.Core;
@@ -24,6 +26,15 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         public IMasterDetailsViewState StateIdle { get; }
 
         public override GetDataFromDatasourceResult GetDataFromDatasource() => GetDataFromDatasourceResult.Ok;
+
+        /// <summary>The report screens' views enable their report button on command 7.</summary>
+        protected void EnableReportCommand()
+        {
+            var report = Services.GetService<ICommandManager>().GetCommand(7);
+            CommandTargetBindings.AddBinding(report, (s, e) => { }, (s, e) => { e.CommandState = CommandState.Enabled; e.Handled = true; });
+            CommandSourceAdapter.AddBinding(report);
+            ViewLoaded += (s, e) => ApplyCommandStatesToCommandSource();
+        }
 
         public void ShowSelectedEntityDetails()
         {

@@ -18,6 +18,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         protected WorkScheduleListPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
         {
+            EnableReportCommand();
         }
 
         public override void LocalizeView()
