@@ -28,6 +28,19 @@ namespace Dratara.Tests.Employees
             f.Presenters.AddPresenterCreator<IEmployeeCardFindViewPresenter>(new PresenterCreatorCallback(EmployeeCardFindViewPresenter.PresenterCreatorCallback));
             f.Presenters.AddPresenterCreator<IEmployeeAssignCalendarViewPresenter>(new PresenterCreatorCallback(EmployeeAssignCalendarViewPresenter.PresenterCreatorCallback));
             f.Presenters.AddPresenterCreator<ICredentialAuthenticationFactorCardNumberReadViewPresenter>(new PresenterCreatorCallback(CredentialAuthenticationFactorCardNumberReadViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveListViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveListViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveAddViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveAddViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveEditViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveEditViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeLeaveAddSerialAbcencesViewPresenter>(new PresenterCreatorCallback(EmployeeLeaveAddSerialAbcencesViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeAbsenceDayEditViewPresenter>(new PresenterCreatorCallback(EmployeeAbsenceDayEditViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IReviseWorkHistoryDayViewPresenter>(new PresenterCreatorCallback(ReviseWorkHistoryDayViewPresenter.PresenterCreatorCallback));
+            f.Presenters.AddPresenterCreator<IEmployeeSelectorViewPresenter>(new PresenterCreatorCallback(EmployeeSelectorViewPresenter.PresenterCreatorCallback));
+            f.Loader.Map<IEmployeeSelectorView>(() => new EmployeeSelectorView());
+            f.Loader.Map<IReviseWorkHistoryDayView>(() => new ReviseWorkHistoryDayView());
+            f.Loader.Map<IEmployeeLeaveAddView>(() => new EmployeeLeaveAddView())
+                .Map<IEmployeeLeaveEditView>(() => new EmployeeLeaveEditView())
+                .Map<IEmployeeLeaveAddSerialAbcencesView>(() => new Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Employee.Leave.AddSerialLimitOfEmployeeAbcencesView())
+                .Map<IEmployeeAbsenceDayEditView>(() => new EmployeeAbsenceDayEditView());
             f.Loader.Map<IEmployeeAddView>(() => new EmployeeAddView())
                 .Map<IEmployeeEditView>(() => new EmployeeEditView())
                 .Map<IEmployeeCardAddView>(() => new EmployeeCardAddView())
@@ -46,6 +59,16 @@ namespace Dratara.Tests.Employees
         }
 
         private static string Error(Control view) => view.Controls["lblError"].Visible ? view.Controls["lblError"].Text : null;
+
+        private static Form Show(AppFixture f, Control view)
+        {
+            view.Dock = DockStyle.Fill;
+            var form = new Form();
+            form.Controls.Add(view);
+            f.Loader.Documents.Add(form);
+            form.Show();
+            return form;
+        }
 
         private static EmployeeListViewPresenter ShowList(AppFixture f, out EmployeeListView view)
         {
@@ -160,5 +183,118 @@ namespace Dratara.Tests.Employees
             ((EmployeeCardAddView)v).Number = number;
             AppFixture.Ok(v);
         };
+    
+        [Fact]
+        public void AddsALeaveASerialAbsenceLimitAndASerialAbsence()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var db = f.Database;
+                var holiday = new AbsenceType { Code = "UW", Name = "Holiday", Color = 1 };
+                new DataService<AbsenceType>(db).Add(holiday);
+                var employees = f.Services.GetService<EmployeeDataService>();
+                var anna = new Employee { RcpID = "1", LastName = "Nowak" };
+                employees.Add(anna);
+                employees.Add(new Employee { RcpID = "2", LastName = "Kowalski" });
+                var leaves = (EmployeeLeaveListViewPresenter)f.Presenters.CreatePresenterInstance<IEmployeeLeaveListViewPresenter>();
+                var leaveView = new EmployeeLeaveListView();
+                Show(f, leaveView);
+                leaves.ShowLeaves(leaveView, anna.ID);
+                string error = null;
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var add = (EmployeeLeaveAddView)v;
+                    add.DayCount = 26;
+                    AppFixture.Ok(v);
+                    error = Error(v);
+                    add.AbsenceTypeID = holiday.ID;
+                    AppFixture.Ok(v);
+                });
+                leaveView.OnAddCommand();
+                Assert.Equal("Select the absence type.", error);
+                var leave = new DataService<EmployeeLeave>(db).GetAll().Single();
+                Assert.Equal(new[] { anna.ID, 26, System.DateTime.Today.Year }, new[] { leave.EmployeeID, leave.DayCount, leave.Year });
+                Assert.Equal("UW", leaveView.SelectedLeave().LeaveTypeCode);
+
+                ShowList(f, out var listView);
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    Find<DevExpress.XtraEditors.LookUpEdit>(v, "lookUpEditAbsenceTypes").EditValue = "UW";
+                    Find<DevExpress.XtraEditors.SpinEdit>(v, "spinCountOfDays").EditValue = 20;
+                    AppFixture.Ok(v);
+                });
+                listView.ShowModalAddSerialAbsenceLimitView();
+                Assert.Equal(new[] { 20, 20 }, new DataService<EmployeeLeave>(db).GetAll().OrderBy(l => l.EmployeeID).Select(l => l.DayCount));
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var edit = (EmployeeAbsenceDayEditView)v;
+                    edit.AbsenceTypeID = holiday.ID;
+                    edit.DateFrom = new System.DateTime(2024, 7, 1);
+                    edit.DateTo = new System.DateTime(2024, 7, 3);
+                    AppFixture.Ok(v);
+                });
+                listView.ShowModalAddSerialAbsenceView();
+                var days = new DataService<EmployeeAbsenceDay>(db).GetWhere(nameof(EmployeeAbsenceDay.EmployeeID), anna.ID);
+                Assert.Equal(new[] { 1, 2, 3 }, days.Select(d => d.Date.Day).OrderBy(d => d));
+                Assert.Equal(6, new DataService<EmployeeAbsenceDay>(db).GetAll().Count);
+            }
+        }
+    
+        [Fact]
+        public void RevisesWhereAWorkHistoryDayBeginsAndRefusesADayOutsideTheCalendar()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var db = f.Database;
+                var type = new CalendarDayType { Code = "D", Name = "Day", WorkTime = new Dratara.Rcp.Domain.WorkTime { Type = 1 }, DayDefBegin = new TimeValue(360) };
+                new DataService<CalendarDayType>(db).Add(type);
+                var calendar = new Calendar { Name = "Standard", Year = 2024 };
+                new DataService<Calendar>(db).Add(calendar);
+                new DataService<CalendarDay>(db).Add(new CalendarDay { CalendarID = calendar.ID, CalendarDayTypeID = type.ID, Date = new System.DateTime(2024, 3, 4) });
+                var anna = new Employee { RcpID = "1", LastName = "Nowak", CalendarID = calendar.ID };
+                f.Services.GetService<EmployeeDataService>().Add(anna);
+                string shown = null, error = null;
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    shown = ((ReviseWorkHistoryDayView)v).DayDefBegin.ToString();
+                    ((ReviseWorkHistoryDayView)v).DayDefBegin = new TimeValue(270);
+                    AppFixture.Ok(v);
+                });
+                f.Presenters.CreatePresenterInstance<IReviseWorkHistoryDayViewPresenter>().ShowDialog(r => { }, anna.ID, new System.DateTime(2024, 3, 4));
+                Assert.Equal("06:00", shown);
+                var day = new DataService<EmployeeCalendarDay>(db).GetAll().Single();
+                Assert.Equal(new[] { anna.ID, type.ID, 270 }, new[] { day.EmployeeID, day.CalendarDayTypeID, day.CorrectedDayDefBegin.Value });
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    error = Error(v);
+                    AppFixture.Ok(v);
+                });
+                f.Presenters.CreatePresenterInstance<IReviseWorkHistoryDayViewPresenter>().ShowDialog(r => { }, anna.ID, new System.DateTime(2024, 3, 5));
+                Assert.Equal("The employee's calendar has no day on this date.", error);
+                Assert.Single(new DataService<EmployeeCalendarDay>(db).GetAll());
+            }
+        }
+    
+        [Fact]
+        public void SelectsEmployees()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var employees = f.Services.GetService<EmployeeDataService>();
+                employees.Add(new Employee { RcpID = "1", LastName = "Nowak" });
+                employees.Add(new Employee { RcpID = "2", LastName = "Kowalski" });
+                var selector = f.Presenters.CreatePresenterInstance<IEmployeeSelectorViewPresenter>();
+                f.Loader.Answers.Enqueue(AppFixture.Ok);
+                selector.ShowDialog(r => { });
+                Assert.Equal(new[] { "Nowak" }, selector.SelectedEmployees.Select(e => e.LastName));
+            }
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Drawing;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Domain.Core.Entities;
+using Dratara.Infrastructure.IO;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Rcp.Domain.Enumerations;
 
@@ -10,6 +11,7 @@ namespace Dratara.Rcp.Application.Views.MainView
 {
     public interface IMainView : IView, ICommandSource
     {
+        void FillLanguages(IEnumerable<Language> languages);
         void ShowWarning(string message);
         void HideWarning();
         void SetOpacity(int opacity);
