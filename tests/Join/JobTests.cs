@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.DatabaseConnectionView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+using Dratara.Rcp.Domain.Entities;
+using Dratara.Rcp.Infrastructure.Data;
+using Dratara.Presentation.WindowsForms.DatabaseConnectionView;
+using Dratara.Rcp.Presentation.WindowsForms;
+using Dratara.Rcp.Presentation.WindowsForms.Views;
+using Dratara.Rcp.Presentation.WindowsForms.Views.StartPage;
+using Dratara.Tests.Support;
+using Xunit;
+using ListView = Dratara.Presentation.WindowsForms.StandardView.Core.ListView;
+
+namespace Dratara.Tests.Join
+{
+    /// <summary>Each job as a user starts it: the joined program behind the licence check, the job's screen opened by its main window command.</summary>
+    public class JobTests
+    {
+        private static void Set(Control dialog, string field, object value) =>
+            ModalAnswers.All(dialog).OfType<BaseEdit>().First(e => e.Name == "edit" + field).EditValue = value;
+
+        private static GridView Grid(Control view) => (GridView)ModalAnswers.All(view).OfType<GridControl>().First().MainView;
+
+        private static IEnumerable<Type> Registered(IApp app) =>
+            ((Dictionary<Type, PresenterCreatorCallback>)typeof(ViewPresenterManager).GetField("_creators", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(((Dratara.Application.Services.Core.IServiceProvider)app.ServiceContainer).GetService<IViewPresenterManager>())).Keys;
+
+        [Fact]
+        public void ProgramMainShowsTheLicenceScreensOfTheRefusingServerAndEnds()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            AppSettings.FilePath = Path.Combine(folder, "Settings.xml");
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            new AppSettings { LicensingServerAddress = "127.0.0.1:" + port }.Save();
+            using (var server = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(LicensingServer.Program).Assembly.Location + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                server.StandardOutput.ReadLine();
+                var shown = new List<string>();
+                using (var answers = new ModalAnswers(v => { shown.Add(JoinedProgram.Error(v)); AppFixture.Cancel(v); }, v => { shown.Add(v.GetType().Name); AppFixture.Cancel(v); }))
+                {
+                    typeof(ViewLoader).Assembly.EntryPoint.Invoke(null, null);
+                    Assert.Empty(answers.Unanswered);
+                }
+                server.Kill();
+                Assert.Equal(new[] { "This licensing server grants no licences.", "TrialLicenseOrderView" }, shown);
+            }
+            var app = (IApp)typeof(ViewLoader).Assembly.EntryPoint.DeclaringType.GetProperty("Rcp3App").GetValue(null);
+            Assert.IsType<ViewLoader>(((Dratara.Application.Services.Core.IServiceProvider)app.ServiceContainer).GetService<IViewLoader>());
+            using (var p = new JoinedProgram())
+                Assert.Equal(Registered(app).OrderBy(t => t.FullName), Registered(p.App).OrderBy(t => t.FullName));
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void ConnectionCommandAddsACompactFileDataSource()
+        {
+            using (var p = new JoinedProgram())
+            {
+                List<string> listed = null;
+                p.Expect(v =>
+                {
+                    ((IDataSourceListViewEvents)((DataSourceListView)v).EventsHandler).OnAddMsSqlServerCeCommand();
+                    listed = ModalAnswers.All(v).OfType<ListBoxControl>().Single().Items.Cast<object>().Select(d => d.ToString()).ToList();
+                    AppFixture.Cancel(v);
+                }, v => p.AddCompactFile(v, "Second", "second.sdf"));
+                p.Click("bAddNewConnection");
+
+                Assert.Equal(new[] { "Test", "Second" }, AppSettings.Load().DataSources.Select(d => d.Name));
+                Assert.Equal(new[] { "Test", "Second" }, listed);
+                Assert.True(File.Exists(Path.Combine(p.Folder, "second.sdf")));
+            }
+        }
+
+        [Fact]
+        public void LoginRefusesAWrongPasswordThenTheOperatorIsShownInTheMainWindow()
+        {
+            string error = null;
+            using (var p = new JoinedProgram(v => { JoinedProgram.LogIn(v, "wrong"); error = JoinedProgram.Error(v); JoinedProgram.LogIn(v, "admin"); }))
+            {
+                Assert.Equal(Dratara.Application.Presenters.StandardView.Common.LoginViewPresenter.WrongLoginText, error);
+                Assert.Equal("Operator: admin", ((DevExpress.XtraBars.BarItem)typeof(Dratara.Rcp.Presentation.WindowsForms.Views.MainView).GetField("bOperator", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(p.Main)).Caption);
+            }
+        }
+
+        [Fact]
+        public void MainWindowDocksTheNavigationPanelShowsTheStartPageAndATreeNodeOpensItsScreenAsATab()
+        {
+            using (var p = new JoinedProgram())
+            {
+                Assert.NotNull(p.Document<StartPageTileView>());
+                var navigation = ModalAnswers.All(p.Main).OfType<SystemNavigationView>().Single();
+                var tree = ModalAnswers.All(navigation).OfType<System.Windows.Forms.TreeView>().First();
+                tree.Nodes[0].Expand();
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Groups");
+                ((IBaseTreeNodeViewEvents)navigation.ConfigurationTreeView.SelectedNode.EventsHandler).OnMouseDoubleClick();
+                JoinedProgram.DoEvents();
+
+                Assert.Same(p.Main, p.Document<GroupMasterDetailsView>().FindForm().MdiParent);
+            }
+        }
+
+        [Fact]
+        public void AbsenceTypesCommandOpensTheirListWhereAnAddedTypeIsStoredAndShown()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Click("btnAbsenceTypes");
+                var list = (ListView)p.Document<AbsenceTypeMasterDetailsView>().ListView;
+                p.Expect(v => { Set(v, "Code", "SL"); Set(v, "Name", "Sick leave"); AppFixture.Ok(v); });
+                list.OnAddCommand();
+
+                Assert.Equal("Sick leave", new DataService<AbsenceType>(p.Database).GetAll().Single().Name);
+                Assert.Equal("Sick leave", Grid(list).GetRowCellValue(0, "Name"));
+            }
+        }
+    }
+}
