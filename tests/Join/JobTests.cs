@@ -11,13 +11,20 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Application;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.Core;
 using Dratara.Application.Views.DatabaseConnectionView.Core;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Security.Entities;
+using Dratara.Rcp.Application.Services.Security;
+using Dratara.Rcp.Domain.Enumerations;
 using Dratara.Application.Views.TreeView.Core.TreeNode;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Infrastructure.Data;
 using Dratara.Presentation.WindowsForms.DatabaseConnectionView;
 using Dratara.Rcp.Presentation.WindowsForms;
 using Dratara.Rcp.Presentation.WindowsForms.Views;
+using Dratara.Rcp.Presentation.WindowsForms.Views.Standard;
 using Dratara.Rcp.Presentation.WindowsForms.Views.StartPage;
 using Dratara.Tests.Support;
 using Xunit;
@@ -32,6 +39,24 @@ namespace Dratara.Tests.Join
             ModalAnswers.All(dialog).OfType<BaseEdit>().First(e => e.Name == "edit" + field).EditValue = value;
 
         private static GridView Grid(Control view) => (GridView)ModalAnswers.All(view).OfType<GridControl>().First().MainView;
+
+        private static void Text(Control dialog, string name, object text) => dialog.Controls.Find(name, true).Single().Text = text.ToString();
+
+        /// <summary>Opens the master-details screen of a main window command and adds one record through its list's add dialog.</summary>
+        private static IMasterDetailsView AddThrough(JoinedProgram p, string command, params Action<Control>[] dialogs)
+        {
+            p.Click(command);
+            var screen = p.Main.MdiChildren.SelectMany(ModalAnswers.All).OfType<IMasterDetailsView>().Single();
+            p.Expect(dialogs.Select(fill => (Action<Control>)(v => { fill(v); AppFixture.Ok(v); })).ToArray());
+            ((IListViewEvents)((IView)screen.ListView).EventsHandler).OnAddCommand();
+            return screen;
+        }
+
+        private static object Focused(IMasterDetailsView screen, string field)
+        {
+            var grid = Grid((Control)screen.ListView);
+            return grid.GetRowCellValue(grid.FocusedRowHandle, field);
+        }
 
         private static IEnumerable<Type> Registered(IApp app) =>
             ((Dictionary<Type, PresenterCreatorCallback>)typeof(ViewPresenterManager).GetField("_creators", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
@@ -126,6 +151,102 @@ namespace Dratara.Tests.Join
 
                 Assert.Equal("Sick leave", new DataService<AbsenceType>(p.Database).GetAll().Single().Name);
                 Assert.Equal("Sick leave", Grid(list).GetRowCellValue(0, "Name"));
+            }
+        }
+    
+        [Fact]
+        public void EmployeesCommandOpensTheirScreenWhereAnAddedEmployeeIsStoredAndShown()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var screen = AddThrough(p, "btnEmployees", v => { Text(v, "txtRcpID", "7"); Text(v, "txtFirstName", "Anna"); Text(v, "txtLastName", "Nowak"); });
+                Assert.Equal("Nowak", p.Services.GetService<EmployeeDataService>().GetAll().Single().LastName);
+                Assert.Equal("Nowak", Focused(screen, "LastName"));
+            }
+        }
+
+        [Fact]
+        public void GroupsCommandOpensTheirScreenWhereAnAddedGroupIsStoredAndShown()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var screen = AddThrough(p, "btnGroups", v => Set(v, "Name", "Office"));
+                Assert.Equal("Office", p.Services.GetService<GroupDataService>().GetAll().Single().Name);
+                Assert.Equal("Office", Focused(screen, "Name"));
+            }
+        }
+
+        [Fact]
+        public void CalendarsCommandOpensTheirScreenWhereAnAddedCalendarIsStoredAndShown()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var screen = AddThrough(p, "btnCalendars", v => { Text(v, "txtName", "Office"); ModalAnswers.All(v).OfType<SpinEdit>().Single(e => e.Name == "spinYear").Value = 2024; });
+                Assert.Equal(("Office", 2024), new DataService<Calendar>(p.Database).GetAll().Select(c => (c.Name, c.Year)).Single());
+                Assert.Equal("Office", Focused(screen, "Name"));
+            }
+        }
+
+        [Fact]
+        public void CalendarDayTypesCommandOpensTheirScreenWhereAnAddedTypeIsStoredAndShown()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var screen = AddThrough(p, "btnCalendarDayTypes", v => { Text(v, "txtCode", "F"); Text(v, "txtName", "Full day"); });
+                Assert.Equal("Full day", new DataService<CalendarDayType>(p.Database).GetAll().Single().Name);
+                Assert.Equal("F", Focused(screen, "Code"));
+            }
+        }
+
+        [Fact]
+        public void EventsCommandOpensTheEventLogWhereAnAddedEventIsStoredAndShown()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var employee = new Employee { RcpID = "7", LastName = "Nowak" };
+                p.Services.GetService<EmployeeDataService>().Add(employee);
+                var entry = new EventType { Code = "IN", Name = "Entry" };
+                new DataService<EventType>(p.Database).Add(entry);
+                var at = new DateTime(2026, 3, 2, 8, 0, 0);
+                var screen = AddThrough(p, "btnEvents", v => { var add = (EventLogEntryAddView)v; add.LoggedOn = at; add.EmployeeID = employee.ID; add.EventTypeID = entry.ID; });
+                Assert.Equal(at, p.Services.GetService<EventLogEntryDataService>().GetAll().Single().LoggedOn);
+                Assert.Equal(at, Focused(screen, "LoggedOn"));
+            }
+        }
+
+        [Fact]
+        public void TerminalsCommandOpensTheirScreenWhereATerminalOfAChosenTypeIsAdded()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var screen = AddThrough(p, "btnTerminals",
+                    v => ModalAnswers.All(v).OfType<RadioGroup>().Single().SelectedIndex = (int)TerminalType.RCPPoint,
+                    v => ((Dratara.Rcp.Application.Views.StandardView.IRCPPointTerminalAddView)v).FillControls(new Terminal { Name = "Gate", TerminalTAID = 1, CommunicationIPAddress = "127.0.0.1", CommunicationIPPortNumber = 5000 }));
+                Assert.Equal(("Gate", (byte)TerminalType.RCPPoint), new DataService<Terminal>(p.Database).GetAll().Select(t => (t.Name, t.TerminalType)).Single());
+                Assert.Equal("Gate", Focused(screen, "Name"));
+            }
+        }
+
+        [Fact]
+        public void OperatorsCommandOpensTheirScreenWhereAnAddedOperatorCanLogIn()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var screen = AddThrough(p, "btnOperators", v => { var add = (IOperatorAddView)v; add.OperatorLogin = "jan"; add.OperatorName = "Jan Nowak"; add.Password = add.ConfirmPassword = "first"; });
+                var jan = new SecurityDataService(p.Database).Operators.GetAll().Single(o => o.Login == "jan");
+                Assert.True(PasswordHasher.Verify("first", jan.PasswordHash));
+                Assert.Equal("jan", Focused(screen, "Login"));
+            }
+        }
+
+        [Fact]
+        public void ReportDefinitionsCommandOpensTheirScreenWhereAnAddedDefinitionIsStoredAndShown()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var screen = AddThrough(p, "btnReportDefinition", v => Text(v, "txtName", "March"));
+                Assert.Equal("March", new DataService<ReportDefinition>(p.Database).GetAll().Single().Name);
+                Assert.Equal("March", Focused(screen, "Name"));
             }
         }
     }
