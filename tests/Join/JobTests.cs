@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using EventLogEntry = Dratara.Rcp.Domain.Entities.EventLogEntry;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -24,7 +25,9 @@ using Dratara.Rcp.Infrastructure.Data;
 using Dratara.Presentation.WindowsForms.DatabaseConnectionView;
 using Dratara.Rcp.Presentation.WindowsForms;
 using Dratara.Rcp.Presentation.WindowsForms.Views;
+using Dratara.Rcp.Domain;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard;
+using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Options;
 using Dratara.Rcp.Presentation.WindowsForms.Views.StartPage;
 using Dratara.Tests.Support;
 using Xunit;
@@ -247,6 +250,99 @@ namespace Dratara.Tests.Join
                 var screen = AddThrough(p, "btnReportDefinition", v => Text(v, "txtName", "March"));
                 Assert.Equal("March", new DataService<ReportDefinition>(p.Database).GetAll().Single().Name);
                 Assert.Equal("March", Focused(screen, "Name"));
+            }
+        }
+    
+        [Fact]
+        public void IndividualReportCommandOpensTheReportThatShowsADayOfWork()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var day = new DateTime(2024, 3, 5);
+                var type = new CalendarDayType { Name = "Office", Type = CalendarDayTypes.WorkingDay, WorkTime = new WorkTime { Type = (byte)Dratara.Rcp.Application.Services.CalculationEngine.Common.WorkTimeType.Fixed, From = new TimeValue(480), To = new TimeValue(960) }, DayDefBegin = new TimeValue(300), DayDefEnd = new TimeValue(1140) };
+                new DataService<CalendarDayType>(p.Database).Add(type);
+                var calendar = new Calendar { Name = "Office", Year = 2024 };
+                new DataService<Calendar>(p.Database).Add(calendar);
+                new DataService<CalendarDay>(p.Database).Add(new CalendarDay { CalendarID = calendar.ID, CalendarDayTypeID = type.ID, Date = day });
+                var entry = new EventType { Code = "IN", Name = "Entry" };
+                new DataService<EventType>(p.Database).Add(entry);
+                var nowak = new Employee { RcpID = "1", LastName = "Nowak", FirstName = "Anna", CalendarID = calendar.ID };
+                p.Services.GetService<EmployeeDataService>().Add(nowak);
+                foreach (var minutes in new[] { 480, 960 })
+                    p.Services.GetService<EventLogEntryDataService>().Add(new EventLogEntry { EmployeeID = nowak.ID, EventTypeID = entry.ID, LoggedOn = day.AddMinutes(minutes) });
+                p.Click("barButtonItemIndividualReports");
+                var report = p.Document<ReportCenterIndividualReportView>();
+
+                report.SetDefaultValues(false, day, day, 0, new[] { nowak.ID });
+                report.OnGenerateResultCommand();
+
+                var row = ((IEnumerable<object>)((GridControl)typeof(ReportCenterIndividualReportView).GetField("gridControlReportDetails", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(report)).DataSource).Cast<IDictionary<string, object>>().Single();
+                Assert.Equal(("Nowak Anna", (object)TimeSpan.FromHours(8)), ((string)row["Employee"], row["WorkTime"]));
+            }
+        }
+
+        [Fact]
+        public void AttendanceMonitorCommandOpensTheMonitorThatShowsWhoIsIn()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var entry = new EventType { Code = "IN", Name = "Entry" };
+                new DataService<EventType>(p.Database).Add(entry);
+                var nowak = new Employee { RcpID = "1", LastName = "Nowak" };
+                p.Services.GetService<EmployeeDataService>().Add(nowak);
+                p.Services.GetService<EventLogEntryDataService>().Add(new EventLogEntry { EmployeeID = nowak.ID, EventTypeID = entry.ID, LoggedOn = DateTime.Now.AddMinutes(-60) });
+                p.Click("barAttendanceMonitor");
+                var monitor = p.Document<AttendanceMonitorView>();
+
+                monitor.OnGenerateResults();
+
+                Assert.Equal("1", monitor.EmployeePresentCount);
+            }
+        }
+
+        [Fact]
+        public void OptionsCommandOpensTheOptionsWhereEditedApplicationSettingsAreSaved()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Click("barButtonItemOptions");
+                var options = p.Document<OptionsMasterDetailsView>();
+                p.Expect(v => { foreach (var check in ModalAnswers.All(v).OfType<CheckEdit>()) check.Checked = true; AppFixture.Ok(v); });
+                ((IDetailsViewEvents)((Dratara.Rcp.Application.Views.StandardView.Options.OptionsMasterDetails.IOptionsMasterDetailsView)options).CurrentTabDetailsView.EventsHandler).OnEditCommand();
+
+                Assert.True(new SettingsDataSource<ApplicationSettings>(p.Database).Read().WinterSummerTime);
+            }
+        }
+
+        [Fact]
+        public void DeletingAnEventTypeInUseShowsTheScreenOfWhatUsesIt()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var entry = new EventType { Code = "IN", Name = "Entry" };
+                new DataService<EventType>(p.Database).Add(entry);
+                new DataService<OvertimeType>(p.Database).Add(new OvertimeType { Code = "N", Name = "Night", StartEventTypeID = entry.ID });
+                p.Click("btnEventTypes");
+                var screen = p.Main.MdiChildren.SelectMany(ModalAnswers.All).OfType<IMasterDetailsView>().Single();
+                object users = null;
+                p.Expect(box => ModalAnswers.Click(box, "Yes"), v => { users = ModalAnswers.All(v).OfType<ListBoxControl>().Single().DataSource; AppFixture.Cancel(v); });
+                ((IListViewEvents)((IView)screen.ListView).EventsHandler).OnDeleteCommand();
+
+                Assert.Equal(new[] { "OvertimeType (1)" }, users);
+                Assert.NotNull(new DataService<EventType>(p.Database).Get(entry.ID));
+            }
+        }
+
+        [Fact]
+        public void TrialLicenceCommandRefusesAnOrderWithoutAName()
+        {
+            using (var p = new JoinedProgram())
+            {
+                string error = null;
+                p.Expect(v => { AppFixture.Ok(v); error = JoinedProgram.Error(v); AppFixture.Cancel(v); });
+                p.Click("btnOrderTrialVersion");
+
+                Assert.Equal("Enter your name, your company and a valid e-mail address.", error);
             }
         }
     }
