@@ -41,6 +41,11 @@ namespace Dratara.Tests.Reports
                 monitor.ShowView();
                 var view = (AttendanceMonitorView)monitor.View;
 
+                view.SetRadioGroupWho(1);
+                view.OnGenerateResults();
+                Assert.Equal("Select at least one group.", Find<LabelControl>(view, "labelControlInfo").Text);
+
+                view.SetRadioGroupWho(0);
                 view.OnGenerateResults();
 
                 var rows = (List<EventLogEntry>)Field<GridControl>(view, "gridControlSource").DataSource;

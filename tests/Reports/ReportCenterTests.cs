@@ -95,19 +95,26 @@ namespace Dratara.Tests.Reports
         }
 
         [Fact]
-        public void ReportCreatorExportsAReportToAFile()
+        public void ReportCreatorPreviewsAReportAndExportsItToFiles()
         {
             using (var f = new AppFixture())
             {
                 SeedMarch(f);
                 var view = ReportsCreator(f, ReportsCreatorViewPresenter.DaysList);
 
-                view.OnGenerateReportToFile();
+                view.OnGenerateReport();
+                var preview = Find<System.Windows.Forms.Control>(view, "documentViewer1").Controls[0].Text;
+                Assert.Contains("2024-03-05\tOffice\t08:40\t16:00\t8:00\t7:20\t0:40", preview);
 
+                view.OnGenerateReportToFile();
                 var text = File.ReadAllText(Path.Combine(f.Folder, "days-all-20240301-20240331.xls"));
                 Assert.Contains("Nowak Anna [1]", text);
-                Assert.Contains("2024-03-05\tOffice\t08:40\t16:00\t8:00\t7:20\t0:40", text);
                 Assert.Contains("Kowalski Jan [2]", text);
+
+                view.CheckReportOptions(2);
+                view.OnGenerateReportToFile();
+                Assert.DoesNotContain("Kowalski", File.ReadAllText(Path.Combine(f.Folder, "days-1-20240301-20240331.xls")));
+                Assert.True(File.Exists(Path.Combine(f.Folder, "days-2-20240301-20240331.xls")));
             }
         }
 
