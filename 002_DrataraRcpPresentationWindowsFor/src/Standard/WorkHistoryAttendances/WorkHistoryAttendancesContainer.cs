@@ -13,6 +13,11 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttend
 
         public int SelectedTabPageIndex => xtraTabControl1.SelectedTabPageIndex;
 
+        public string LabelTabWholeDaysListCaption { set => tabDaysList.Text = value; }
+        public string LabelTabDaysDetailsCaption { set => tabDaysDetails.Text = value; }
+        public string LabelTabTotalTimeCaption { set => tabAttTypeSums.Text = value; }
+        public string LabelTabDiscrepanciesCaption { set => tabDiscrepancies.Text = value; }
+
         public void FillControlls(TaWorkHistoryWrapper workHistory)
         {
             workHistoryDaysListControl1.FillControls(workHistory.DaysListViewItems);
