@@ -9,7 +9,10 @@ using Dratara.Rcp.Application.Presenters.StandardView;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Infrastructure.Data;
+using Dratara.Rcp.Application.Services.CalculationEngine.Common;
+using Dratara.Rcp.Presentation.WindowsForms.Views;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard;
+using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.DaysDetails;
 using Dratara.Tests.Support;
 using Xunit;
 using static Dratara.Tests.Reports.ReportsScreens;
@@ -18,6 +21,8 @@ namespace Dratara.Tests.Reports
 {
     public class AttendanceTests
     {
+        private static IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
         [Fact]
         public void MonitorShowsWhoIsInAndWhoIsOut()
         {
@@ -110,6 +115,46 @@ namespace Dratara.Tests.Reports
                 Assert.Equal(31, table.Rows.Count);
                 Assert.Equal("Office", table.Rows[0][nowak.ID.ToString()]);
                 Assert.Equal("", table.Rows[1][nowak.ID.ToString()]);
+            }
+        }
+
+        [Fact]
+        public void DayDetailsShowAnEventAddedFromThem()
+        {
+            using (var f = new AppFixture())
+            {
+                f.Presenters.AddPresenterCreator<IEmployeeAbsenceDayDetailsViewPresenter>(EmployeeAbsenceDayDetailsViewPresenter.PresenterCreatorCallback);
+                f.Presenters.AddPresenterCreator<IEventLogEntryAddViewPresenter>(EventLogEntryAddViewPresenter.PresenterCreatorCallback);
+                f.Loader.Map<IEventLogEntryAddView>(() => new EventLogEntryAddView());
+                var (nowak, _, _) = SeedMarch(f);
+                var details = f.Presenters.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>();
+                var view = new EmployeeAbsenceDayDetailsView { Dock = DockStyle.Fill };
+                var form = new Form();
+                form.Controls.Add(view);
+                f.Loader.Documents.Add(form);
+                form.Show();
+                details.View = view;
+                view.DateTimeRangeFrom = new DateTime(2024, 3, 11);
+                view.DateTimeRangeTo = new DateTime(2024, 3, 11);
+                view.SetDateTimeRange = true;
+                details.ShowEntity(nowak);
+
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var add = (EventLogEntryAddView)v;
+                    add.EmployeeID = nowak.ID;
+                    add.EventTypeID = new DataService<EventType>(f.Database).GetAll().Single().ID;
+                    add.LoggedOn = new DateTime(2024, 3, 11, 8, 5, 0);
+                    AppFixture.Ok(v);
+                });
+                view.OnAddEventLogEntryCommand();
+
+                var dayDetails = All(view).OfType<WorkHistoryDaysDetailsControl>().Single();
+                var rows = (IEnumerable<TaWorkResults.TaDaysDetailsItem>)Field<GridControl>(dayDetails, "gridControl1").DataSource;
+                var added = rows.Single(r => !r.IsSummary);
+                Assert.Equal("08:05", added.WorkTimeStr);
+                Assert.True(added.Added);
+                Assert.Equal("Missing exit", added.Comment);
             }
         }
     }

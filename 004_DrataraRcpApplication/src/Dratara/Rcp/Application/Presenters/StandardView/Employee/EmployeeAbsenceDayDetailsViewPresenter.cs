@@ -94,7 +94,13 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
                 Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IReviseWorkHistoryDayViewPresenter>().ShowDialog(r => CurrentState.UpdateViewFromDatasource(), Entity.ID, date.Value.Date);
         }
 
-        public void OnAddEventLogEntryCommand() { }
+        public void OnAddEventLogEntryCommand()
+        {
+            if (Entity != null)
+                Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryAddViewPresenter>()
+                    .ShowDialog(r => { if (AddViewDialogResult.Success.Equals(r)) CurrentState.UpdateViewFromDatasource(); });
+        }
+
         public void OnUpdateEventLogEntryCommand() { }
         public void OnDeleteEventLogEntryCommand() { }
         public void OnSelectedEventLogEntryChangedCommand() { }
