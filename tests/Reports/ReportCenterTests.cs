@@ -133,9 +133,10 @@ namespace Dratara.Tests.Reports
                 view.OnGenerateReportToFile();
 
                 var text = File.ReadAllText(Path.Combine(f.Folder, "leaves-all-20240301-20240331.xls"));
-                Assert.Contains("Nowak", text);
-                Assert.Contains("Kowalski", text);
-                Assert.Contains("Annual leave", text);
+                Assert.Contains("Nowak Anna (1)", text);
+                Assert.Contains("UW\tAnnual leave\t0\t26\t2\t24", text);
+                Assert.Contains("Kowalski Jan (2)", text);
+                Assert.Contains("UW\tAnnual leave\t0\t20\t2\t18", text);
             }
         }
 
