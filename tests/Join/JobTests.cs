@@ -345,5 +345,18 @@ namespace Dratara.Tests.Join
                 Assert.Equal("Enter your name, your company and a valid e-mail address.", error);
             }
         }
+    
+        [Fact]
+        public void AboutCommandShowsTheProductAndItsVersion()
+        {
+            using (var p = new JoinedProgram())
+            {
+                string about = null;
+                p.Expect(v => { about = ModalAnswers.All(v).OfType<LabelControl>().Single().Text; ModalAnswers.Click(v, "OK"); });
+                p.Click("bAbout");
+
+                Assert.StartsWith("Dratara RCP\nVersion: ", about);
+            }
+        }
     }
 }
