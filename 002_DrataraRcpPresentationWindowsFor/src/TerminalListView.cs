@@ -19,6 +19,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         private RepositoryItemLookUpEdit _communicationTypesRepositoryItem;
         private BarButtonItem btnCommunicationChannel;
         private BarButtonItem btnResearchTerminals;
+        private BarButtonItem btnRecoveryEvents;
 
         public TerminalListView()
         {
@@ -82,6 +83,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             this.btnCommunicationChannel.ItemClick += (s, e) => TerminalEvents?.OnCommunicationChannelCommand();
             this.btnResearchTerminals = this.ListControlToolbar.AddBarButton("btnResearchTerminals", "Research terminals", -1, null, false, BarItemLinkAlignment.Default);
             this.btnResearchTerminals.ItemClick += (s, e) => TerminalEvents?.OnResearchTerminalsCommand();
+            this.btnRecoveryEvents = this.ListControlToolbar.AddBarButton("btnRecoveryEvents", "Recovery of events", -1, null, false, BarItemLinkAlignment.Default);
+            this.btnRecoveryEvents.ItemClick += (s, e) => TerminalEvents?.OnRecoveryEventsCommand();
             this.Name = "TerminalListView";
             this.Size = new System.Drawing.Size(800, 300);
         }

@@ -77,5 +77,44 @@ namespace Dratara.Tests.Events
                 Assert.Equal("The file is not an event log export.", shown.Single(r => r.FileName == "other.txt").Error);
             }
         }
+
+        [Fact]
+        public void MainWindowTimerImportsWhenEnabledAndItsButtonShowsTheResults()
+        {
+            using (var f = MainView.MainViewTests.Start())
+            {
+                f.Presenters.AddPresenterCreator<IAutoImportEventResultsPresenter>(AutoImportEventResultsPresenter.PresenterCreatorCallback);
+                f.Loader.Map<IAutoImportEventResultsView>(() => new AutoImportEventResultsView());
+                var main = MainView.MainViewTests.Run(f);
+                var button = MainView.MainViewTests.Item(main, "btnAutomaticImportRCPEventsInfo");
+                Assert.Equal("Automatic import of events is off", button.Caption);
+
+                var folder = Path.Combine(f.Folder, "in");
+                Directory.CreateDirectory(folder);
+                var log = new EventLogEntryDataService(f.Database);
+                var entry = new EventLogEntry { EmployeeID = EventLogTests.AddEmployee(f, "1", "Smith").ID, EventTypeID = EventLogTests.AddEventType(f, "IN", "Entry").ID, LoggedOn = new DateTime(2026, 3, 2, 8, 0, 0) };
+                log.Add(entry);
+                EventLogEntryFile.Export(f.Database, Path.Combine(folder, "gate.txt"));
+                log.Delete(entry);
+                var config = AutoImportEventService.GetConfig(f.Database);
+                config.IsEnabled = true;
+                config.FolderPath = folder;
+                new DataService<AutoImportEventConfig>(f.Database).Update(config);
+
+                ((Dratara.Rcp.Application.Presenters.MainView.MainViewPresenter)((Dratara.Rcp.Application.Views.MainView.IMainView)main).EventsHandler).OnAutoImportTimerTick();
+
+                Assert.Single(log.GetAll());
+                Assert.StartsWith("Automatic import of events: 1 file(s) imported", button.Caption);
+                AutoImportEventResult[] shown = null;
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    var grid = v.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<DevExpress.XtraGrid.GridControl>()).Single();
+                    shown = ((System.Collections.Generic.IList<AutoImportEventResult>)grid.DataSource).ToArray();
+                    AppFixture.Ok(v);
+                });
+                button.PerformClick();
+                Assert.Equal("gate.txt", shown.Single().FileName);
+            }
+        }
     }
 }

@@ -131,24 +131,27 @@ namespace Dratara.Tests.Events
         }
 
         [Fact]
-        public void RecoveryOfEventsSaysNoTerminalDeviceIsAttached()
+        public void RecoveryOfEventsFromTheTerminalListSaysNoTerminalDeviceIsAttached()
         {
-            using (var f = new AppFixture())
+            using (var f = Terminals.TerminalScreenTests.Start())
             {
                 f.Presenters.AddPresenterCreator<IRecoveryEventsViewPresenter>(RecoveryEventsViewPresenter.PresenterCreatorCallback);
                 f.Loader.Map<IRecoveryEventsView>(() => new RecoveryEventsView());
                 var terminal = new Terminal { Name = "Gate" };
                 new DataService<Terminal>(f.Database).Add(terminal);
+                var list = Terminals.TerminalScreenTests.Open(f).ListView;
                 string opened = null, answered = null;
+                int? chosen = null;
                 f.Loader.Answers.Enqueue(v =>
                 {
                     opened = ErrorOf(v);
-                    ((RecoveryEventsView)v).TerminalID = terminal.ID;
+                    chosen = ((RecoveryEventsView)v).TerminalID;
                     AppFixture.Ok(v);
                     answered = ErrorOf(v);
                 });
-                f.Presenters.CreatePresenterInstance<IRecoveryEventsViewPresenter>().ShowDialog(r => { });
+                ((ITerminalListViewEvents)list.EventsHandler).OnRecoveryEventsCommand();
 
+                Assert.Equal(terminal.ID, chosen);
                 Assert.StartsWith("No terminal device is attached", opened);
                 Assert.Equal(opened, answered);
             }

@@ -46,7 +46,7 @@ namespace Dratara.Tests.MainView
     public class MainViewTests
     {
         /// <summary>The program behind the licence check with the main window's presenters registered as Program.cs does.</summary>
-        private static AppFixture Start()
+        internal static AppFixture Start()
         {
             var f = new AppFixture();
             f.App.ServiceContainer.AddService<ILookAndFeelService>(new LookAndFeelService());
@@ -89,7 +89,7 @@ namespace Dratara.Tests.MainView
         }
 
         /// <summary>Logs the administrator in and shows the main window that App.Run opened.</summary>
-        private static Form Run(AppFixture f, string login = "admin", string password = "admin")
+        internal static Form Run(AppFixture f, string login = "admin", string password = "admin")
         {
             f.Loader.Answers.Enqueue(v =>
             {
@@ -110,7 +110,7 @@ namespace Dratara.Tests.MainView
 
         private static T View<T>(AppFixture f) => f.Loader.Documents.SelectMany(d => All(d)).OfType<T>().Last();
 
-        private static BarItem Item(Form main, string name) => (BarItem)main.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+        internal static BarItem Item(Form main, string name) => (BarItem)main.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
 
         private static string Error(Control view) => All(view).First(c => c.Name == "lblError" && c.Visible).Text;
 

@@ -22,7 +22,7 @@ namespace Dratara.Tests.Terminals
 {
     public class TerminalScreenTests
     {
-        private static AppFixture Start()
+        internal static AppFixture Start()
         {
             var f = new AppFixture();
             var p = f.Presenters;
@@ -53,7 +53,7 @@ namespace Dratara.Tests.Terminals
             return f;
         }
 
-        private static TerminalMasterDetailsView Open(AppFixture f)
+        internal static TerminalMasterDetailsView Open(AppFixture f)
         {
             var presenter = f.Presenters.CreatePresenterInstance<ITerminalMasterDetailsViewPresenter>();
             presenter.ShowView();

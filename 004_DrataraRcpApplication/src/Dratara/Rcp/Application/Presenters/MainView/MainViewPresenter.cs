@@ -7,6 +7,7 @@ using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Infrastructure.IO;
 using Dratara.Infrastructure.Licensing;
+using Dratara.Rcp.Application.Services;
 using Dratara.Rcp.Application.Services.Security;
 using Dratara.Rcp.Application.Views.MainView;
 using Dratara.Rcp.Domain.Entities;
@@ -43,6 +44,8 @@ namespace Dratara.Rcp.Application.Presenters.MainView
         public new IServiceProvider Services => base.Services;
 
         public new IMainView View => (IMainView)base.View;
+
+        private System.Timers.Timer _autoImportTimer;
 
         private SettingsDataSource<ApplicationSettings> Settings => new SettingsDataSource<ApplicationSettings>(Services.GetService<Database>());
 
@@ -96,6 +99,25 @@ namespace Dratara.Rcp.Application.Presenters.MainView
             Execute((int)StandardCommands.ShowNavigationViewCommand);
             Execute((int)StandardCommands.ShowStartPageCommand);
             View.BlockCloseAndFloatForStartPage();
+            _autoImportTimer = new System.Timers.Timer { SynchronizingObject = View as System.ComponentModel.ISynchronizeInvoke };
+            _autoImportTimer.Elapsed += (s, e) => OnAutoImportTimerTick();
+            OnAutoImportTimerTick();
+            _autoImportTimer.Start();
+        }
+
+        /// <summary>Imports the event files when the automatic import is on, then waits the interval saved, read again each time.</summary>
+        public void OnAutoImportTimerTick()
+        {
+            var db = Services.GetService<Database>();
+            var config = AutoImportEventService.GetConfig(db);
+            _autoImportTimer.Interval = System.Math.Max(1, config.IntervalMinutes) * 60000;
+            if (!config.IsEnabled)
+            {
+                View.SetAutomaticImportEventStatus(0, "Automatic import of events is off");
+                return;
+            }
+            var files = AutoImportEventService.Run(db);
+            View.SetAutomaticImportEventStatus(files > 0 ? 3 : 2, $"Automatic import of events: {files} file(s) imported at {System.DateTime.Now:HH:mm}");
         }
 
         private void SaveSettings(System.Action<ApplicationSettings> change)
@@ -240,6 +262,7 @@ namespace Dratara.Rcp.Application.Presenters.MainView
 
             public override void OnClosed()
             {
+                _presenter._autoImportTimer?.Dispose();
                 _presenter.NotifyViewClosed();
                 PresenterFSM.CurrentState = null;
             }

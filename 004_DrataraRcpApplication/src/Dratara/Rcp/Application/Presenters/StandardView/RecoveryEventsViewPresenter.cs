@@ -19,12 +19,19 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         {
         }
 
-        public new void ShowDialog(DialogResultCallback resultCallback) => base.ShowDialog(resultCallback);
+        private int? _terminalID;
+
+        public void ShowDialog(DialogResultCallback resultCallback, int? terminalID)
+        {
+            _terminalID = terminalID;
+            ShowDialog(resultCallback);
+        }
 
         public override void FillView()
         {
             DialogView.Caption = "Recovery of events";
             DialogView.FillTerminals(new DataService<Terminal>(Services.GetService<Database>()).GetAll());
+            DialogView.TerminalID = _terminalID;
             if (!DialogView.IsDeviceAttached)
                 DialogView.ShowError(NoDevice);
         }

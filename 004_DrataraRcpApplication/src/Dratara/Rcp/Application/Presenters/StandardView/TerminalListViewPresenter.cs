@@ -44,6 +44,8 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
                 Create<ITerminalCommunicationChannelViewPresenter>().ShowDialog(null, SelectedEntity);
         }
 
+        public void OnRecoveryEventsCommand() => Create<IRecoveryEventsViewPresenter>().ShowDialog(null, SelectedEntity?.ID);
+
         public void OnResearchTerminalsCommand()
         {
             var added = false;

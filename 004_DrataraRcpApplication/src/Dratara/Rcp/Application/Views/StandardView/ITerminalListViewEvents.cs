@@ -6,5 +6,6 @@ namespace Dratara.Rcp.Application.Views.StandardView
     {
         void OnCommunicationChannelCommand();
         void OnResearchTerminalsCommand();
+        void OnRecoveryEventsCommand();
     }
 }

@@ -4,6 +4,6 @@ namespace Dratara.Rcp.Application.Presenters.StandardView.Common
 {
     public interface IRecoveryEventsViewPresenter : IViewPresenter
     {
-        void ShowDialog(DialogResultCallback resultCallback);
+        void ShowDialog(DialogResultCallback resultCallback, int? terminalID);
     }
 }
