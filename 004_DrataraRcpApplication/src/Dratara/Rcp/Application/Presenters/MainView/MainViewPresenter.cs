@@ -101,6 +101,8 @@ namespace Dratara.Rcp.Application.Presenters.MainView
             View.BlockCloseAndFloatForStartPage();
             _autoImportTimer = new System.Timers.Timer { SynchronizingObject = View as System.ComponentModel.ISynchronizeInvoke };
             _autoImportTimer.Elapsed += (s, e) => OnAutoImportTimerTick();
+            if (View is System.ComponentModel.IComponent component)
+                component.Disposed += (s, e) => _autoImportTimer.Dispose();
             OnAutoImportTimerTick();
             _autoImportTimer.Start();
         }
@@ -262,7 +264,6 @@ namespace Dratara.Rcp.Application.Presenters.MainView
 
             public override void OnClosed()
             {
-                _presenter._autoImportTimer?.Dispose();
                 _presenter.NotifyViewClosed();
                 PresenterFSM.CurrentState = null;
             }
