@@ -213,7 +213,7 @@ namespace Dratara.Tests.Operators
 
                 Open<IOperatorActivityLogMasterDetailsViewPresenter>(f, out var log);
                 var entries = ((IEnumerable<OperatorActivityLogEntry>)Rows(log.ListView)).Select(e => e.OperatorLogin + " " + e.Action + " " + e.Description);
-                Assert.Equal(new[] { "jan Login Logged in", "admin Password changed jan", "admin Operator added jan", "admin Role added Clerks", "admin Login Logged in" }, entries);
+                Assert.Equal(new[] { "jan Login Logged in", "admin Password changed jan", "admin Group assigned jan: Plant", "admin Group assigned jan: Office", "admin Role assigned jan: Clerks", "admin Operator added jan", "admin Role added Clerks", "admin Login Logged in" }, entries);
             }
         }
 
@@ -234,6 +234,49 @@ namespace Dratara.Tests.Operators
                 });
                 ((IListViewEvents)operators.ListView.EventsHandler).OnAddCommand();
                 Assert.Single(new SecurityDataService(f.Database).Operators.GetAll());
+            }
+        }
+
+        [Fact]
+        public void UnassigningAGroupIsWrittenToTheActivityLog()
+        {
+            using (var f = Start())
+            {
+                new GroupDataService(f.Database).Add(new Group { Name = "Office" });
+                Open<IRcpOperatorMasterDetailsViewPresenter>(f, out var operators);
+                var groupList = operators.GetChildView(typeof(IOperatorGroupAssignedListView));
+                f.Loader.Answers.Enqueue(v => { Select(v, 0); AppFixture.Ok(v); });
+                ((IAssignedListViewEvents)groupList.EventsHandler).OnAssignCommand();
+                Select(groupList, 0);
+                ((IAssignedListViewEvents)groupList.EventsHandler).OnRemoveAssignCommand();
+                Assert.Empty((IEnumerable<Group>)Rows(groupList));
+                var log = new SecurityDataService(f.Database).GetActivityLog().Select(e => e.Action + " " + e.Description);
+                Assert.Equal(new[] { "Group unassigned admin: Office", "Group assigned admin: Office" }, log);
+            }
+        }
+
+        [Fact]
+        public void APickedDomainUserFillsTheNewOperatorsLoginAndName()
+        {
+            using (var f = Start())
+            {
+                Open<IRcpOperatorMasterDetailsViewPresenter>(f, out var operators);
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    f.Loader.Answers.Enqueue(d =>
+                    {
+                        ((IDomainUsersListView)d).FillControls(new[] { "anowak" });
+                        AppFixture.Ok(d);
+                    });
+                    ((OperatorAddView)v).OnPickDomainUserCommand();
+                    var add = (IOperatorAddView)v;
+                    Assert.Equal("anowak", add.OperatorLogin);
+                    Assert.Equal("anowak", add.OperatorName);
+                    add.Password = add.ConfirmPassword = "x";
+                    AppFixture.Ok(v);
+                });
+                ((IListViewEvents)operators.ListView.EventsHandler).OnAddCommand();
+                Assert.Single(new SecurityDataService(f.Database).Operators.GetWhere("Login", "anowak"));
             }
         }
 

@@ -16,6 +16,7 @@ namespace Dratara.Presentation.WindowsForms.Common
         private CheckEdit chkAdministrator;
         private TextEdit txtPassword;
         private TextEdit txtConfirmPassword;
+        private SimpleButton btnDomainUser;
 
         public OperatorAddView()
         {
@@ -34,6 +35,8 @@ namespace Dratara.Presentation.WindowsForms.Common
 
         public override void ShowValidatingErrors(ValidationResult validationResult) => ShowErrors(validationResult, txtLogin, txtPassword, txtConfirmPassword);
 
+        public void OnPickDomainUserCommand() => (EventsHandler as IOperatorAddViewEvents)?.OnPickDomainUserCommand();
+
         protected override void SetActiveControl() => txtLogin.Focus();
 
         private void InitializeComponent()
@@ -45,10 +48,12 @@ namespace Dratara.Presentation.WindowsForms.Common
             txtPassword.Properties.PasswordChar = '*';
             txtConfirmPassword = new TextEdit { Name = "txtConfirmPassword", Tag = "ConfirmPassword" };
             txtConfirmPassword.Properties.PasswordChar = '*';
+            btnDomainUser = new SimpleButton { Name = "btnDomainUser", Text = "Domain user..." };
+            btnDomainUser.Click += (s, e) => OnPickDomainUserCommand();
             layoutControl1 = ViewLayout.Create(this, out layoutControlGroup1);
-            ViewLayout.AddRows(layoutControl1, layoutControlGroup1, 0, 400, "Login", txtLogin, "Name", txtName, "Administrator", chkAdministrator, "Password", txtPassword, "Confirm password", txtConfirmPassword);
+            ViewLayout.AddRows(layoutControl1, layoutControlGroup1, 0, 400, "Login", txtLogin, null, btnDomainUser, "Name", txtName, "Administrator", chkAdministrator, "Password", txtPassword, "Confirm password", txtConfirmPassword);
             Name = "OperatorAddView";
-            Size = new System.Drawing.Size(400, 200);
+            Size = new System.Drawing.Size(400, 230);
         }
     }
 }

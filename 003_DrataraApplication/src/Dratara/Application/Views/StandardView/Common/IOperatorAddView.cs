@@ -14,4 +14,9 @@ namespace Dratara.Application.Views.StandardView.Common
 
         string ConfirmPassword { get; set; }
     }
+
+    public interface IOperatorAddViewEvents : IAddViewEvents
+    {
+        void OnPickDomainUserCommand();
+    }
 }

@@ -14,7 +14,7 @@ namespace Dratara.Application.Presenters.StandardView.Common
     {
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new OperatorRoleAssignViewPresenter(services, viewUID);
 
-        protected OperatorRoleAssignViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID, SecurityDataSources.Data(services).OperatorRoles)
+        protected OperatorRoleAssignViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID, SecurityDataSources.OperatorRoles(services))
         {
         }
 

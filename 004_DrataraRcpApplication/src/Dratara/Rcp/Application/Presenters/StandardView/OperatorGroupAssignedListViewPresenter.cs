@@ -19,7 +19,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
     {
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new OperatorGroupAssignedListViewPresenter(services, viewUID);
 
-        protected OperatorGroupAssignedListViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID, SecurityDataSources.Data(services).OperatorGroups)
+        protected OperatorGroupAssignedListViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID, SecurityDataSources.OperatorGroups(services))
         {
         }
 

@@ -1,6 +1,7 @@
 using System.Linq;
 using Dratara.Application.Commands;
 using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.ActiveDirectoryIntegrationView;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -15,7 +16,7 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Rcp.Application.Presenters.StandardView
 {
-    public class RcpOperatorAddViewPresenter : AddViewPresenter<Operator, IOperatorAddView>, IOperatorAddViewPresenter
+    public class RcpOperatorAddViewPresenter : AddViewPresenter<Operator, IOperatorAddView>, IOperatorAddViewPresenter, IOperatorAddViewEvents
     {
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new RcpOperatorAddViewPresenter(services, viewUID);
 
@@ -26,6 +27,17 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         public override void FillView()
         {
         }
+
+        /// <summary>The account picked from the domain users fills the login, and the name if none is typed.</summary>
+        public void OnPickDomainUserCommand() =>
+            Services.Create<IDomainUsersListViewPresenter>().ShowDialog(r =>
+            {
+                if (!(r is string user))
+                    return;
+                View.OperatorLogin = user;
+                if (string.IsNullOrEmpty(View.OperatorName))
+                    View.OperatorName = user;
+            });
 
         protected override void ReadView(Operator entity)
         {

@@ -23,6 +23,18 @@ namespace Dratara.Rcp.Application.Services.Security
             return new SecurityEntityDataSource<Role>(services, data.Roles, data.DeleteRole, r => r.Name);
         }
 
+        public static IAssignmentDataSource<Role> OperatorRoles(IServiceProvider services)
+        {
+            var data = Data(services);
+            return new LoggedAssignmentDataSource<Role>(services, data.OperatorRoles, "Role", id => data.Roles.Get(id)?.Name);
+        }
+
+        public static IAssignmentDataSource<Rcp.Domain.Entities.Group> OperatorGroups(IServiceProvider services)
+        {
+            var data = Data(services);
+            return new LoggedAssignmentDataSource<Rcp.Domain.Entities.Group>(services, data.OperatorGroups, "Group", id => data.Groups.Get(id)?.Name);
+        }
+
         public static T Create<T>(this IServiceProvider services) => services.GetService<IViewPresenterManager>().CreatePresenterInstance<T>();
     }
 }
