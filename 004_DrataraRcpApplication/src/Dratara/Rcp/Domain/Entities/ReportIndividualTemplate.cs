@@ -3,10 +3,8 @@ using Dratara.Domain.Core.Entities;
 namespace Dratara.Rcp.Domain.Entities
 {
     /// <summary>A saved layout of the individual report; ID 0 is the built-in default.</summary>
-    public class ReportIndividualTemplate : Entity
+    public class ReportIndividualTemplate : ReportTemplate
     {
-        public string Name { get; set; }
-
         public bool IsDefaultTemplate() => ID == 0;
     }
 }

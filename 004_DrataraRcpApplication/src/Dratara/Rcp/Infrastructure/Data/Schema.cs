@@ -272,10 +272,27 @@ CREATE TABLE [OperatorViewFilter] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,
     [Version] INT NOT NULL,
     [OperatorID] INT NOT NULL REFERENCES [Operator]([ID]),
+    [ViewName] NVARCHAR(100),
     [Name] NVARCHAR(100),
     [Filter] NVARCHAR(4000),
     [SortColumnName] NVARCHAR(100),
     [SortColumnOrder] SMALLINT NOT NULL
+);
+CREATE TABLE [ReportIndividualTemplate] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [Name] NVARCHAR(100),
+    [Layout] IMAGE,
+    [SortAndGroup] NVARCHAR(4000),
+    [Summaries] NVARCHAR(4000)
+);
+CREATE TABLE [ReportGroupTemplate] (
+    [ID] INT IDENTITY(1,1) PRIMARY KEY,
+    [Version] INT NOT NULL,
+    [Name] NVARCHAR(100),
+    [Layout] IMAGE,
+    [SortAndGroup] NVARCHAR(4000),
+    [Summaries] NVARCHAR(4000)
 );
 CREATE TABLE [OperatorGroup] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,

@@ -14,6 +14,8 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
     /// <summary>The group report: a row per chosen employee with the totals of the period, as the calculation engine gives it.</summary>
     public class ReportCenterGroupReportViewPresenter : DocumentViewPresenter<IReportCenterGroupReportView>, IReportCenterGroupReportViewPresenter, IReportCenterGroupReportViewEvents
     {
+        private ReportLayouts<ReportGroupTemplate> _layouts;
+
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new ReportCenterGroupReportViewPresenter(services, viewUID);
 
         protected ReportCenterGroupReportViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
@@ -37,11 +39,10 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             View.FillGroupAndEmployeeSelector(new GroupDataService(db).GetAll(), new EmployeeDataService(db).GetAll());
             var month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             View.SetDefaultValues(true, month, month.AddMonths(1).AddDays(-1), 0, new int[0]);
-            View.FillReportFilters(new List<OperatorViewFilter>());
             var columns = WorkHistoryReport.GroupColumns();
             columns.ForEach(c => c.Width = 80);
             View.InitGridReportDetailsColumns(columns);
-            View.RestoreTemplate(columns, null, columns);
+            _layouts = new ReportLayouts<ReportGroupTemplate>(View, Services, columns);
         }
 
         public void OnGenerateResultCommand()
@@ -61,26 +62,26 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         public void OnReportCommand() => new PrintableComponentLink { Component = View.ReportCenterGroupReportGridControl }.ShowRibbonPreviewDialog(null);
 
 
-        public void OnChangeReportTemplateCommand() { }
+        public void OnChangeReportTemplateCommand() => _layouts.ApplyTemplate();
 
         public void OnLayoutUpdateCommand() { }
 
-        public void OnSaveLayoutCommand() { }
+        public void OnSaveLayoutCommand() => _layouts.SaveTemplate();
 
-        public void OnSaveAsNewLayoutCommand() { }
+        public void OnSaveAsNewLayoutCommand() => _layouts.SaveAsNewTemplate();
 
-        public void OnRemoveLayoutCommand() { }
+        public void OnRemoveLayoutCommand() => _layouts.RemoveTemplate();
 
-        public void OnEditLayoutNameCommand() { }
+        public void OnEditLayoutNameCommand() => _layouts.RenameTemplate();
 
         public void OnEditHeaderCommand() { }
 
-        public void OnEditFilterNameCommand() { }
+        public void OnEditFilterNameCommand() => _layouts.RenameFilter();
 
-        public void OnSaveAsNewFilterCommand() { }
+        public void OnSaveAsNewFilterCommand() => _layouts.SaveAsNewFilter();
 
-        public void OnSaveFilterCommand() { }
+        public void OnSaveFilterCommand() => _layouts.SaveFilter();
 
-        public void OnRemoveFilterCommand() { }
+        public void OnRemoveFilterCommand() => _layouts.RemoveFilter();
     }
 }

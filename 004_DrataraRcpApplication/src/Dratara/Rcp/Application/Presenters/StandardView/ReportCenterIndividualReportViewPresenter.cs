@@ -14,6 +14,8 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
     /// <summary>The individual report: a row per chosen employee and day, as the calculation engine gives it.</summary>
     public class ReportCenterIndividualReportViewPresenter : DocumentViewPresenter<IReportCenterIndividualReportView>, IReportCenterIndividualReportViewPresenter, IReportCenterIndividualReportViewEvents
     {
+        private ReportLayouts<ReportIndividualTemplate> _layouts;
+
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new ReportCenterIndividualReportViewPresenter(services, viewUID);
 
         protected ReportCenterIndividualReportViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
@@ -42,11 +44,10 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             View.FillGroupAndEmployeeSelector(new GroupDataService(db).GetAll(), new EmployeeDataService(db).GetAll());
             var month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             View.SetDefaultValues(true, month, month.AddMonths(1).AddDays(-1), 0, new int[0]);
-            View.FillReportFilters(new List<OperatorViewFilter>());
             var columns = WorkHistoryReport.IndividualColumns();
             columns.ForEach(c => c.Width = 80);
             View.InitGridReportDetailsColumns(columns);
-            View.RestoreTemplate(columns, null, columns);
+            _layouts = new ReportLayouts<ReportIndividualTemplate>(View, Services, columns);
         }
 
         public void OnGenerateResultCommand()
@@ -67,26 +68,26 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public void OnPrintReportForSelectedEmployeesCommand() => new PrintableComponentLink { Component = View.ReportCenterIndividualReportGridControl(false) }.ShowRibbonPreviewDialog(null);
 
-        public void OnChangeReportTemplateCommand() { }
+        public void OnChangeReportTemplateCommand() => _layouts.ApplyTemplate();
 
         public void OnLayoutUpdateCommand() { }
 
-        public void OnSaveLayoutCommand() { }
+        public void OnSaveLayoutCommand() => _layouts.SaveTemplate();
 
-        public void OnSaveAsNewLayoutCommand() { }
+        public void OnSaveAsNewLayoutCommand() => _layouts.SaveAsNewTemplate();
 
-        public void OnRemoveLayoutCommand() { }
+        public void OnRemoveLayoutCommand() => _layouts.RemoveTemplate();
 
-        public void OnEditLayoutNameCommand() { }
+        public void OnEditLayoutNameCommand() => _layouts.RenameTemplate();
 
         public void OnEditHeaderCommand() { }
 
-        public void OnEditFilterNameCommand() { }
+        public void OnEditFilterNameCommand() => _layouts.RenameFilter();
 
-        public void OnSaveAsNewFilterCommand() { }
+        public void OnSaveAsNewFilterCommand() => _layouts.SaveAsNewFilter();
 
-        public void OnSaveFilterCommand() { }
+        public void OnSaveFilterCommand() => _layouts.SaveFilter();
 
-        public void OnRemoveFilterCommand() { }
+        public void OnRemoveFilterCommand() => _layouts.RemoveFilter();
     }
 }

@@ -9,7 +9,7 @@ using Dratara.Rcp.Domain.Helpers;
 
 namespace Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport
 {
-    public interface IReportCenterGroupReportView : IView, ICommandSource, IReportCenterGroupReportViewLocalizableElements
+    public interface IReportCenterGroupReportView : IView, ICommandSource, IReportLayoutView<ReportGroupTemplate>, IReportCenterGroupReportViewLocalizableElements
     {
         new IReportCenterGroupReportViewEvents EventsHandler { get; set; }
         void FillReportFilters(List<OperatorViewFilter> operatorViewFilters, int selectFilter = 0);

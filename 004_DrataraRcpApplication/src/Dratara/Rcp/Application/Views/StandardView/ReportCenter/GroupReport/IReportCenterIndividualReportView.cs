@@ -9,7 +9,7 @@ using Dratara.Rcp.Domain.Helpers;
 
 namespace Dratara.Rcp.Application.Views.StandardView.ReportCenter.GroupReport
 {
-    public interface IReportCenterIndividualReportView : IView, ICommandSource
+    public interface IReportCenterIndividualReportView : IView, ICommandSource, IReportLayoutView<ReportIndividualTemplate>
     {
         new IReportCenterIndividualReportViewEvents EventsHandler { get; set; }
         void FillReportFilters(List<OperatorViewFilter> operatorViewFilters, int selectFilter = 0);
