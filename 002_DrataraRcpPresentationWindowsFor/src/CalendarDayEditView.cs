@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
@@ -23,6 +25,24 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         public CalendarDayEditView()
         {
             InitializeComponent();
+            var c = calendarDayEditControl;
+            c.btnSelectAll.ItemClick += (s, e) => SelectDays(d => true);
+            c.btnSelectFromMondayToFriday.ItemClick += (s, e) => SelectDays(d => d.DayOfWeek != DayOfWeek.Saturday && d.DayOfWeek != DayOfWeek.Sunday);
+            c.btnSelectWeekends.ItemClick += (s, e) => SelectDays(d => d.DayOfWeek == DayOfWeek.Saturday || d.DayOfWeek == DayOfWeek.Sunday);
+            c.btnClearSelection.ItemClick += (s, e) => DateNavigator.SelectedRanges.Clear();
+            Holidays(c.btnInsertPolishHolidays, "1.1 6.1 1.5 3.5 15.8 1.11 11.11 25.12 26.12");
+            Holidays(c.btnInsertItalianHolidays, "1.1 6.1 25.4 1.5 2.6 15.8 1.11 8.12 25.12 26.12");
+            Holidays(c.btnInsertSerbianHolidays, "1.1 2.1 7.1 15.2 16.2 1.5 2.5 11.11");
+            Holidays(c.btnInsertUkrainianHolidays, "1.1 8.3 1.5 8.5 28.6 15.7 24.8 1.10 25.12");
+        }
+
+        private void SelectDays(Func<DateTime, bool> predicate) => DateNavigator.SelectByPredicate(DateNavigator.StartDate.Year, predicate);
+
+        /// <summary>Selects the country's fixed-date public holidays, given as day.month.</summary>
+        private void Holidays(BarButtonItem button, string dates)
+        {
+            var days = dates.Split(' ').Select(d => d.Split('.')).Select(p => (int.Parse(p[0]), int.Parse(p[1]))).ToList();
+            button.ItemClick += (s, e) => SelectDays(d => days.Contains((d.Day, d.Month)));
         }
 
         private void InitializeComponent()

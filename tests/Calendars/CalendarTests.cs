@@ -61,6 +61,7 @@ namespace Dratara.Tests.Calendars
                 .Map<ICalendarDayEditView>(() => new CalendarDayEditView())
                 .Map<ICalendarDayTypeMasterDetailsView>(() => new CalendarDayTypeMasterDetailsView())
                 .Map<ICalendarDayTypeAddView>(() => new CalendarDayTypeAddView())
+                .Map<ICalendarDayTypeEditView>(() => new CalendarDayTypeEditView())
                 .Map<ICalendarDayTypeCopyView>(() => new CalendarDayTypeCopyView())
                 .Map<ICalendarDayTypeBreakAddView>(() => new CalendarDayTypeBreakAddView())
                 .Map<ICalendarDayTypeOvertimeAddView>(() => new CalendarDayTypeOvertimeAddView());
@@ -189,5 +190,57 @@ namespace Dratara.Tests.Calendars
                 Assert.Equal(2, types.GetAll().Count);
             }
         }
-    }
+    
+        [Fact]
+        public void DayEditMenuSelectsWeekendsAndHolidaysOfTheYear()
+        {
+            using (var f = Start())
+            {
+                new DataService<CalendarDayType>(f.Database).Add(new CalendarDayType { Code = "H", Name = "Holiday", WorkTime = new WorkTime(), SunAndHolidayBeginHour = new TimeValue() });
+                new DataService<Calendar>(f.Database).Add(new Calendar { Name = "Office", Year = 2024 });
+                Open<ICalendarMasterDetailsViewPresenter>(f);
+                f.Loader.Answers.Enqueue(view =>
+                {
+                    var edit = (CalendarDayEditView)view;
+                    var menu = Find<CalendarDayEditControl>(view, "calendarDayEditControl");
+                    menu.btnSelectWeekends.PerformClick();
+                    Assert.Equal(104, edit.SelectedDates.Length);
+                    menu.btnInsertPolishHolidays.PerformClick();
+                    edit.CalendarDayTypeID = 1;
+                    AppFixture.Ok(view);
+                });
+                ((IDetailsViewEvents)Document(f).GetChildView(typeof(ICalendarDayDetailsView)).EventsHandler).OnEditCommand();
+                var days = new DataService<CalendarDay>(f.Database).GetAll().Select(d => d.Date).OrderBy(d => d).ToList();
+                Assert.Equal(9, days.Count);
+                Assert.Equal(new[] { new DateTime(2024, 1, 1), new DateTime(2024, 5, 3), new DateTime(2024, 12, 26) }, new[] { days[0], days[3], days[8] });
+            }
+        }
+
+        [Fact]
+        public void EditingDayTypeKeepsItsValuesUntilTheWorkTimeTypeChanges()
+        {
+            using (var f = Start())
+            {
+                Open<ICalendarDayTypeMasterDetailsViewPresenter>(f);
+                var md = Document(f);
+                AddDayType(f, md.ListView, "F", 0);
+                f.Loader.Answers.Enqueue(view =>
+                {
+                    Time(view, "timeEditFrom", 7);
+                    AppFixture.Ok(view);
+                });
+                Events(md.ListView).OnEditCommand();
+                Assert.Equal(420, new DataService<CalendarDayType>(f.Database).GetAll().Single().WorkTime.From.Minutes);
+                f.Loader.Answers.Enqueue(view =>
+                {
+                    Assert.Equal(7, Find<TimeEdit>(view, "timeEditFrom").Time.Hour);
+                    Find<ImageComboBoxEdit>(view, "cmbWorkTimeType").SelectedIndex = 1;
+                    AppFixture.Ok(view);
+                });
+                Events(md.ListView).OnEditCommand();
+                var type = new DataService<CalendarDayType>(f.Database).GetAll().Single();
+                Assert.Equal((1, 480, 1), (type.WorkTime.Type, type.WorkTime.DailyHoursLimit.Minutes, type.DayDefEndOffset));
+            }
+        }
+}
 }

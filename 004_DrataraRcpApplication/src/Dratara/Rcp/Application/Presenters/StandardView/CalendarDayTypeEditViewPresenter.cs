@@ -26,6 +26,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         {
             CalendarDayTypeForm.FillLists(View);
             View.FillControls(Entity);
+            CalendarDayTypeForm.OnSelectedCalendarTypeChanged(View);
         }
 
         protected override void ReadView(CalendarDayType entity) => CalendarDayTypeForm.Read(View, entity, View.DayDefEndOffset);
@@ -37,7 +38,23 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public void OnSelectedCalendarTypeChanged() => CalendarDayTypeForm.OnSelectedCalendarTypeChanged(View);
 
-        public void OnSelectedWorkTimeTypeChanged() => CalendarDayTypeForm.OnSelectedWorkTimeTypeChanged(View);
+        /// <summary>A newly chosen work-time type starts from its default values.</summary>
+        public void OnSelectedWorkTimeTypeChanged()
+        {
+            CalendarDayTypeForm.OnSelectedWorkTimeTypeChanged(View);
+            switch (View.WorkTimeType)
+            {
+                case CalendarDayTypeLists.FlexibleWorkTime:
+                    View.SetDefaultValuesForFlexibleWorkTime();
+                    break;
+                case CalendarDayTypeLists.ShiftsWorkTime:
+                    View.SetDefaultValuesForShiftsWorkTime();
+                    break;
+                default:
+                    View.SetDefaultValuesForFixedWorkTime();
+                    break;
+            }
+        }
 
         public void OnStartOfWorkChecked() => CalendarDayTypeForm.SetStartOfWorkRounding(View, true);
 
