@@ -190,7 +190,7 @@ namespace Dratara.Tests.Calendars
                 Assert.Equal(2, types.GetAll().Count);
             }
         }
-    
+
         [Fact]
         public void DayEditMenuSelectsWeekendsAndHolidaysOfTheYear()
         {
@@ -242,5 +242,5 @@ namespace Dratara.Tests.Calendars
                 Assert.Equal((1, 480, 1), (type.WorkTime.Type, type.WorkTime.DailyHoursLimit.Minutes, type.DayDefEndOffset));
             }
         }
-}
+    }
 }
