@@ -38,7 +38,8 @@ namespace DevExpress.XtraEditors
         }
         public void Select(object value)
         {
-            var i = Items.Cast<Entry>().ToList().FindIndex(e => Equals(e.Value, value) || (e.Value != null && value != null && e.Value.ToString() == value.ToString()));
+            var i = Items.Cast<Entry>().ToList().FindIndex(e => Equals(e.Value, value) || (e.Value != null && value != null && e.Value.ToString() == value.ToString())
+                || (value is Enum && e.Value != null && e.Value.GetType().IsPrimitive && Convert.ToInt64(value) == Convert.ToInt64(e.Value)));
             if (i < 0 && Items.Count == 0 && value != null) { Fill(); i = Items.Cast<Entry>().ToList().FindIndex(e => Equals(e.Value, value)); }
             if (SelectedIndex != i) SelectedIndex = i;
         }
