@@ -234,6 +234,7 @@ namespace Dratara.Tests.Calendars
                 f.Loader.Answers.Enqueue(view =>
                 {
                     Assert.Equal(7, Find<TimeEdit>(view, "timeEditFrom").Time.Hour);
+                    Assert.Equal(0, Find<ImageComboBoxEdit>(view, "cmbCalendarDayTypes").SelectedIndex);
                     Find<ImageComboBoxEdit>(view, "cmbWorkTimeType").SelectedIndex = 1;
                     AppFixture.Ok(view);
                 });
