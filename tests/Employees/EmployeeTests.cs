@@ -317,6 +317,47 @@ namespace Dratara.Tests.Employees
         private static T Child<T>(EmployeeMasterDetailsView view) => (T)(object)view.GetChildView(typeof(T));
 
         [Fact]
+        public void EditsAndDeletesAnEventFromTheAbsenceDaysScreen()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                Dratara.Tests.Events.EventLogTests.Register(f);
+                var db = f.Database;
+                var type = new CalendarDayType { Code = "D", Name = "Day", WorkTime = new Dratara.Rcp.Domain.WorkTime { Type = 1 }, DayDefBegin = new TimeValue(360) };
+                new DataService<CalendarDayType>(db).Add(type);
+                var calendar = new Calendar { Name = "Standard", Year = 2024 };
+                new DataService<Calendar>(db).Add(calendar);
+                new DataService<CalendarDay>(db).Add(new CalendarDay { CalendarID = calendar.ID, CalendarDayTypeID = type.ID, Date = new System.DateTime(2024, 7, 2) });
+                var anna = new Employee { RcpID = "1", FirstName = "Anna", LastName = "Nowak", CalendarID = calendar.ID };
+                f.Services.GetService<EmployeeDataService>().Add(anna);
+                var entry = Dratara.Tests.Events.EventLogTests.AddEventType(f, "IN", "Entry");
+                var events = f.Services.GetService<EventLogEntryDataService>();
+                events.Add(new EventLogEntry { EmployeeID = anna.ID, EventTypeID = entry.ID, LoggedOn = new System.DateTime(2024, 7, 2, 8, 0, 0), IsAdded = true });
+
+                var absences = Child<EmployeeAbsenceDayDetailsView>(OpenEmployees(f));
+                absences.DateTimeRangeFrom = new System.DateTime(2024, 7, 1);
+                absences.DateTimeRangeTo = new System.DateTime(2024, 7, 5);
+                absences.SetDateTimeRange = true;
+                absences.OnChangeDateRangeCommand();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)absences.WorkHistoryCalendarDayDetailsGridControl).MainView;
+                System.Action focusEvent = () => grid.FocusedRowHandle = Enumerable.Range(0, grid.DataRowCount)
+                    .First(i => (grid.GetRow(i) as Dratara.Rcp.Application.Services.CalculationEngine.Common.TaWorkResults.TaDaysDetailsItem)?.EventId > 0);
+                focusEvent();
+                f.Loader.Answers.Enqueue(v => { ((EventLogEntryEditView)v).LoggedOn = new System.DateTime(2024, 7, 2, 7, 30, 0); AppFixture.Ok(v); });
+                absences.OnUpdateEventLogEntryCommand();
+                Assert.Equal(new System.DateTime(2024, 7, 2, 7, 30, 0), events.GetAll().Single().LoggedOn);
+                Assert.Equal(new System.DateTime(2024, 7, 2, 7, 30, 0), absences.EventLogEntryListView.EventLogListSource.Single().LoggedOn);
+
+                focusEvent();
+                AnswerMessageBox("Yes");
+                absences.OnDeleteEventLogEntryCommand();
+                Assert.Empty(events.GetAll());
+                Assert.Empty(absences.EventLogEntryListView.EventLogListSource);
+            }
+        }
+
+        [Fact]
         public void EmployeesScreenShowsTheSelectedEmployeeAndItsLeaveAndSerialAbsenceAmongItsAbsenceDays()
         {
             using (var f = new AppFixture())

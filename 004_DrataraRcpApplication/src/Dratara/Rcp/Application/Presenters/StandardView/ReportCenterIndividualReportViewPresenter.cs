@@ -15,6 +15,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
     public class ReportCenterIndividualReportViewPresenter : DocumentViewPresenter<IReportCenterIndividualReportView>, IReportCenterIndividualReportViewPresenter, IReportCenterIndividualReportViewEvents
     {
         private ReportLayouts<ReportIndividualTemplate> _layouts;
+        private string _header = string.Empty;
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new ReportCenterIndividualReportViewPresenter(services, viewUID);
 
@@ -64,13 +65,13 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             View.FillReportData(WorkHistoryReport.IndividualRows(Calculate(db, employees, from, to)), employees);
         }
 
-        public void OnReportCommand() => new PrintableComponentLink { Component = View.ReportCenterIndividualReportGridControl(true) }.ShowRibbonPreviewDialog(null);
+        public void OnReportCommand() => Print(View.ReportCenterIndividualReportGridControl(true) );
 
-        public void OnPrintReportForSelectedEmployeesCommand() => new PrintableComponentLink { Component = View.ReportCenterIndividualReportGridControl(false) }.ShowRibbonPreviewDialog(null);
+        public void OnPrintReportForSelectedEmployeesCommand() => Print(View.ReportCenterIndividualReportGridControl(false) );
 
         public void OnChangeReportTemplateCommand() => _layouts.ApplyTemplate();
 
-        public void OnLayoutUpdateCommand() { }
+        public void OnLayoutUpdateCommand() => _layouts.SaveTemplate();
 
         public void OnSaveLayoutCommand() => _layouts.SaveTemplate();
 
@@ -80,7 +81,20 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public void OnEditLayoutNameCommand() => _layouts.RenameTemplate();
 
-        public void OnEditHeaderCommand() { }
+        public void OnEditHeaderCommand()
+        {
+            if (!View.ShowTextBoxDialog(_header, true))
+                return;
+            _header = View.LastTextBoxOutput;
+            View.LabelBarBtnItemHeader = "Header: " + _header;
+        }
+
+        private void Print(IPrintable grid)
+        {
+            var link = new PrintableComponentLink { Component = grid };
+            link.CreateMarginalHeaderArea += (s, e) => e.Graph.DrawString(_header, System.Drawing.Color.Black, new System.Drawing.RectangleF(0, 0, e.Graph.ClientPageSize.Width, 20), BorderSide.None);
+            link.ShowRibbonPreviewDialog(null);
+        }
 
         public void OnEditFilterNameCommand() => _layouts.RenameFilter();
 

@@ -1,12 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrintingLinks;
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Rcp.Application.Services.CalculationEngine;
+using Dratara.Rcp.Application.Services.CalculationEngine.Common;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;
+using Dratara.Rcp.Domain.SearchParameters;
 using Dratara.Rcp.Infrastructure.Data;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -25,6 +31,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         IEmployeeAbsenceDayDetailsViewPresenter, IEmployeeAbsenceDayDetailsViewEvents, IDetailsViewPresenterActions
     {
         private bool _hideCalendarDays, _hideAbsenceDays;
+        private TaWorkHistoryWrapper _history;
 
         public EmployeeAbsenceDayDetailsViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
         {
@@ -54,8 +61,24 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             View.FillDateRangeText($"{from:yyyy-MM-dd} - {to:yyyy-MM-dd}");
             View.FillAbsenceCalendarDateRange(from, to);
             View.FillAbsenceDays(days.Where(d => d.Date >= from && d.Date <= to).ToList(), history);
-            View.FillCalculationResults(history);
+            if (!View.ShowEnevtsUnderRangeDefinition)
+                history.DaysDetailsItems.RemoveAll(i => !i.IsSummary);
+            View.FillCalculationResults(_history = history);
+            FillEvents();
         }
+
+        private EventLogEntryDataService Events => Services.GetService<EventLogEntryDataService>();
+
+        private void FillEvents()
+        {
+            View.EventLogEntryListView.FillControls(Events.Find(new EventLogEntrySearchParameters { EmployeeID = Entity.ID, From = From, To = To.AddDays(1) }));
+            OnSelectedEventLogEntryChangedCommand();
+        }
+
+        private int SelectedEventId => View.GetSelectedEmployeeAbsenceDayDetailsTabName == 1
+            ? View.EventLogEntryListView.SelectedId : View.GetEventIdFromSlectedItemFromWorkHistoryCalendarDayDetails();
+
+        private EventLogEntry SelectedEvent => SelectedEventId > 0 ? Events.Get(SelectedEventId) : null;
 
         public new void ExecuteEditCommand()
         {
@@ -101,16 +124,103 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
                     .ShowDialog(r => { if (AddViewDialogResult.Success.Equals(r)) CurrentState.UpdateViewFromDatasource(); });
         }
 
-        public void OnUpdateEventLogEntryCommand() { }
-        public void OnDeleteEventLogEntryCommand() { }
-        public void OnSelectedEventLogEntryChangedCommand() { }
-        public void OnEventLogListSelectedCommand() { }
-        public void OnAttendancesListSelectedCommand() { }
-        public void OnReportButtonClickCommand() { }
-        public void OnMakeSnapshotCommand() { }
-        public void OnShowSelectedDayCommand() { }
-        public void OnShowHideEventsUnderDefinitionClikCommand() { }
-        public void OnSaveSelectedDate() { }
-        public void OnEventLogEntryListViewFocusedRowChanged() { }
+        public void OnUpdateEventLogEntryCommand()
+        {
+            var entry = SelectedEvent;
+            if (entry == null)
+                return;
+            var result = EditViewDialogResult.Canceled;
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryEditViewPresenter>()
+                .ShowDialog(r => result = r as EditViewDialogResult? ?? EditViewDialogResult.Canceled, entry);
+            if (result == EditViewDialogResult.Success)
+                CurrentState.UpdateViewFromDatasource();
+        }
+
+        public void OnDeleteEventLogEntryCommand()
+        {
+            var entry = SelectedEvent;
+            if (entry == null || !View.EventLogEntryListView.ShowQueryMessage("Delete the selected event?"))
+                return;
+            new EntityDataSource<EventLogEntry>(Events).Delete(entry);
+            CurrentState.UpdateViewFromDatasource();
+        }
+
+        public void OnSelectedEventLogEntryChangedCommand()
+        {
+            var commands = Services.GetService<ICommandManager>();
+            var state = Entity != null && SelectedEventId > 0 ? CommandState.CanExecute : CommandState.CannotExecute;
+            View.SetCommandState(commands.GetCommand((int)DetailsViewCommandCodes.UpdateEventLogEntry), state);
+            View.SetCommandState(commands.GetCommand((int)DetailsViewCommandCodes.DeleteEventLogEntry), state);
+        }
+
+        public void OnEventLogListSelectedCommand()
+        {
+            if (Entity != null)
+                FillEvents();
+        }
+
+        public void OnAttendancesListSelectedCommand() => OnSelectedEventLogEntryChangedCommand();
+
+        public void OnEventLogEntryListViewFocusedRowChanged() => OnSelectedEventLogEntryChangedCommand();
+
+        private IPrintable SelectedGrid
+        {
+            get
+            {
+                switch (View.GetSelectedAttendanceTabIndex)
+                {
+                    case 1: return View.WorkHistoryCalendarDayDetailsGridControl;
+                    case 2: return View.WorkHistoryTotalTimeGridControl;
+                    case 3: return View.WorkHistoryDiscrepanciesGridControl;
+                    default: return View.WorkHistoryDaysListGridControl;
+                }
+            }
+        }
+
+        private void Preview(params IPrintable[] parts)
+        {
+            var link = new CompositeLink();
+            link.CreateMarginalHeaderArea += (s, e) => e.Graph.DrawString($"{Entity.FirstName} {Entity.LastName}, {From:yyyy-MM-dd} - {To:yyyy-MM-dd}",
+                System.Drawing.Color.Black, new System.Drawing.RectangleF(0, 0, e.Graph.ClientPageSize.Width, 20), BorderSide.None);
+            foreach (var part in parts)
+                link.Links.Add(new PrintableComponentLink { Component = part });
+            link.ShowRibbonPreviewDialog(null);
+        }
+
+        public void OnReportButtonClickCommand()
+        {
+            if (Entity == null || _history == null)
+                return;
+            Preview(SelectedGrid, View.GeneratePrintableWorkPeriodTotalSumsControlReport(_history));
+            View.RemoveAllControlsFromTab();
+        }
+
+        public void OnMakeSnapshotCommand()
+        {
+            if (Entity != null)
+                Preview(View.WorkHistoryCalendarDayDetailsGridControl);
+        }
+
+        public void OnShowSelectedDayCommand()
+        {
+            DateTime? date;
+            switch (View.GetSelectedAttendanceTabIndex)
+            {
+                case 1: date = View.SelectedRowFromHistoryDaysDetails?.WorkDayDate; break;
+                case 2: date = View.SelectedRowFromAttTypeSums?.WorkDayDate; break;
+                case 3: date = View.SelectedRowFromDiscrepancies?.WorkDayDate; break;
+                default: date = View.SelectedRowFromHistoryListOfDays?.WorkDayDate; break;
+            }
+            if (date != null)
+                View.SelectSummaryRowByDate(date.Value);
+        }
+
+        public void OnShowHideEventsUnderDefinitionClikCommand()
+        {
+            View.ShowEnevtsUnderRangeDefinition = !View.ShowEnevtsUnderRangeDefinition;
+            CurrentState.UpdateViewFromDatasource();
+        }
+
+        public void OnSaveSelectedDate() => View.SetLastSelectedDateRange(From, To, View.LastSelectedDateRange?.Type ?? EmployeeWorkHistoryDateRangeType.Month);
     }
 }
