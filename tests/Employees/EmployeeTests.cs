@@ -354,6 +354,21 @@ namespace Dratara.Tests.Employees
                 absences.OnDeleteEventLogEntryCommand();
                 Assert.Empty(events.GetAll());
                 Assert.Empty(absences.EventLogEntryListView.EventLogListSource);
+
+                string preview = null;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var box = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(fm => fm.Modal);
+                    if (box == null)
+                        return;
+                    timer.Stop();
+                    preview = All(box).OfType<TextBox>().First().Text;
+                    box.Close();
+                };
+                timer.Start();
+                absences.OnReportButtonClickCommand();
+                Assert.Contains("Anna Nowak, 2024-07-01 - 2024-07-05", preview);
             }
         }
 
