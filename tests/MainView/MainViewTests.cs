@@ -110,7 +110,7 @@ namespace Dratara.Tests.MainView
 
         private static T View<T>(AppFixture f) => f.Loader.Documents.SelectMany(d => All(d)).OfType<T>().Last();
 
-        internal static BarItem Item(Form main, string name) => (BarItem)main.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+        internal static BarItem Item(Form main, string name) => (BarItem)typeof(Dratara.Rcp.Presentation.WindowsForms.Views.MainView).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
 
         private static string Error(Control view) => All(view).First(c => c.Name == "lblError" && c.Visible).Text;
 

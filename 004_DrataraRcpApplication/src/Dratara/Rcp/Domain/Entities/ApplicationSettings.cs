@@ -9,5 +9,6 @@ namespace Dratara.Rcp.Domain.Entities
         public bool WinterSummerTime { get; set; }
         public string SkinName { get; set; }
         public string CultureName { get; set; }
+        public string LogoutOnWorkstationInactivity { get; set; }
     }
 }

@@ -312,7 +312,8 @@ CREATE TABLE [ApplicationSettings] (
     [CheckUpdatesBeforeStart] BIT NOT NULL,
     [WinterSummerTime] BIT NOT NULL,
     [SkinName] NVARCHAR(100),
-    [CultureName] NVARCHAR(20)
+    [CultureName] NVARCHAR(20),
+    [LogoutOnWorkstationInactivity] NVARCHAR(20)
 );
 CREATE TABLE [EmailAccountConfig] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,

@@ -1,10 +1,17 @@
+using System.Data.SqlClient;
+using System.Data.SqlServerCe;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Dratara.Application;
 using Dratara.Application.Commands;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer;
+using Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServerCe;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.IO;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Rcp.Application.Services;
@@ -26,6 +33,10 @@ namespace Dratara.Rcp.Application.Presenters.MainView
         public static readonly Language[] Languages = { new Language("en", "English"), new Language("pl", "Polski") };
 
         public const string NotLicensedText = "Not licensed";
+
+        public const string ServiceNotAvailableText = "The service is not available.";
+
+        public static readonly ListItem[] LogoutTypes = { new ListItem("0", "Never"), new ListItem("5", "After 5 minutes"), new ListItem("15", "After 15 minutes"), new ListItem("60", "After 60 minutes") };
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new MainViewPresenter(services, viewUID);
 
@@ -89,8 +100,10 @@ namespace Dratara.Rcp.Application.Presenters.MainView
             View.FillAvailableConnections(appSettings.DataSources.Select(d => d.Name).ToArray(), dataSource.Name);
             var settings = Settings.Read();
             View.FillLanguages(Languages);
-            View.SetDefaultValues(Languages[0].CultureName, null);
+            View.FillLogoutOnWorkstationInactivityTypes(LogoutTypes);
+            View.SetDefaultValues(Languages[0].CultureName, "0");
             View.FillCurrentCulture(settings.CultureName ?? Languages[0].CultureName);
+            View.SetLogoutOnWorkstationInactivityType(settings.LogoutOnWorkstationInactivity ?? "0");
             if (settings.SkinName != null)
                 View.CurrentSkinName = settings.SkinName;
             View.SetLicensingServiceStatus(new LicensingServiceStatus { IsAvailable = false, ServiceAddress = appSettings.LicensingServerAddress, Details = NotLicensedText });
@@ -208,17 +221,69 @@ namespace Dratara.Rcp.Application.Presenters.MainView
         public void OnShowAboutViewCommand() =>
             Services.GetService<IViewLoader>().ShowAboutView(View, GetType().Assembly.GetName().Version.ToString(), Schema.CurrentVersion.ToString(), "Dratara RCP", NotLicensedText, "Dratara", "");
 
-        public void OnReportCenterCurrentReportDefinitionChanged() { }
-        public void OnDatabaseDumpCommand() { }
-        public void OnAvailableConnectionsSubMenuPopup() { }
-        public void OnCloseCurrentDocumentCommand() { }
-        public void OnCurrentTabDocumentsChangedCommand() { }
-        public void OnCurrentTabDocumentRefreshCommand() { }
-        public void OnSaveChangesCommand() { }
-        public void OnChangeLogoutOnWorkstationInactivityTypeCommand() { }
-        public void OnShowExternalConnectionManagerCommand() { }
-        public void OnShowRemoteSupportCommand() { }
-        public void OnCheckUpdates() { }
+        public void OnReportCenterCurrentReportDefinitionChanged() => ApplyCommandStatesToCommandSource();
+        public void OnCurrentTabDocumentsChangedCommand() => ApplyCommandStatesToCommandSource();
+        public void OnCloseCurrentDocumentCommand() => View.CloseCurrentDocument();
+        public void OnCurrentTabDocumentRefreshCommand() => (View.CurrentDocumentView?.EventsHandler as IViewEvents)?.OnRefreshCommand();
+        public void OnShowRemoteSupportCommand() => View.ShowInfo(ServiceNotAvailableText);
+        public void OnCheckUpdates() => View.ShowInfo(ServiceNotAvailableText);
+
+        public void OnAvailableConnectionsSubMenuPopup() =>
+            View.FillAvailableConnections(Services.GetService<AppSettings>().DataSources.Select(d => d.Name).ToArray(), Services.GetService<DataSource>().Name);
+
+        public void OnSaveChangesCommand() => SaveSettings(s =>
+        {
+            s.CultureName = View.CultureName;
+            s.SkinName = View.CurrentSkinName;
+            s.LogoutOnWorkstationInactivity = View.LogoutOnWorkstationInactivity;
+        });
+
+        public void OnChangeLogoutOnWorkstationInactivityTypeCommand() => SaveSettings(s => s.LogoutOnWorkstationInactivity = View.LogoutOnWorkstationInactivity);
+
+        /// <summary>Copies a SQL Server Compact file; asks a SQL Server for a BACKUP DATABASE to the file.</summary>
+        public void OnDatabaseDumpCommand()
+        {
+            var dataSource = Services.GetService<DataSource>();
+            var file = View.ChooseDatabaseDumpFile(dataSource.Name + (dataSource.IsCompact ? ".sdf" : ".bak"));
+            if (string.IsNullOrWhiteSpace(file))
+                return;
+            try
+            {
+                if (dataSource.IsCompact)
+                    File.Copy(new SqlCeConnection(dataSource.ConnectionString).DataSource, file, true);
+                else
+                    using (var connection = new SqlConnection(dataSource.ConnectionString))
+                    using (var command = new SqlCommand("BACKUP DATABASE @database TO DISK = @file", connection))
+                    {
+                        connection.Open();
+                        command.Parameters.AddWithValue("@database", connection.Database);
+                        command.Parameters.AddWithValue("@file", file);
+                        command.ExecuteNonQuery();
+                    }
+            }
+            catch (System.Exception e) when (e is IOException || e is System.UnauthorizedAccessException || e is SqlException)
+            {
+                View.ShowWarning(e.Message);
+                return;
+            }
+            View.ShowInfo("The database was saved to " + file + ".");
+        }
+
+        public void OnShowExternalConnectionManagerCommand()
+        {
+            var presenters = Services.GetService<IViewPresenterManager>();
+            DialogResultCallback connected = r =>
+            {
+                if (!(r is DataSource external))
+                    return;
+                View.FillExternalDatabaseName(external.Name);
+                View.ShowInfo(View.ExternalConnectionCorectlyMessage ?? "The external database is connected.");
+            };
+            if (Services.GetService<DataSource>().IsCompact)
+                presenters.CreatePresenterInstance<IMsSqlServerCeExternalConnectionViewPresenter>().ShowDialog(connected);
+            else
+                presenters.CreatePresenterInstance<IMsSqlServerExternalConnectionViewPresenter>().ShowDialog(connected);
+        }
 
         #endregion
 

@@ -163,5 +163,8 @@ namespace Dratara.Rcp.Application.Views.MainView
         string MenuItemAttendanceMonitorTest { set; }
         string ButtonWorkScheduleText { set; }
         string ButtonAttendanceListText { set; }
+        string ChooseDatabaseDumpFile(string fileName);
+        IView CurrentDocumentView { get; }
+        void CloseCurrentDocument();
     }
 }
