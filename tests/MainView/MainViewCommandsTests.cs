@@ -103,5 +103,40 @@ namespace Dratara.Tests.MainView
                 Assert.Equal(before, main.MdiChildren);
             }
         }
+
+        [Fact]
+        public void LogoutOnInactivityChosenIsKeptAndShownByTheNextMainWindow()
+        {
+            using (var f = MainViewTests.Start())
+            {
+                var main = MainViewTests.Run(f);
+
+                ((BarEditItem)MainViewTests.Item(main, "cmbLogoutOnWorkstationInactivity")).EditValue = "15";
+
+                Assert.Equal("15", new SettingsDataSource<Dratara.Rcp.Domain.Entities.ApplicationSettings>(f.Database).Read().LogoutOnWorkstationInactivity);
+                var next = f.Presenters.CreatePresenterInstance<IMainViewPresenter>();
+                next.ShowView();
+                var nextMain = (Form)next.View;
+                f.Loader.Documents.Add(nextMain);
+                nextMain.Show();
+                Assert.Equal("15", ((IMainView)nextMain).LogoutOnWorkstationInactivity);
+            }
+        }
+
+        [Fact]
+        public void RemoteSupportAndUpdatesSayTheServiceIsNotAvailable()
+        {
+            using (var f = MainViewTests.Start())
+            {
+                var view = new AnsweredMainView();
+                f.Loader.Map<IMainView>(() => view);
+                var main = MainViewTests.Run(f);
+
+                MainViewTests.Item(main, "barBtnRemoteSupport").PerformClick();
+                MainViewTests.Item(main, "barBtnCheckUpdates").PerformClick();
+
+                Assert.Equal(new[] { MainViewPresenter.ServiceNotAvailableText, MainViewPresenter.ServiceNotAvailableText }, view.Messages);
+            }
+        }
     }
 }
