@@ -229,7 +229,7 @@ CREATE TABLE [Operator] (
     [Scope] INT,
     [PasswordHash] NVARCHAR(200)
 );
-INSERT INTO [Operator] ([Version], [Login], [Name], [HasSystemAdministratorScope], [Scope], [PasswordHash]) VALUES (1, 'admin', 'Administrator', 1, 0, 'PBKDF2$10000$AQIDBAUGBwgJCgsMDQ4PEA==$I6bxoKcqrDo14GArHWiH2Ee7JPuczTPzF5QyAvgc/Qc=');
+INSERT INTO [Operator] ([Version], [Login], [Name], [HasSystemAdministratorScope], [Scope], [PasswordHash]) VALUES (@p1, @p2, @p3, @p4, @p5, @p6);
 CREATE TABLE [Role] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,
     [Version] INT NOT NULL,
@@ -348,6 +348,9 @@ CREATE TABLE [SchemaVersion] (
             }
         }
 
+        /// <summary>The operator a new database holds: login admin, first password admin.</summary>
+        private static readonly object[] Administrator = { 1, "admin", "Administrator", true, 0, "PBKDF2$10000$AQIDBAUGBwgJCgsMDQ4PEA==$I6bxoKcqrDo14GArHWiH2Ee7JPuczTPzF5QyAvgc/Qc=" };
+
         /// <summary>Creates the schema or brings it up to the current version.</summary>
         public static void Upgrade(Database db)
         {
@@ -358,7 +361,7 @@ CREATE TABLE [SchemaVersion] (
                 {
                     foreach (var sql in statements.Concat(new[] { "INSERT INTO [SchemaVersion] ([Version]) VALUES (@p0)" }))
                     {
-                        using (var command = db.Command(connection, sql, version))
+                        using (var command = db.Command(connection, sql, new object[] { version }.Concat(Administrator).ToArray()))
                         {
                             command.Transaction = transaction;
                             command.ExecuteNonQuery();
