@@ -5,15 +5,21 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.DatabaseConnectionView.Core;
 using Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer;
 using Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServerCe;
 using Dratara.Application.Presenters.StandardView;
+using Dratara.Application.Views.DatabaseConnectionView;
 using Dratara.Application.Views.DatabaseConnectionView.Core;
 using Dratara.Application.Views.DatabaseConnectionView.MsSqlServerCe.MsSqlServerCeConnectionView;
+using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Presentation.WindowsForms.DatabaseConnectionView;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Dratara.Tests.Support;
 using Dratara.Rcp.Application;
 using Dratara.Rcp.Application.Presenters.StandardView;
 using Dratara.Rcp.Application.Presenters.StandardView.TrialLicenseOrder;
@@ -26,7 +32,7 @@ namespace Dratara.Tests.Start
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         private readonly List<Process> _servers = new List<Process>();
-        private TestViewLoader _loader;
+        private ScreenLoader _loader;
 
         public StartTests()
         {
@@ -46,7 +52,14 @@ namespace Dratara.Tests.Start
 
         private IAppExt CreateApp()
         {
-            var app = App.CreateNewApp(services => _loader = new TestViewLoader());
+            var app = App.CreateNewApp(services => _loader = new ScreenLoader()
+                .Map<IUnhandledExceptionView>(() => new UnhandledExceptionView())
+                .Map<ILicensingServerSelectView>(() => new LicensingServerSelectView())
+                .Map<ITrialLicenseOrderView>(() => new TrialLicenseOrderView())
+                .Map<IDatabaseSchemaMigrationView>(() => new DatabaseSchemaMigrationView())
+                .Map<IDataSourceListView>(() => new DataSourceListView())
+                .Map<IMsSqlServerCeConnectionView>(() => new MsSqlServerCeConnectionView())
+                .Map<IMsSqlServerInstanceListView>(() => new MsSqlServerInstanceListView()));
             var manager = ((Dratara.Application.Services.Core.IServiceProvider)app.ServiceContainer).GetService<IViewPresenterManager>();
             manager.AddPresenterCreator<IUnhandledExceptionViewPresenter>(UnhandledExceptionViewPresenter.PresenterCreatorCallback);
             manager.AddPresenterCreator<ILicensingServerSelectViewPresenter>(LicensingServerSelectViewPresenter.PresenterCreatorCallback);
@@ -56,6 +69,20 @@ namespace Dratara.Tests.Start
             manager.AddPresenterCreator<IMsSqlServerInstanceListViewPresenter>(MsSqlServerInstanceListViewPresenter.PresenterCreatorCallback);
             manager.AddPresenterCreator<IDatabaseSchemaMigrationViewPresenter>(CommonDatabaseSchemaMigrationViewPresenter.PresenterCreatorCallback);
             return app;
+        }
+
+        private static string Error(Control view)
+        {
+            var label = view.Controls["lblError"];
+            return label.Visible ? label.Text : null;
+        }
+
+        private static string Text(Control control)
+        {
+            var text = control.Text;
+            foreach (Control child in control.Controls)
+                text += "|" + Text(child);
+            return text;
         }
 
         private string StartLicensingServer()
@@ -85,24 +112,24 @@ namespace Dratara.Tests.Start
             {
                 var select = (ILicensingServerSelectView)view;
                 Assert.Equal(first, select.ServerAddress);
-                Assert.Contains("grants no licences", TestViewLoader.Error(view));
+                Assert.Contains("grants no licences", Error(view));
                 select.ServerAddress = second;
-                view.ShowError(null);
-                TestViewLoader.Ok(view);
-                Assert.Contains("grants no licences", TestViewLoader.Error(view));
-                TestViewLoader.Cancel(view);
+                ((IBaseView)view).ShowError(null);
+                AppFixture.Ok(view);
+                Assert.Contains("grants no licences", Error(view));
+                AppFixture.Cancel(view);
             });
             _loader.Answers.Enqueue(view =>
             {
                 var order = (ITrialLicenseOrderView)view;
-                TestViewLoader.Ok(view);
-                Assert.Contains("Enter your name", TestViewLoader.Error(view));
+                AppFixture.Ok(view);
+                Assert.Contains("Enter your name", Error(view));
                 order.CustomerName = "Anna Nowak";
                 order.CompanyName = "Test";
                 order.Email = "anna@example.com";
-                TestViewLoader.Ok(view);
-                Assert.Contains("grants no licences", TestViewLoader.Error(view));
-                TestViewLoader.Cancel(view);
+                AppFixture.Ok(view);
+                Assert.Contains("grants no licences", Error(view));
+                AppFixture.Cancel(view);
             });
 
             Assert.False(app.CheckLicense());
@@ -119,8 +146,8 @@ namespace Dratara.Tests.Start
             var app = CreateApp();
             _loader.Answers.Enqueue(view =>
             {
-                ((IDataSourceListViewEvents)view.EventsHandler).OnAddMsSqlServerCeCommand();
-                TestViewLoader.Ok(view);
+                ((IDataSourceListViewEvents)((IView)view).EventsHandler).OnAddMsSqlServerCeCommand();
+                AppFixture.Ok(view);
             });
             _loader.Answers.Enqueue(view =>
             {
@@ -128,12 +155,12 @@ namespace Dratara.Tests.Start
                 ce.DataSourceName = "Test";
                 ce.FileName = file;
                 ce.CreateNew = true;
-                TestViewLoader.Ok(view);
+                AppFixture.Ok(view);
             });
             _loader.Answers.Enqueue(view =>
             {
-                Assert.Contains("The database Test is empty.", TestViewLoader.Text(view));
-                TestViewLoader.Ok(view);
+                Assert.Contains("The database Test is empty.", Text(view));
+                AppFixture.Ok(view);
             });
 
             Assert.True(app.Init());
@@ -145,7 +172,7 @@ namespace Dratara.Tests.Start
             _loader.Answers.Enqueue(view =>
             {
                 Assert.Equal("Test", ((IDataSourceListView)view).SelectedDataSource.Name);
-                TestViewLoader.Ok(view);
+                AppFixture.Ok(view);
             });
             Assert.True(again.Init());
             Assert.Equal(new[] { typeof(IDataSourceListView) }, _loader.Shown);
@@ -161,9 +188,9 @@ namespace Dratara.Tests.Start
             var app = CreateApp();
             _loader.Answers.Enqueue(view =>
             {
-                TestViewLoader.Ok(view);
-                Assert.Equal("The database file " + file + " does not exist.", TestViewLoader.Error(view));
-                TestViewLoader.Cancel(view);
+                AppFixture.Ok(view);
+                Assert.Equal("The database file " + file + " does not exist.", Error(view));
+                AppFixture.Cancel(view);
             });
 
             Assert.False(app.Init());
@@ -176,8 +203,8 @@ namespace Dratara.Tests.Start
             string text = null;
             _loader.Answers.Enqueue(view =>
             {
-                text = TestViewLoader.Text(view);
-                TestViewLoader.Ok(view);
+                text = Text(view);
+                AppFixture.Ok(view);
             });
 
             new GlobalExceptionHandler(app).OnThreadException(this, new ThreadExceptionEventArgs(new InvalidOperationException("The disk is full.")));

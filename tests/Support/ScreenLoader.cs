@@ -20,6 +20,8 @@ namespace Dratara.Tests.Support
 
         public readonly List<Type> Shown = new List<Type>();
 
+        public int OpenDialogs => ResultCallbacks.Count;
+
         public readonly List<Form> Documents = new List<Form>();
 
         public ScreenLoader Map<TViewInterface>(Func<Control> createView)
