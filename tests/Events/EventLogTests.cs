@@ -71,21 +71,6 @@ namespace Dratara.Tests.Events
 
         private static string ErrorOf(Control view) => Descendants(view).OfType<DevExpress.XtraEditors.LabelControl>().First(l => l.Name == "lblError" || l.Visible && l.ForeColor == System.Drawing.Color.Red).Text;
 
-        /// <summary>Answers Yes to the next message box the code shows.</summary>
-        private static void AnswerYes()
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                var box = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal);
-                if (box == null)
-                    return;
-                timer.Dispose();
-                box.DialogResult = DialogResult.Yes;
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void AnEventAddedByHandIsEditedAndDeleted()
         {
@@ -121,7 +106,7 @@ namespace Dratara.Tests.Events
                 Assert.Equal(new DateTime(2026, 3, 2, 7, 45, 0), list.EventLogListSource.Single().LoggedOn);
 
                 Focus(list, 0);
-                AnswerYes();
+                MessageBoxes.AnswerYes();
                 events.OnDeleteCommand();
                 Assert.Empty(new EventLogEntryDataService(f.Database).GetAll());
                 Assert.Empty(list.EventLogListSource);

@@ -71,7 +71,7 @@ namespace Dratara.Tests.Reports
                     AppFixture.Ok(v);
                 });
                 listEvents.OnAddCommand();
-                AnswerYes();
+                MessageBoxes.AnswerYes();
                 listEvents.OnDeleteCommand();
                 Assert.Equal(new[] { "March 2024" }, definitions.GetAll().Select(d => d.Name));
             }

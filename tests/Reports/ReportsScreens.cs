@@ -100,20 +100,5 @@ namespace Dratara.Tests.Reports
             var label = Find<Control>(view, "lblError");
             return label.Visible ? label.Text : null;
         }
-
-        /// <summary>Answers the next message box with Yes, as a user clicks it.</summary>
-        public static void AnswerYes()
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                var box = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.GetType().Name.Contains("MessageBox"));
-                if (box == null)
-                    return;
-                timer.Stop();
-                box.DialogResult = DialogResult.Yes;
-            };
-            timer.Start();
-        }
     }
 }

@@ -76,20 +76,6 @@ namespace Dratara.Tests.Terminals
             AppFixture.Ok(dialog);
         };
 
-        private static void AnsweringYes(Action action)
-        {
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var box = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm");
-                    box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")?.PerformClick();
-                };
-                timer.Start();
-                action();
-            }
-        }
-
         [Fact]
         public void RcpPointTerminalIsAddedOnAnIPAddressAndAMalformedAddressIsRefused()
         {
@@ -155,7 +141,8 @@ namespace Dratara.Tests.Terminals
                 Assert.Equal(("Main hall", 4), (stored.Name, stored.CommunicationSerialPortNumber));
                 Assert.Equal("Main hall", Grid(list).GetRowCellValue(0, "Name"));
 
-                AnsweringYes(list.OnDeleteCommand);
+                MessageBoxes.AnswerYes();
+                list.OnDeleteCommand();
                 Assert.Empty(new DataService<Terminal>(f.Database).GetAll());
                 Assert.Equal(0, Grid(list).RowCount);
             }

@@ -81,22 +81,6 @@ namespace Dratara.Tests.Types
 
         private static string Error(Control view) => Find<LabelControl>(view, "lblError").Text;
 
-        /// <summary>Runs the action and answers Yes to the message box it shows.</summary>
-        private static void AnsweringYes(Action action)
-        {
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var box = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm");
-                    var yes = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                    yes?.PerformClick();
-                };
-                timer.Start();
-                action();
-            }
-        }
-
         [Fact]
         public void AbsenceTypeIsAddedEditedAndDeletedAndAnEmptyCodeIsRefused()
         {
@@ -123,7 +107,8 @@ namespace Dratara.Tests.Types
                 Assert.Equal("Sickness", new DataService<AbsenceType>(f.Database).Get(stored.ID).Name);
                 Assert.Equal("Sickness", Cell(list, 0, "Name"));
 
-                AnsweringYes(list.OnDeleteCommand);
+                MessageBoxes.AnswerYes();
+                list.OnDeleteCommand();
                 Assert.Empty(new DataService<AbsenceType>(f.Database).GetAll());
                 Assert.Equal(0, Grid(list).RowCount);
             }
@@ -152,7 +137,8 @@ namespace Dratara.Tests.Types
                 Assert.Equal("Plant", groups.GetAll().Single().Name);
                 Assert.Equal("Plant", Cell(list, 0, "Name"));
 
-                AnsweringYes(list.OnDeleteCommand);
+                MessageBoxes.AnswerYes();
+                list.OnDeleteCommand();
                 Assert.Empty(groups.GetAll());
             }
         }
@@ -200,7 +186,8 @@ namespace Dratara.Tests.Types
                 object entries = null;
                 f.Loader.Answers.Enqueue(dialog => { entries = Find<ListBoxControl>(dialog).DataSource; AppFixture.Cancel(dialog); });
 
-                AnsweringYes(list.OnDeleteCommand);
+                MessageBoxes.AnswerYes();
+                list.OnDeleteCommand();
 
                 Assert.Equal(new[] { "OvertimeType (1)" }, entries);
                 Assert.NotNull(new DataService<EventType>(f.Database).Get(eventType.ID));
