@@ -41,7 +41,7 @@ using static Dratara.Rcp.Domain.Enumerations.WorkMode;
 
 namespace Dratara.Rcp.Presentation.WindowsForms.Views
 {
-    public partial class MainView : RibbonForm, IMainView
+    public partial class MainView : RibbonForm, IMainView, IMessageFilter
     {
         #region Private Static Fields
 
@@ -189,6 +189,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             // the designer adds.
             Ribbon.Toolbar.ItemLinks.Insert(0, skinGalleryBarItem); // Show skin gallery in toolbar.
             btnAutomaticImportRCPEventsInfo.ItemClick += btnAutomaticImportRCPEventsInfo_ItemClick;
+            System.Windows.Forms.Application.AddMessageFilter(this);
+            Disposed += (s, e) => System.Windows.Forms.Application.RemoveMessageFilter(this);
         }
 
         #region Private Methods
@@ -1606,6 +1608,14 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         public void OnOperatorLogoutCommand()
         {
             EventsHandler?.OnOperatorLogoutCommand();
+        }
+
+        /// <summary>Keyboard and mouse messages to any window of the program tell the presenter of input; none is filtered out.</summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            if (m.Msg >= 0x100 && m.Msg <= 0x109 || m.Msg >= 0x200 && m.Msg <= 0x20E)
+                EventsHandler?.OnWorkstationInput();
+            return false;
         }
 
         public void OnSaveChangesCommand()

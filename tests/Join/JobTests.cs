@@ -358,5 +358,17 @@ namespace Dratara.Tests.Join
                 Assert.StartsWith("Dratara RCP\nVersion: ", about);
             }
         }
+
+        [Fact]
+        public void AcceptanceTestsCommandOpensTheirScreenListingTheTestsNotRun()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Click("bToolsAcceptanceTestManager");
+
+                var tests = ModalAnswers.All(p.Document<Dratara.Rcp.Presentation.WindowsForms.Views.Standard.AcceptanceTests.AcceptanceTestsView>()).OfType<System.Windows.Forms.ListView>().Single().Items.Cast<ListViewItem>();
+                Assert.Equal(new[] { "Database schema: Not run", "Licensing server: Not run", "E-mail account: Not run" }, tests.Select(i => i.Text + ": " + i.SubItems[1].Text));
+            }
+        }
     }
 }

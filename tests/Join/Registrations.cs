@@ -200,6 +200,7 @@ namespace Dratara.Tests.Join
             m.AddPresenterCreator<IApplicationSettingsDetailsViewPresenter>(new PresenterCreatorCallback(ApplicationSettingsDetailsViewPresenter.PresenterCreatorCallback));
             m.AddPresenterCreator<IApplicationSettingsEditPresenter>(new PresenterCreatorCallback(ApplicationSettingsEditPresenter.PresenterCreatorCallback));
             m.AddPresenterCreator<Dratara.Rcp.Application.Presenters.StandardView.CompleteCheckerOfEventLog.Presenter.ICompleteCheckerOfEventLogPresenter>(new PresenterCreatorCallback(Dratara.Rcp.Application.Presenters.StandardView.CompleteCheckerOfEventLog.Presenter.CompleteCheckerOfEventLogPresenter.PresenterCreatorCallback));
+            m.AddPresenterCreator<Dratara.Rcp.Application.Presenters.StandardView.AcceptanceTests.IAcceptanceTestsViewPresenter>(new PresenterCreatorCallback(Dratara.Rcp.Application.Presenters.StandardView.AcceptanceTests.AcceptanceTestsViewPresenter.PresenterCreatorCallback));
             m.AddPresenterCreator<IReportDefinitionMasterDetailsViewPresenter>(new PresenterCreatorCallback(ReportDefinitionMasterDetailsViewPresenter.PresenterCreatorCallback));
             m.AddPresenterCreator<IReportDefinitionListViewPresenter>(new PresenterCreatorCallback(ReportDefinitionListViewPresenter.PresenterCreatorCallback));
             m.AddPresenterCreator<IReportDefinitionDetailsViewPresenter>(new PresenterCreatorCallback(ReportDefinitionDetailsViewPresenter.PresenterCreatorCallback));

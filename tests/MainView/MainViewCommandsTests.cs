@@ -124,6 +124,29 @@ namespace Dratara.Tests.MainView
         }
 
         [Fact]
+        public void InactivityForTheChosenMinutesLogsOutButInputKeepsTheSession()
+        {
+            using (var f = MainViewTests.Start())
+            {
+                var main = MainViewTests.Run(f);
+                var logouts = 0;
+                f.App.AppRestart += (s, e) => logouts++;
+                ((BarEditItem)MainViewTests.Item(main, "cmbLogoutOnWorkstationInactivity")).EditValue = "5";
+                var presenter = (MainViewPresenter)Events(main);
+                var mouseMove = Message.Create(main.Handle, 0x200, System.IntPtr.Zero, System.IntPtr.Zero);
+
+                for (var minute = 1; minute <= 4; minute++)
+                    presenter.OnInactivityTimerTick();
+                ((IMessageFilter)main).PreFilterMessage(ref mouseMove);
+                for (var minute = 1; minute <= 4; minute++)
+                    presenter.OnInactivityTimerTick();
+                Assert.Equal(0, logouts);
+                presenter.OnInactivityTimerTick();
+                Assert.Equal(1, logouts);
+            }
+        }
+
+        [Fact]
         public void RemoteSupportAndUpdatesSayTheServiceIsNotAvailable()
         {
             using (var f = MainViewTests.Start())

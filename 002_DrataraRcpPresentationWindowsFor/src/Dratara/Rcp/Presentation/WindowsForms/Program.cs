@@ -427,6 +427,12 @@ namespace Dratara.Rcp.Presentation.WindowsForms
 
             #endregion
 
+            #region Acceptance Tests region
+
+            viewPresenterManager.AddPresenterCreator<Dratara.Rcp.Application.Presenters.StandardView.AcceptanceTests.IAcceptanceTestsViewPresenter>(new PresenterCreatorCallback(Dratara.Rcp.Application.Presenters.StandardView.AcceptanceTests.AcceptanceTestsViewPresenter.PresenterCreatorCallback));
+
+            #endregion
+
             #region ReportDefinition region
 
             viewPresenterManager.AddPresenterCreator<IReportDefinitionMasterDetailsViewPresenter>(new PresenterCreatorCallback(ReportDefinitionMasterDetailsViewPresenter.PresenterCreatorCallback));

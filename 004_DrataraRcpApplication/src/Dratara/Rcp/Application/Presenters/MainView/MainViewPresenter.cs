@@ -58,6 +58,10 @@ namespace Dratara.Rcp.Application.Presenters.MainView
 
         private System.Timers.Timer _autoImportTimer;
 
+        private System.Timers.Timer _inactivityTimer;
+
+        private int _inactiveMinutes;
+
         private SettingsDataSource<ApplicationSettings> Settings => new SettingsDataSource<ApplicationSettings>(Services.GetService<Database>());
 
         public override void LoadView() => Services.GetService<IViewLoader>().LoadFloatView(this);
@@ -83,6 +87,7 @@ namespace Dratara.Rcp.Application.Presenters.MainView
             View.StatusBarLabelDatabaseText = "Database";
             View.StatusBarLabelOperatorText = "Operator";
             View.StatusBarLabelLicensingServiceStatus = "Licensing server";
+            View.LabelLogoutOnWorkstationInactivityText = "Logout on inactivity";
         }
 
         public override void FillView()
@@ -114,10 +119,21 @@ namespace Dratara.Rcp.Application.Presenters.MainView
             View.BlockCloseAndFloatForStartPage();
             _autoImportTimer = new System.Timers.Timer { SynchronizingObject = View as System.ComponentModel.ISynchronizeInvoke };
             _autoImportTimer.Elapsed += (s, e) => OnAutoImportTimerTick();
+            _inactivityTimer = new System.Timers.Timer(60000) { SynchronizingObject = _autoImportTimer.SynchronizingObject };
+            _inactivityTimer.Elapsed += (s, e) => OnInactivityTimerTick();
             if (View is System.ComponentModel.IComponent component)
-                component.Disposed += (s, e) => _autoImportTimer.Dispose();
+                component.Disposed += (s, e) => { _autoImportTimer.Dispose(); _inactivityTimer.Dispose(); };
             OnAutoImportTimerTick();
             _autoImportTimer.Start();
+            _inactivityTimer.Start();
+        }
+
+        /// <summary>Counts the minutes without input; at the number chosen (0: never) logs the operator out as the logout command does.</summary>
+        public void OnInactivityTimerTick()
+        {
+            var minutes = int.Parse(View.LogoutOnWorkstationInactivity);
+            if (minutes > 0 && ++_inactiveMinutes >= minutes)
+                OnOperatorLogoutCommand();
         }
 
         /// <summary>Imports the event files when the automatic import is on, then waits the interval saved, read again each time.</summary>
@@ -199,6 +215,14 @@ namespace Dratara.Rcp.Application.Presenters.MainView
         }
 
         public void OnOperatorLogoutCommand() => Services.GetService<IApp>().Restart();
+
+        /// <summary>Keyboard or mouse input: the minutes without input count again from now.</summary>
+        public void OnWorkstationInput()
+        {
+            _inactiveMinutes = 0;
+            _inactivityTimer?.Stop();
+            _inactivityTimer?.Start();
+        }
 
         public void OnChangeLanguageCommand()
         {

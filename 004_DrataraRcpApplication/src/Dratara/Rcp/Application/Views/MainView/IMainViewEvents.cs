@@ -47,6 +47,7 @@ namespace Dratara.Rcp.Application.Views.MainView
         void OnSaveChangesCommand();
         void OnChangeLanguageCommand();
         void OnChangeLogoutOnWorkstationInactivityTypeCommand();
+        void OnWorkstationInput();
         void OnShowAboutViewCommand();
         void OnUnsupportedOptionsVisibleStyleChanged();
         void OnSkinChanged();
