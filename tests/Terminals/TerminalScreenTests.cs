@@ -231,18 +231,20 @@ namespace Dratara.Tests.Terminals
             using (var f = Start())
             {
                 var list = (TerminalListView)Open(f).ListView;
+                string[] listed = null;
+                object picked = null, taken = null;
                 f.Loader.Answers.Enqueue(ChooseType(TerminalType.Generic));
                 f.Loader.Answers.Enqueue(dialog =>
                 {
                     var com = Find<COMPortSelectorCtrl>(dialog);
                     com.ShowPopup();
                     var ports = Find<ListBoxControl>(com.Properties.PopupControl);
-                    Assert.Equal(System.IO.Ports.SerialPort.GetPortNames().OrderBy(n => n), ports.Items.Cast<System.Collections.Generic.KeyValuePair<string, string>>().Select(p => p.Key).OrderBy(n => n));
+                    listed = ports.Items.Cast<System.Collections.Generic.KeyValuePair<string, string>>().Select(p => p.Key).ToArray();
                     if (ports.Items.Count > 0)
                     {
                         ports.SelectedIndex = 0;
                         typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ports, new object[] { EventArgs.Empty });
-                        Assert.Equal(((COMPortListPopupContainerCtrl)com.Properties.PopupControl).SelectedComPort.ToString(), com.EditValue);
+                        (picked, taken) = (((COMPortListPopupContainerCtrl)com.Properties.PopupControl).SelectedComPort.ToString(), com.EditValue);
                     }
                     var ip = Find<IPAddressListSelectorCtrl>(dialog);
                     ip.EditValue = "127.0.0.1";
@@ -258,6 +260,8 @@ namespace Dratara.Tests.Terminals
                     AppFixture.Cancel(dialog);
                 });
                 list.OnAddCommand();
+                Assert.Equal(System.IO.Ports.SerialPort.GetPortNames().OrderBy(n => n), listed.OrderBy(n => n));
+                Assert.Equal(picked, taken);
                 Assert.Equal(0, Grid(list).RowCount);
             }
         }
