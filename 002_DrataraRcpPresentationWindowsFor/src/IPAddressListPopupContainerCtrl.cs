@@ -63,6 +63,11 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 		}
 
 		/// <summary>
+		/// Gets the addresses of the controllers that answered the searches.
+		/// </summary>
+		public string[] HostAddresses => _tempSource.Select(x => x.Split(' ')[0]).ToArray();
+
+		/// <summary>
 		/// Occurs when [close popup handler].
 		/// </summary>
 		public event EventHandler ClosePopupHandler;

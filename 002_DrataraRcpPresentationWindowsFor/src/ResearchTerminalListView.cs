@@ -218,6 +218,22 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         {
             throw new NotSupportedException();
         }
+
+        /// <summary>
+        /// The UT-2 converters the COM port picker finds, as PR602LCD terminals, and the controllers
+        /// answering the IP address picker's search, as RCP Point terminals.
+        /// </summary>
+        public List<Terminal> FindTerminals()
+        {
+            var found = COMPortListPopupContainerCtrl.SerialPortNames().Select(p => new Terminal { Name = p.DeviceName, TerminalType = (byte)TerminalType.PR602LCD, CommunicationType = (byte)CommunicationType.SerialPort, CommunicationSerialPortNumber = Int32.TryParse(p.COMPort.Replace("COM", ""), out var port) ? port : 0 }).ToList();
+            using (var search = new IPAddressListPopupContainerCtrl())
+            {
+                search.FillSource();
+                search.CloseAllOpenedConnections();
+                found.AddRange(search.HostAddresses.Select(a => new Terminal { Name = a, TerminalType = (byte)TerminalType.RCPPoint, CommunicationType = (byte)CommunicationType.TcpIp, CommunicationIPAddress = a }));
+            }
+            return found;
+        }
         public string GridColumnTypeCaption { get; set; }
         public string GridColumnTerminalTAIDCaption { get; set; }
         public string GridColumnLastNameCaption { get; set; }

@@ -272,12 +272,14 @@ namespace Dratara.Tests.Terminals
             using (var f = Start())
             {
                 var list = (TerminalListView)Open(f).ListView;
+                int? found = null;
                 f.Loader.Answers.Enqueue(dialog =>
                 {
-                    Assert.Equal(0, Grid(dialog).RowCount);
+                    found = Grid(dialog).RowCount;
                     AppFixture.Ok(dialog);
                 });
                 ((ITerminalListViewEvents)list.EventsHandler).OnResearchTerminalsCommand();
+                Assert.Equal(0, found);
                 Assert.Empty(new DataService<Terminal>(f.Database).GetAll());
             }
         }

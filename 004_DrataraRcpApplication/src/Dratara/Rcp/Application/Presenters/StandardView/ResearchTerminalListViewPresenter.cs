@@ -10,8 +10,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Rcp.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Lists the terminals the device libraries find (none while no device is attached); OK adds
-    /// the chosen ones.
+    /// Lists the terminals the view's search finds on the machine's channels (none while no device
+    /// is attached or answers); OK adds the chosen ones.
     /// </summary>
     public class ResearchTerminalListViewPresenter : DialogViewPresenter<IResearchTerminalListView>, IResearchTerminalListViewPresenter
     {
@@ -44,6 +44,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public override void FillView()
         {
+            _found.AddRange(View.FindTerminals());
             View.FillControls(TerminalRules.TerminalTypes(), TerminalRules.CommunicationTypes(), _found);
             View.InitColumns();
         }

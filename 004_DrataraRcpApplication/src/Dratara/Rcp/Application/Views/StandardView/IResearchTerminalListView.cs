@@ -13,6 +13,8 @@ namespace Dratara.Rcp.Application.Views.StandardView
         ConfirmationResult ShowConfirmationDialog(string title, string message);
         Terminal GetSelectedRow();
         Terminal[] GetSelectedRows();
+        /// <summary>Searches the machine's channels for terminals.</summary>
+        List<Terminal> FindTerminals();
         string GridColumnTypeCaption { get; set; }
         string GridColumnTerminalTAIDCaption { get; set; }
         string GridColumnLastNameCaption { get; set; }
