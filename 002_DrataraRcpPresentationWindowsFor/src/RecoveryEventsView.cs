@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
@@ -6,6 +8,7 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;
 using FTD2XX_NET;
+using RACSControllersSDK;
 
 namespace Dratara.Rcp.Presentation.WindowsForms.Views
 {
@@ -33,6 +36,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
                 return new FTDI().GetNumberOfDevices(ref count) == FTDI.FT_STATUS.FT_OK && count > 0;
             }
         }
+
+        public IList<(DateTime LoggedOn, string CardNumber, string EventCode)> ReadEvents(string channel, int address) =>
+            new Controller(channel, address).ReadEvents().Select(e => (e.Time, e.CardNumber, e.EventCode)).ToList();
 
         private void InitializeComponent()
         {

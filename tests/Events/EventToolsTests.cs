@@ -153,7 +153,8 @@ namespace Dratara.Tests.Events
 
                 Assert.Equal(terminal.ID, chosen);
                 Assert.StartsWith("No terminal device is attached", opened);
-                Assert.Equal(opened, answered);
+                Assert.Equal("The events could not be recovered: No terminal device is attached to this computer.", answered);
+                Assert.Empty(new EventLogEntryDataService(f.Database).GetAll());
             }
         }
     }

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView;
 using Dratara.Rcp.Application.Presenters.StandardView.Common;
@@ -36,12 +38,36 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
                 DialogView.ShowError(NoDevice);
         }
 
+        /// <summary>Adds to the event log the terminal's events not yet in it whose card and event type are known, and says how many.</summary>
         public override void OnOkCommand()
         {
             if (DialogView.TerminalID == null)
+            {
                 DialogView.ShowError("Choose the terminal whose events are to be recovered.");
-            else
-                DialogView.ShowError(DialogView.IsDeviceAttached ? "The terminal did not answer: no events were recovered." : NoDevice);
+                return;
+            }
+            var db = Services.GetService<Database>();
+            var terminal = new DataService<Terminal>(db).Get(DialogView.TerminalID.Value);
+            var log = new EventLogEntryDataService(db);
+            var added = 0;
+            try
+            {
+                foreach (var read in DialogView.ReadEvents(TerminalRules.Channel(terminal), terminal.TerminalTAID))
+                {
+                    var card = new DataService<EmployeeCard>(db).GetWhere("Number", read.CardNumber).FirstOrDefault();
+                    var type = new DataService<EventType>(db).GetWhere("Code", read.EventCode).FirstOrDefault();
+                    if (card == null || type == null || log.GetWhere("EmployeeID", card.EmployeeID).Any(e => e.LoggedOn == read.LoggedOn && e.EventTypeID == type.ID))
+                        continue;
+                    log.Add(new EventLogEntry { EmployeeID = card.EmployeeID, EventTypeID = type.ID, TerminalID = terminal.ID, LoggedOn = read.LoggedOn });
+                    added++;
+                }
+            }
+            catch (Exception e)
+            {
+                DialogView.ShowError("The events could not be recovered: " + e.Message);
+                return;
+            }
+            DialogView.ShowError(added + " event(s) were added to the event log.");
         }
     }
 }
