@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -213,6 +214,41 @@ namespace Dratara.Tests.Calendars
                 var days = new DataService<CalendarDay>(f.Database).GetAll().Select(d => d.Date).OrderBy(d => d).ToList();
                 Assert.Equal(9, days.Count);
                 Assert.Equal(new[] { new DateTime(2024, 1, 1), new DateTime(2024, 5, 3), new DateTime(2024, 12, 26) }, new[] { days[0], days[3], days[8] });
+            }
+        }
+
+        [Fact]
+        public void DayEditDrawsTheDaysOfTheCalendarYearAndSelectsAClickedDay()
+        {
+            using (var f = Start())
+            {
+                new DataService<CalendarDayType>(f.Database).Add(new CalendarDayType { Code = "H", Name = "Holiday", WorkTime = new WorkTime(), SunAndHolidayBeginHour = new TimeValue() });
+                new DataService<Calendar>(f.Database).Add(new Calendar { Name = "Office", Year = 2024 });
+                Open<ICalendarMasterDetailsViewPresenter>(f);
+                f.Loader.Answers.Enqueue(view =>
+                {
+                    var navigator = ((CalendarDayEditView)view).DateNavigator;
+                    var month = navigator.ViewInfo.ContentSize;
+                    var day = Enumerable.Range(0, month.Width * month.Height / 64).Select(i => navigator.CalcHitInfo(new Point(i % (month.Width / 8) * 8, i / (month.Width / 8) * 8)))
+                        .First(hit => hit.HitDate == new DateTime(2024, 1, 15)).Cell.Bounds;
+                    Func<Color[]> pixels = () =>
+                    {
+                        using (var image = new Bitmap(navigator.Width, navigator.Height))
+                        {
+                            navigator.DrawToBitmap(image, new Rectangle(Point.Empty, image.Size));
+                            return Enumerable.Range(day.Left, day.Width).SelectMany(x => Enumerable.Range(day.Top, day.Height).Select(y => image.GetPixel(x, y))).ToArray();
+                        }
+                    };
+                    Assert.Contains(pixels(), c => c.GetBrightness() < 0.3f);
+                    var click = new MouseEventArgs(MouseButtons.Left, 1, day.X + day.Width / 2, day.Y + day.Height / 2, 0);
+                    foreach (var handler in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(navigator, new object[] { click });
+                    Assert.Contains(pixels(), c => c.ToArgb() == Color.Khaki.ToArgb());
+                    ((CalendarDayEditView)view).CalendarDayTypeID = 1;
+                    AppFixture.Ok(view);
+                });
+                ((IDetailsViewEvents)Document(f).GetChildView(typeof(ICalendarDayDetailsView)).EventsHandler).OnEditCommand();
+                Assert.Equal(new DateTime(2024, 1, 15), new DataService<CalendarDay>(f.Database).GetAll().Single().Date);
             }
         }
 

@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors.Calendar
     {
         public DateTime CurrentDate { get; set; }
         public CalendarHeaderViewInfo Header { get; } = new CalendarHeaderViewInfo();
+        public List<CalendarCellViewInfo> WeekDayCells { get; } = new List<CalendarCellViewInfo>();
         public List<CalendarCellViewInfo> DayCells { get; } = new List<CalendarCellViewInfo>();
     }
 }

@@ -7,5 +7,6 @@ namespace DevExpress.XtraScheduler.Drawing
     public class DateNavigatorPainterBase : BaseControlPainter
     {
         protected virtual CalendarObjectPainterBase GetCalendarPainter() => new DateNavigatorObjectPainter();
+        internal CalendarObjectPainterBase CalendarPainter => GetCalendarPainter();
     }
 }
