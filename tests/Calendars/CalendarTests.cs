@@ -119,16 +119,21 @@ namespace Dratara.Tests.Calendars
                     AppFixture.Ok(view);
                 });
                 Events(md.GetChildView(typeof(ICalendarDayTypeBreakListView))).OnAddCommand();
+                var overtimeType = new OvertimeType { Code = "50", Name = "Overtime 50%" };
+                new DataService<OvertimeType>(f.Database).Add(overtimeType);
                 f.Loader.Answers.Enqueue(view =>
                 {
                     Time(view, "timeEditFrom", 16);
                     Time(view, "timeEditTo", 18);
                     AppFixture.Ok(view);
+                    Assert.Contains(CalendarValidation.OvertimeTypeRequired, Error(view));
+                    Find<LookUpEdit>(view, "lueAttendanceTypes").EditValue = overtimeType.ID;
+                    AppFixture.Ok(view);
                 });
                 Events(md.GetChildView(typeof(ICalendarDayTypeOvertimeListView))).OnAddCommand();
                 var breaks = new DataService<CalendarDayTypeBreak>(f.Database).GetAll();
                 Assert.Equal(new[] { (types[1].ID, 720, 780) }, breaks.Select(b => (b.CalendarDayTypeID, b.From.Minutes, b.To.Minutes)));
-                Assert.Equal(960, new DataService<CalendarDayTypeOvertime>(f.Database).GetAll().Single().From.Minutes);
+                Assert.Equal((960, overtimeType.ID), new DataService<CalendarDayTypeOvertime>(f.Database).GetAll().Select(o => (o.From.Minutes, o.AttendanceTypeID.Value)).Single());
 
                 f.Loader.Answers.Enqueue(view =>
                 {

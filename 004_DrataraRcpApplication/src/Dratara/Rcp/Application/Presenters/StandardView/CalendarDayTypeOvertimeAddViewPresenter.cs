@@ -1,4 +1,5 @@
 using Dratara.Application.Presenters.Core;
+using Dratara.Infrastructure.Data.Validation;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -26,5 +27,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             entity.AttendanceTypeID = View.AttendanceTypeID;
             entity.OvertimeCountType = View.OvertimeCountType;
         }
+
+        protected override ValidationResult Validate(CalendarDayTypeOvertime entity) => CalendarValidation.Validate(entity);
     }
 }

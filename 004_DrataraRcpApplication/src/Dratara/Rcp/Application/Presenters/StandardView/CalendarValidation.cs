@@ -10,6 +10,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         public const string CodeRequired = "Enter a code.";
         public const string TimeRequired = "Enter the start and the end.";
         public const string StartAfterEnd = "The start must be before the end.";
+        public const string OvertimeTypeRequired = "Choose an overtime type.";
 
         public static ValidationResult Validate(Calendar calendar)
         {
@@ -36,6 +37,14 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
                 result.AddError("From", TimeRequired);
             else if (part.From.Minutes >= part.To.Minutes)
                 result.AddError("From", StartAfterEnd);
+            return result;
+        }
+
+        public static ValidationResult Validate(CalendarDayTypeOvertime overtime)
+        {
+            var result = Validate((ICalendarDayTypePart)overtime);
+            if (overtime.AttendanceTypeID == null)
+                result.AddError("AttendanceType", OvertimeTypeRequired);
             return result;
         }
     }
