@@ -93,6 +93,17 @@ namespace Dratara.Tests.Operators
             System.Windows.Forms.Application.DoEvents();
         }
 
+        /// <summary>Clicks a dialog's button where a user sees it and its caption, within the dialog's window; the dialog closes.</summary>
+        private static void Press(Control dialog, string name)
+        {
+            var button = All(dialog).OfType<Button>().Single(b => b.Name == name);
+            var form = dialog.FindForm();
+            Assert.True(button.Visible && form.ClientRectangle.Contains(form.RectangleToClient(button.RectangleToScreen(button.ClientRectangle))));
+            Assert.True(TextRenderer.MeasureText(button.Text, button.Font).Width < button.Width, button.Text + " " + button.Size);
+            button.PerformClick();
+            Assert.False(form.Visible);
+        }
+
         private static object Rows(object view) => Grid(view).DataSource;
 
         private static T Open<T>(AppFixture f, out IMasterDetailsView view) where T : IBaseViewPresenter
@@ -245,7 +256,10 @@ namespace Dratara.Tests.Operators
                 new GroupDataService(f.Database).Add(new Group { Name = "Office" });
                 Open<IRcpOperatorMasterDetailsViewPresenter>(f, out var operators);
                 var groupList = operators.GetChildView(typeof(IOperatorGroupAssignedListView));
-                f.Loader.Answers.Enqueue(v => { Select(v, 0); AppFixture.Ok(v); });
+                f.Loader.Answers.Enqueue(v => { Select(v, 0); Press(v, "btnCancel"); });
+                f.Loader.Answers.Enqueue(v => { Select(v, 0); Press(v, "btnOK"); });
+                ((IAssignedListViewEvents)groupList.EventsHandler).OnAssignCommand();
+                Assert.Empty((IEnumerable<Group>)Rows(groupList));
                 ((IAssignedListViewEvents)groupList.EventsHandler).OnAssignCommand();
                 Select(groupList, 0);
                 ((IAssignedListViewEvents)groupList.EventsHandler).OnRemoveAssignCommand();

@@ -49,6 +49,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             layoutControl1.Root = root;
             Controls.Add(layoutControl1);
             layoutControl1.BringToFront();
+            Size = new Size(450, 330);
         }
 
         public string GridColumnNameCaption { get; set; }

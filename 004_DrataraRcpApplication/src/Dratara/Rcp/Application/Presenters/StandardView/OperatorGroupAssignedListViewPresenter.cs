@@ -23,6 +23,20 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         {
         }
 
+        /// <summary>The operators screen names the groups tab from the caption before this view loads.</summary>
+        protected override void SetView(Dratara.Application.Views.Core.IBaseView view)
+        {
+            base.SetView(view);
+            if (view != null)
+                LocalizeView();
+        }
+
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = "Groups";
+        }
+
         public override void FillView() => View.FillControls(Items.ToArray());
 
         protected override IAssignViewPresenter CreateAssignViewPresenter() => Services.Create<IOperatorGroupAssignViewPresenter>();
