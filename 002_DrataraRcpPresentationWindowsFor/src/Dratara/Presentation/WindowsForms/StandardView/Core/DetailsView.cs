@@ -34,13 +34,16 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             layoutControl1.BringToFront();
             DetailControlToolbar.btnEdit.ItemClick += (s, e) => OnEditCommand();
             DetailControlToolbar.btnRefresh.ItemClick += (s, e) => OnRefreshCommand();
+            // Nothing here handles Delete, Print or Help: they stay hidden unless a view handles one
+            // and shows it on its toolbar.
+            DetailControlToolbar.DeleteButtonVisibility = DetailControlToolbar.PrintButtonVisibility = DetailControlToolbar.HelpButtonVisibility = BarItemVisibility.Never;
         }
 
-        public BarItemVisibility DeleteButtonVisibility { set => DetailControlToolbar.DeleteButtonVisibility = value; }
-
-        public BarItemVisibility PrintButtonVisibility { set => DetailControlToolbar.PrintButtonVisibility = value; }
-
         #region Designer properties
+
+        public BarItemVisibility DeleteButtonVisibility { get; set; }
+
+        public BarItemVisibility PrintButtonVisibility { get; set; }
 
         public string EditButtonCaption { get; set; }
 

@@ -45,8 +45,6 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             var result = new ValidationResult();
             if (string.IsNullOrWhiteSpace(entity.Name))
                 result.AddError("Name", "Enter the name of the report definition.");
-            if (entity.DateEndOfPeriod < entity.DateStartOfPeriod)
-                result.AddError("DateEndOfPeriod", "The end of the period must not be before its start.");
             return result;
         }
     }
