@@ -17,6 +17,7 @@ using Dratara.Rcp.Application;
 using Dratara.Rcp.Application.Presenters.StandardView;
 using Dratara.Rcp.Infrastructure.Data;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+using Xunit;
 
 namespace Dratara.Tests.Support
 {
@@ -78,6 +79,7 @@ namespace Dratara.Tests.Support
                 form.Dispose();
             App.Close();
             try { Directory.Delete(Folder, true); } catch (IOException) { }
+            Assert.Empty(Loader.Failures);
         }
     }
 }

@@ -20,6 +20,9 @@ namespace Dratara.Tests.Support
 
         public readonly List<Type> Shown = new List<Type>();
 
+        /// <summary>What an answer threw: the dialog's presenter catches it, so the fixture reports it.</summary>
+        public readonly List<Exception> Failures = new List<Exception>();
+
         public int OpenDialogs => ResultCallbacks.Count;
 
         public readonly List<Form> Documents = new List<Form>();
@@ -68,7 +71,8 @@ namespace Dratara.Tests.Support
             using (var form = Show(viewPresenter))
             {
                 LastLoadedView = form;
-                Answers.Dequeue()((Control)viewPresenter.View);
+                try { Answers.Dequeue()((Control)viewPresenter.View); }
+                catch (Exception e) { Failures.Add(e); throw; }
                 if (form.Visible)
                     form.Close();
             }
