@@ -11,7 +11,7 @@ namespace DevExpress.Skins
         public List<SkinContainer> Skins { get; } = new List<SkinContainer>
         {
             new SkinContainer("DevExpress Style"), new SkinContainer("Office 2010 Blue"), new SkinContainer("Office 2010 Black"),
-            new SkinContainer("Office 2010 Silver"), new SkinContainer("Visual Studio 2013 Dark"), new SkinContainer("DrataraOffice2010Black")
+            new SkinContainer("Office 2010 Silver"), new SkinContainer("Office 2016 Colorful"), new SkinContainer("Office 2016 Dark"), new SkinContainer("Visual Studio 2013 Dark"), new SkinContainer("DrataraOffice2010Black")
         };
         public void RegisterAssembly(Assembly assembly) { }
     }

@@ -13,5 +13,6 @@ namespace DevExpress.XtraEditors
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        protected override void Dispose(bool disposing) { if (disposing) LookAndFeel.Dispose(); base.Dispose(disposing); }
     }
 }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraTab;
@@ -30,7 +31,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
     {
         readonly BaseView view;
         internal BaseViewController(BaseView view) { this.view = view; }
-        public void CloseAll() { foreach (var d in view.Documents.ToList()) d.Form.Close(); }
+        public void CloseAll() { foreach (var d in view.Documents.Where(d => d.Properties.AllowClose != DefaultBoolean.False).ToList()) d.Form.Close(); }
         public void Close(BaseDocument document) => document.Form.Close();
         public void Activate(BaseDocument document) => document.Form.Activate();
     }

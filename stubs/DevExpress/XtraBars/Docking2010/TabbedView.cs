@@ -52,8 +52,11 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
                 foreach (var f in docs.Select(d => d.Form)) { f.TextChanged -= OnText; f.TextChanged += OnText; f.FormClosed -= OnClosed; f.FormClosed += OnClosed; }
                 if (!tabs.TabPages.Cast<TabPage>().Select(p => p.Tag).SequenceEqual(docs))
                 {
+                    var added = docs.LastOrDefault(d => tabs.TabPages.Cast<TabPage>().All(p => p.Tag != d));
                     tabs.TabPages.Clear();
                     foreach (var d in docs) tabs.TabPages.Add(new TabPage(d.Caption) { Tag = d });
+                    // A document added is activated and shown, as DevExpress does.
+                    added?.Form.BringToFront();
                 }
                 var active = ActiveDocument;
                 foreach (TabPage p in tabs.TabPages) if (p.Tag == active) tabs.SelectedTab = p;

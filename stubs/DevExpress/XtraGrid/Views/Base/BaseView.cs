@@ -8,7 +8,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public class BaseView : Component, ISupportInitialize
     {
         GridControl grid;
-        protected int updating;
+        protected int updating, painting;
         public string Name { get; set; }
         public GridControl GridControl { get => grid; set { if (grid == value) return; grid = value; OnGridControlChanged(); } }
         public virtual object DataSource => grid?.DataSource;
@@ -23,7 +23,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal protected virtual void OnDataSourceChanged() { }
         public virtual void RefreshData() => OnDataSourceChanged();
         public virtual void BeginUpdate() => updating++;
-        public virtual void EndUpdate() { if (--updating <= 0) { updating = 0; RefreshData(); } }
+        public virtual void EndUpdate() { if (--updating <= 0) { updating = 0; if (painting == 0) RefreshData(); } }
         public void BeginDataUpdate() => BeginUpdate();
         public void EndDataUpdate() => EndUpdate();
         public void BeginSort() => BeginUpdate();

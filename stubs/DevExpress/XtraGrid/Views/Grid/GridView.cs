@@ -211,7 +211,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Cell = new GridCellInfo { ViewInfo = c.ColumnEdit == null || c.ColumnEdit is RepositoryItemTextEdit ? new XtraEditors.ViewInfo.TextEditViewInfo() : new XtraEditors.ViewInfo.BaseEditViewInfo() },
                 Draw = () => e.Paint(e.CellBounds, DataGridViewPaintParts.All)
             };
-            CustomDrawCell(this, args);
+            painting++;
+            try { CustomDrawCell(this, args); } finally { painting--; }
             if (args.Handled) { e.Handled = true; return; }
             if (args.DisplayText == text || text == null) return;
             e.PaintBackground(e.CellBounds, true);

@@ -519,21 +519,21 @@ namespace Dratara.Rcp.Presentation.WindowsForms
                             f.Controls.Count > 0 &&
                             f.Controls.OfType<IOptionsMasterDetailsView>().Any());
             }
-            else if (viewIdentifier == "AttendanceMonitorViews")
+            else if (viewIdentifier == "AttendanceMonitorView")
             {
                 currView = this.MainView.MdiChildren
                     .Single(f =>
                             f.Controls.Count > 0 &&
                             f.Controls.OfType<IAttendanceMonitorView>().Any());
             }
-            else if (viewIdentifier == "WorkScheduleViews")
+            else if (viewIdentifier == "WorkScheduleView")
             {
                 currView = this.MainView.MdiChildren
                     .Single(f =>
                             f.Controls.Count > 0 &&
                             f.Controls.OfType<IWorkScheduleListView>().Any());
             }
-            else if (viewIdentifier == "AttendanceListViews")
+            else if (viewIdentifier == "AttendanceListView")
             {
                 currView = this.MainView.MdiChildren
                     .Single(f =>

@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Dratara.Rcp.Domain.Entities;
+using Dratara.Rcp.Infrastructure.Data;
+using Dratara.Rcp.Presentation.WindowsForms.Views;
+using Dratara.Rcp.Presentation.WindowsForms.Views.Standard;
+using Dratara.Rcp.Presentation.WindowsForms.Views.StartPage;
+using Dratara.Tests.Support;
+using Xunit;
+
+namespace Dratara.Tests.Join
+{
+    /// <summary>The main window's tabs as a user opens, brings forward and closes them.</summary>
+    public class TabsTests
+    {
+        [Fact]
+        public void AClosedTabsCommandOpensItsScreenAgain()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Click("btnGroups");
+                p.Main.OnCloseCurrentDocumentCommand();
+                JoinedProgram.DoEvents();
+                p.Click("btnGroups");
+
+                Assert.IsType<GroupMasterDetailsView>(p.Main.CurrentDocumentView);
+            }
+        }
+
+        [Fact]
+        public void ASecondAttendanceMonitorClickBringsItsTabForward()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Click("barAttendanceMonitor");
+                p.Click("btnGroups");
+                p.Click("barAttendanceMonitor");
+
+                Assert.IsType<AttendanceMonitorView>(p.Main.CurrentDocumentView);
+            }
+        }
+
+        [Fact]
+        public void CloseAllKeepsTheStartPage()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Click("btnGroups");
+                p.Click("bCloseVisibleWindows");
+                p.Click("bShowStartPageView");
+
+                Assert.Same(p.Document<StartPageTileView>().FindForm(), p.Main.MdiChildren.Single());
+            }
+        }
+
+        [Fact]
+        public void AttendanceMonitorGenerateReturnsWithItsRowsShown()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Services.GetService<EmployeeDataService>().Add(new Employee { RcpID = "1", LastName = "Nowak" });
+                p.Click("barAttendanceMonitor");
+                var monitor = p.Document<AttendanceMonitorView>();
+                ModalAnswers.Click(monitor, "Get results");
+                JoinedProgram.DoEvents();
+
+                Assert.Equal(1, ModalAnswers.All(monitor).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Count(r => r.Displayed));
+            }
+        }
+    }
+}
