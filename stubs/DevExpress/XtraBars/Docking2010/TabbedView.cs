@@ -28,6 +28,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
             tabs = new TabControl { Dock = DockStyle.Top, Height = 22 };
             parent.Controls.Add(tabs);
             parent.MdiChildActivate += (s, e) => Sync();
+            // A document brought to the front gets its tab selected: Windows activates it, Mono only reorders the MDI children.
+            parent.ControlAdded += (s, e) => { if (e.Control is MdiClient c) c.Layout += (o, a) => SelectActive(); };
             tabs.Selecting += (s, e) =>
             {
                 if (syncing || !(e.TabPage?.Tag is BaseDocument d)) return;
@@ -62,6 +64,13 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
                 foreach (TabPage p in tabs.TabPages) if (p.Tag == active) tabs.SelectedTab = p;
                 tabs.Visible = docs.Count > 0;
             }
+            finally { syncing = false; }
+        }
+        void SelectActive()
+        {
+            if (syncing) return;
+            syncing = true;
+            try { foreach (TabPage p in tabs.TabPages) if (p.Tag == ActiveDocument) tabs.SelectedTab = p; }
             finally { syncing = false; }
         }
         void OnText(object s, EventArgs e) { foreach (TabPage p in tabs.TabPages) p.Text = ((BaseDocument)p.Tag).Caption; }
