@@ -42,6 +42,20 @@ namespace Dratara.Tests.Join
         }
 
         [Fact]
+        public void SelectingATabBringsItsScreenForward()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Click("btnGroups");
+                p.Click("btnEmployees");
+                ModalAnswers.All(p.Main).OfType<TabControl>().First(t => t.TabCount == 3).SelectedIndex = 1;
+                JoinedProgram.DoEvents();
+
+                Assert.IsType<GroupMasterDetailsView>(((Form)p.Main.ActiveMdiChild).Controls[0]);
+            }
+        }
+
+        [Fact]
         public void CloseAllKeepsTheStartPage()
         {
             using (var p = new JoinedProgram())

@@ -37,7 +37,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
                 TabMouseActivating?.Invoke(this, a);
                 e.Cancel = a.Cancel;
             };
-            tabs.SelectedIndexChanged += (s, e) => { if (!syncing && tabs.SelectedTab?.Tag is BaseDocument d) { d.Form.Activate(); RaiseActivated(d); } };
+            tabs.SelectedIndexChanged += (s, e) => { if (!syncing && tabs.SelectedTab?.Tag is BaseDocument d) { d.Form.Activate(); d.Form.BringToFront(); RaiseActivated(d); } };
             tabs.MouseUp += (s, e) =>
             {
                 if (e.Button != MouseButtons.Middle) return;
