@@ -110,6 +110,8 @@ namespace Dratara.Tests.Employees
             timer.Start();
         }
 
+        private static DevExpress.XtraGrid.Views.Grid.GridView Grid(Control view) => (DevExpress.XtraGrid.Views.Grid.GridView)All(view).OfType<DevExpress.XtraGrid.GridControl>().First().MainView;
+
         private static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         [Fact]
@@ -501,6 +503,32 @@ namespace Dratara.Tests.Employees
                 Assert.Equal(new[] { anna.ID, free.ID, 2 }, new[] { own.EmployeeID, own.CalendarDayTypeID, own.Date.Day });
                 Assert.Equal(new[] { 10, 20 }, days.Days.OrderBy(d => d.Date).Select(d => d.Appearance.BackColor.ToArgb() & 0xFFFFFF));
                 Assert.Equal(new[] { work.ID, work.ID }, new DataService<CalendarDay>(db).GetAll().Select(d => d.CalendarDayTypeID));
+            }
+        }
+
+        [Fact]
+        public void ListAndDetailsShowTheCalendarYearAndGroupOfAnEditedEmployee()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var calendar = new Calendar { Name = "Standard", Year = 2024 };
+                new DataService<Calendar>(f.Database).Add(calendar);
+                var group = new Group { Name = "Office" };
+                new DataService<Group>(f.Database).Add(group);
+                f.Services.GetService<EmployeeDataService>().Add(new Employee { RcpID = "1", LastName = "Nowak" });
+                var view = OpenEmployees(f);
+                f.Loader.Answers.Enqueue(v =>
+                {
+                    Find<DevExpress.XtraEditors.LookUpEdit>(v, "lueCalendar").EditValue = calendar.ID;
+                    Find<DevExpress.XtraEditors.LookUpEdit>(v, "lueGroup").EditValue = group.ID;
+                    AppFixture.Ok(v);
+                });
+                ((EmployeeListView)view.ListView).OnEditCommand();
+                var grid = Grid((Control)view.ListView);
+                var details = Child<EmployeeDetailsView>(view);
+                Assert.Equal(new object[] { "Standard (2024)", 2024, "Office", "Standard (2024)" },
+                    new object[] { grid.GetRowCellValue(0, nameof(Employee.CalendarDisplay)), grid.GetRowCellValue(0, nameof(Employee.CalendarYear)), Find<Control>(details, "txtGroup").Text, Find<Control>(details, "txtCalendar").Text });
             }
         }
     }

@@ -45,6 +45,7 @@ namespace Dratara.Rcp.Infrastructure.Data
             var values = Columns.Select((c, i) => "@p" + i).Concat(new[] { "1" });
             entity.ID = Db.Insert($"INSERT INTO [{Table}] ({string.Join(", ", names)}) VALUES ({string.Join(", ", values)})", Columns.Select(c => c.Get(entity)).ToArray());
             entity.Version = 1;
+            Fill(new List<T> { entity });
         }
 
         public void Update(T entity)
@@ -55,6 +56,7 @@ namespace Dratara.Rcp.Infrastructure.Data
             if (Db.Execute($"UPDATE [{Table}] SET {string.Join(", ", set)}, [Version] = [Version] + 1 WHERE [ID] = @p{n} AND [Version] = @p{n + 1}", values) == 0)
                 ThrowConflict(entity);
             entity.Version++;
+            Fill(new List<T> { entity });
         }
 
         /// <summary>
@@ -83,17 +85,18 @@ namespace Dratara.Rcp.Infrastructure.Data
                 throw new DeletedByAnotherUserException(Table, id);
         }
 
+        protected List<T> Query(string sql, params object[] values) => Fill(Db.Read(sql, Map, values));
+
         /// <summary>The rows, each with the entities it refers to (its Group, Calendar, ...).</summary>
-        protected List<T> Query(string sql, params object[] values)
+        private List<T> Fill(List<T> rows)
         {
-            var rows = Db.Read(sql, Map, values);
             foreach (var reference in References)
             {
                 var service = Activator.CreateInstance(typeof(DataService<>).MakeGenericType(reference.Item1.PropertyType), Db, null);
                 var get = service.GetType().GetMethod(nameof(Get));
                 var byId = rows.Select(r => reference.Item2.GetValue(r)).Where(id => id != null).Distinct().ToDictionary(id => id, id => get.Invoke(service, new[] { id }));
-                foreach (var row in rows.Where(r => reference.Item2.GetValue(r) != null))
-                    reference.Item1.SetValue(row, byId[reference.Item2.GetValue(row)]);
+                foreach (var row in rows)
+                    reference.Item1.SetValue(row, reference.Item2.GetValue(row) == null ? null : byId[reference.Item2.GetValue(row)]);
             }
             return rows;
         }
