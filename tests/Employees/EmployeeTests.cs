@@ -531,5 +531,32 @@ namespace Dratara.Tests.Employees
                     new object[] { grid.GetRowCellValue(0, nameof(Employee.CalendarDisplay)), grid.GetRowCellValue(0, nameof(Employee.CalendarYear)), Find<Control>(details, "txtGroup").Text, Find<Control>(details, "txtCalendar").Text });
             }
         }
+
+        [Fact]
+        public void LeaveCountsTheAbsenceDaysOfItsTypeInItsYearAsUsed()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var db = f.Database;
+                var holiday = new AbsenceType { Code = "UW", Name = "Holiday", Color = 1 };
+                var sick = new AbsenceType { Code = "CH", Name = "Sick leave", Color = 2 };
+                new DataService<AbsenceType>(db).Add(holiday);
+                new DataService<AbsenceType>(db).Add(sick);
+                var anna = new Employee { RcpID = "1", LastName = "Nowak" };
+                f.Services.GetService<EmployeeDataService>().Add(anna);
+                var year = System.DateTime.Today.Year;
+                new DataService<EmployeeLeave>(db).Add(new EmployeeLeave { EmployeeID = anna.ID, AbsenceTypeID = holiday.ID, Year = year, DayCount = 26 });
+                foreach (var day in new[] { new EmployeeAbsenceDay { AbsenceTypeID = holiday.ID, Date = new System.DateTime(year, 1, 2) },
+                    new EmployeeAbsenceDay { AbsenceTypeID = sick.ID, Date = new System.DateTime(year, 1, 3) },
+                    new EmployeeAbsenceDay { AbsenceTypeID = holiday.ID, Date = new System.DateTime(year - 1, 1, 2) } })
+                {
+                    day.EmployeeID = anna.ID;
+                    new DataService<EmployeeAbsenceDay>(db).Add(day);
+                }
+                var leave = Child<EmployeeLeaveListView>(OpenEmployees(f)).SelectedLeave();
+                Assert.Equal(new[] { 1, 25 }, new[] { leave.UsedLeaveDayCount, leave.RemainingLeaveDayCount });
+            }
+        }
     }
 }

@@ -32,13 +32,17 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         internal static DataService<EmployeeLeave> Leaves(IServiceProvider services) => new DataService<EmployeeLeave>(services.GetService<Database>());
 
-        /// <summary>The employee's leaves, each with its absence type.</summary>
+        /// <summary>The employee's leaves, each with its absence type and the absence days of that type taken in its year.</summary>
         internal static EmployeeLeave[] Load(IServiceProvider services, int employeeId)
         {
             var types = new DataService<AbsenceType>(services.GetService<Database>()).GetAll().ToDictionary(t => t.ID);
+            var days = new DataService<EmployeeAbsenceDay>(services.GetService<Database>()).GetWhere(nameof(EmployeeAbsenceDay.EmployeeID), employeeId);
             var leaves = Leaves(services).GetWhere(nameof(EmployeeLeave.EmployeeID), employeeId).ToArray();
             foreach (var leave in leaves)
+            {
                 leave.AbsenceType = types.TryGetValue(leave.AbsenceTypeID, out var type) ? type : null;
+                leave.UsedLeaveDayCount = days.Count(d => d.AbsenceTypeID == leave.AbsenceTypeID && d.Date.Year == leave.Year);
+            }
             return leaves;
         }
 
