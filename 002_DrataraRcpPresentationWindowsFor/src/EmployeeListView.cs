@@ -185,6 +185,11 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
       }
     }
 
+    public void FocusEmployee(int employeeId)
+    {
+      gridView.FocusedRowHandle = gridView.LocateByValue(nameof(Employee.ID), employeeId);
+    }
+
     public override void UpdateSelectedRow(object data)
     {
       if (!(data is Employee))

@@ -169,6 +169,22 @@ namespace Dratara.Tests.Join
         }
 
         [Fact]
+        public void FindFactorShowsTheCardsOwnerFocusedOnTheEmployeesScreen()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var employees = p.Services.GetService<EmployeeDataService>();
+                employees.Add(new Employee { RcpID = "1", LastName = "Nowak" });
+                var owner = new Employee { RcpID = "2", LastName = "Kowalski" };
+                employees.Add(owner);
+                new DataService<EmployeeCard>(p.Database).Add(new EmployeeCard { EmployeeID = owner.ID, Number = "1234567" });
+                p.Expect(v => { ((EmployeeCardFindView)v).FillValue("1234567"); AppFixture.Ok(v); });
+                p.Click("btnFindFactor");
+                Assert.Equal("Kowalski", p.Document<EmployeeDetailsView>().Controls.Find("txtLastName", true).Single().Text);
+            }
+        }
+
+        [Fact]
         public void GroupsCommandOpensTheirScreenWhereAnAddedGroupIsStoredAndShown()
         {
             using (var p = new JoinedProgram())

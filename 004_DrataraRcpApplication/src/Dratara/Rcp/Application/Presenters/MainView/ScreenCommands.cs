@@ -4,6 +4,7 @@ using System.Linq;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Domain.Core.Entities;
+using Dratara.Rcp.Application.Presenters.StandardView;
 using Dratara.Rcp.Application.Services.Security;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -85,7 +86,26 @@ namespace Dratara.Rcp.Application.Presenters.MainView
         /// Opens the command's screen: a dialog modally, a document as a tab. A screen whose
         /// presenter is not registered throws NotSupportedException.
         /// </summary>
-        public static void Execute(IServiceProvider services, int commandCode) => Open(services, Presenters[commandCode]);
+        public static void Execute(IServiceProvider services, int commandCode)
+        {
+            if (commandCode == (int)RcpCommands.FindFactorCommand)
+                FindFactor(services);
+            else
+                Open(services, Presenters[commandCode]);
+        }
+
+        /// <summary>Asks for a card number and shows the employee it belongs to on the Employees screen.</summary>
+        private static void FindFactor(IServiceProvider services)
+        {
+            var find = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCardFindViewPresenter>();
+            find.ShowDialog(r =>
+            {
+                if (find.Employee == null)
+                    return;
+                Execute(services, (int)RcpCommands.ShowAllEmployees);
+                ((IEmployeeMasterDetailsViewPresenter)OpenPresenters[Tuple.Create(services, typeof(IEmployeeMasterDetailsViewPresenter))]).FocusEmployee(find.Employee.ID);
+            });
+        }
 
         /// <summary>Opens the screen of the presenter interface named.</summary>
         public static void Open(IServiceProvider services, string presenterInterface)

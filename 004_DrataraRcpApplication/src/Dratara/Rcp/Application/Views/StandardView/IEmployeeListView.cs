@@ -8,6 +8,7 @@ namespace Dratara.Rcp.Application.Views.StandardView
     public interface IEmployeeListView : IListView
     {
         void SetSelectedRowId(int updatedId);
+        void FocusEmployee(int employeeId);
         void FillGroups(IList<Group> groups);
         WorkMode.RcpMasterWorkModeTypes WorkMode { get; set; }
         void FillWorkMode(WorkMode.RcpMasterWorkModeTypes workMode);

@@ -10,6 +10,8 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 {
     public interface IEmployeeMasterDetailsViewPresenter : IMasterDetailsViewPresenter
     {
+        /// <summary>Focuses the employee in the list, so the details show it.</summary>
+        void FocusEmployee(int employeeId);
     }
 
     /// <summary>The employees, with the selected one's details, cards, absence days, leaves and calendar days on tabs.</summary>
@@ -50,6 +52,8 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             _absenceDays.View = View.GetChildView(typeof(IEmployeeAbsenceDayDetailsView));
             _calendarDays.View = View.GetChildView(typeof(IEmployeeCalendarDayDetailsView));
         }
+
+        public void FocusEmployee(int employeeId) => ((IEmployeeListView)View.ListView).FocusEmployee(employeeId);
 
         public override void LocalizeView()
         {
