@@ -60,7 +60,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             Presenters.CreatePresenterInstance<IEmployeeAbsenceDayEditViewPresenter>().ShowDialog(r => { }, Items, DateTime.Today, DateTime.Today);
 
         public void ShowModalAddSerialAbsenceLimitView() =>
-            Presenters.CreatePresenterInstance<IEmployeeLeaveAddSerialAbcencesViewPresenter>().ShowDialog(r => { }, Items);
+            Presenters.CreatePresenterInstance<IEmployeeLeaveAddSerialAbcencesViewPresenter>().ShowDialog(r => { if (EditViewDialogResult.Success.Equals(r)) NotifySelectedRowChanged(); }, Items);
 
         public void ShowModalAddSerialEventView() =>
             Presenters.CreatePresenterInstance<IEventLogEntryAddSerialViewPresenter>().ShowDialog(r => { });
