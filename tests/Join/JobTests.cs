@@ -185,6 +185,27 @@ namespace Dratara.Tests.Join
         }
 
         [Fact]
+        public void ACardEditMeetingAnotherUsersChangeShowsTheCardConflictView()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var owner = new Employee { RcpID = "1", LastName = "Nowak" };
+                p.Services.GetService<EmployeeDataService>().Add(owner);
+                var cards = new DataService<EmployeeCard>(p.Database);
+                var card = new EmployeeCard { EmployeeID = owner.ID, Number = "111" };
+                cards.Add(card);
+                p.Click("btnEmployees");
+                card.Number = "222";
+                cards.Update(card);
+                object[] rows = null;
+                p.Expect(v => { ((EmployeeCardEditView)v).Number = "333"; AppFixture.Ok(v); },
+                    v => { rows = ((System.Collections.IList)((EmployeeCardOptimisticConcurrencyView)v).DataSource).Cast<object>().ToArray(); AppFixture.Ok(v); });
+                p.Document<EmployeeCardListView>().OnEditCommand();
+                Assert.Equal(new[] { "111", "333", "222" }, rows.Cast<EmployeeCard>().Select(c => c.Number));
+            }
+        }
+
+        [Fact]
         public void GroupsCommandOpensTheirScreenWhereAnAddedGroupIsStoredAndShown()
         {
             using (var p = new JoinedProgram())

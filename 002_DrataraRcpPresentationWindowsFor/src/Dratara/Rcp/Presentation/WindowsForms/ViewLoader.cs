@@ -1158,6 +1158,30 @@ namespace Dratara.Rcp.Presentation.WindowsForms
                 container.ShowDialog();
             }
 
+            else if (viewPresenter.ViewType == typeof(Dratara.Rcp.Application.Views.StandardView.IEmployeeCardOptimisticConcurrencyView))
+            {
+                this.ResultCallbacks.Push(resultCallback);
+                var view = new Views.EmployeeCardOptimisticConcurrencyView();
+
+                viewPresenter.View = view;
+                var container = new BaseControlContainer(view);
+
+                this.LastLoadedView = container;
+                container.ShowDialog();
+            }
+
+            else if (viewPresenter.ViewType == typeof(Dratara.Rcp.Application.Views.StandardView.IEmployeeLeaveOptimisticConcurrencyView))
+            {
+                this.ResultCallbacks.Push(resultCallback);
+                var view = new Views.EmployeeLeaveOptimisticConcurrencyView();
+
+                viewPresenter.View = view;
+                var container = new BaseControlContainer(view);
+
+                this.LastLoadedView = container;
+                container.ShowDialog();
+            }
+
             else if (viewPresenter.ViewType == typeof(Dratara.Rcp.Application.Views.StandardView.IEmployeeCardAddView))
             {
                 this.ResultCallbacks.Push(resultCallback);

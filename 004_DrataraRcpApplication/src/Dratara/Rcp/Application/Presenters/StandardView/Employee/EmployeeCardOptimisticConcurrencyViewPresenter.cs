@@ -1,6 +1,6 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Application.Views.StandardView.Core;
+using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -10,16 +10,12 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
     {
     }
 
-    public class EmployeeCardOptimisticConcurrencyViewPresenter : OptimisticConcurrencyViewPresenter<EmployeeCard, IOptimisticConcurrencyView>, IEmployeeCardOptimisticConcurrencyViewPresenter
+    public class EmployeeCardOptimisticConcurrencyViewPresenter : TypeOptimisticConcurrencyViewPresenter<EmployeeCard, IEmployeeCardOptimisticConcurrencyView>, IEmployeeCardOptimisticConcurrencyViewPresenter
     {
         public EmployeeCardOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
         {
         }
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new EmployeeCardOptimisticConcurrencyViewPresenter(services, viewUID);
-
-        public override void FillView()
-        {
-        }
     }
 }

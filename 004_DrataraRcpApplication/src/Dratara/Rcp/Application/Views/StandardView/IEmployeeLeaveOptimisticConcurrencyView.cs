@@ -1,0 +1,8 @@
+using Dratara.Rcp.Domain.Entities;
+
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    public interface IEmployeeLeaveOptimisticConcurrencyView : IEntityOptimisticConcurrencyView<EmployeeLeave>
+    {
+    }
+}
