@@ -14,6 +14,7 @@ namespace DevExpress.XtraLayout
         LayoutControlGroup root;
         readonly Dictionary<BaseLayoutItem, Control> visuals = new Dictionary<BaseLayoutItem, Control>();
         readonly Dictionary<Control, int> heights = new Dictionary<Control, int>();
+        readonly HashSet<Control> hidden = new HashSet<Control>();
         int updating;
         bool placing;
 
@@ -134,6 +135,7 @@ namespace DevExpress.XtraLayout
         void PlaceItem(LayoutControlItem ci, Rectangle r, bool visible)
         {
             var c = ci.Control;
+            if (c != null && hidden.Contains(c)) visible = false;
             var pad = ci.Padding;
             var inner = new Rectangle(r.X + pad.Left, r.Y + pad.Top, Math.Max(0, r.Width - pad.Left - pad.Right), Math.Max(0, r.Height - pad.Top - pad.Bottom));
             if (ci.TextVisible)
@@ -161,7 +163,12 @@ namespace DevExpress.XtraLayout
             else Hide(ci);
             if (c == null) return;
             if (c.Parent != this) Controls.Add(c);
-            if (!heights.ContainsKey(c)) heights[c] = c.Height;
+            if (!heights.ContainsKey(c))
+            {
+                heights[c] = c.Height;
+                // A control the program hides (or shows again) while the layout shows keeps that: its item is hidden.
+                c.VisibleChanged += (s, e) => { if (!placing && Visible) { if (c.Visible) hidden.Remove(c); else hidden.Add(c); } };
+            }
             if (FixedHeight(c)) inner.Height = Math.Min(inner.Height, heights[c]);
             c.Bounds = inner;
             c.Visible = visible;
