@@ -29,6 +29,10 @@ namespace Dratara.Rcp.Application.Views.StandardView
         string LabelCalendar { set; }
         string LabelEmail { set; }
         string GroupGeneralText { set; }
+        string GroupContactInfoText { set; }
+        string GroupEmploymentHistoryText { set; }
+        string GroupDescriptionText { set; }
+        string GroupAccessToPersonalDataText { set; }
         string GroupAuthenticationFactor { set; }
         string ComboBoxGroupNullText { set; }
         string ComboBoxCalendarNullText { set; }

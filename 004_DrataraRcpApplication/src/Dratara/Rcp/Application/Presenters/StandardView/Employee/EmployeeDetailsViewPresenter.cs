@@ -30,6 +30,10 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             View.LabelCalendar = "Calendar:";
             View.LabelEmail = "E-mail:";
             View.GroupGeneralText = "General";
+            View.GroupContactInfoText = "Contact information";
+            View.GroupEmploymentHistoryText = "Employment history";
+            View.GroupDescriptionText = "Comments";
+            View.GroupAccessToPersonalDataText = "Personal data";
             View.GroupAuthenticationFactor = "Cards";
         }
 

@@ -37,6 +37,10 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             view.LabelCalendar = "Calendar:";
             view.LabelEmail = "E-mail:";
             view.GroupGeneralText = "General";
+            view.GroupContactInfoText = "Contact information";
+            view.GroupEmploymentHistoryText = "Employment history";
+            view.GroupDescriptionText = "Comments";
+            view.GroupAccessToPersonalDataText = "Personal data";
             view.GroupAuthenticationFactor = "Cards";
             view.ComboBoxGroupNullText = "(none)";
             view.ComboBoxCalendarNullText = "(none)";
