@@ -538,22 +538,16 @@ namespace Dratara.Tests.Employees
             using (var f = new AppFixture())
             {
                 Register(f);
-                var db = f.Database;
-                var holiday = new AbsenceType { Code = "UW", Name = "Holiday", Color = 1 };
-                var sick = new AbsenceType { Code = "CH", Name = "Sick leave", Color = 2 };
-                new DataService<AbsenceType>(db).Add(holiday);
-                new DataService<AbsenceType>(db).Add(sick);
+                var types = new[] { new AbsenceType { Code = "UW", Name = "Holiday" }, new AbsenceType { Code = "CH", Name = "Sick leave" } };
+                foreach (var type in types)
+                    new DataService<AbsenceType>(f.Database).Add(type);
+                int holiday = types[0].ID, sick = types[1].ID;
                 var anna = new Employee { RcpID = "1", LastName = "Nowak" };
                 f.Services.GetService<EmployeeDataService>().Add(anna);
                 var year = System.DateTime.Today.Year;
-                new DataService<EmployeeLeave>(db).Add(new EmployeeLeave { EmployeeID = anna.ID, AbsenceTypeID = holiday.ID, Year = year, DayCount = 26 });
-                foreach (var day in new[] { new EmployeeAbsenceDay { AbsenceTypeID = holiday.ID, Date = new System.DateTime(year, 1, 2) },
-                    new EmployeeAbsenceDay { AbsenceTypeID = sick.ID, Date = new System.DateTime(year, 1, 3) },
-                    new EmployeeAbsenceDay { AbsenceTypeID = holiday.ID, Date = new System.DateTime(year - 1, 1, 2) } })
-                {
-                    day.EmployeeID = anna.ID;
-                    new DataService<EmployeeAbsenceDay>(db).Add(day);
-                }
+                new DataService<EmployeeLeave>(f.Database).Add(new EmployeeLeave { EmployeeID = anna.ID, AbsenceTypeID = holiday, Year = year, DayCount = 26 });
+                foreach (var (type, date) in new[] { (holiday, new System.DateTime(year, 1, 2)), (sick, new System.DateTime(year, 1, 3)), (holiday, new System.DateTime(year - 1, 1, 2)) })
+                    new DataService<EmployeeAbsenceDay>(f.Database).Add(new EmployeeAbsenceDay { EmployeeID = anna.ID, AbsenceTypeID = type, Date = date });
                 var leave = Child<EmployeeLeaveListView>(OpenEmployees(f)).SelectedLeave();
                 Assert.Equal(new[] { 1, 25 }, new[] { leave.UsedLeaveDayCount, leave.RemainingLeaveDayCount });
             }
