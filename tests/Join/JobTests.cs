@@ -169,6 +169,43 @@ namespace Dratara.Tests.Join
         }
 
         [Fact]
+        public void FindFactorShowsTheCardsOwnerFocusedOnTheEmployeesScreen()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var employees = p.Services.GetService<EmployeeDataService>();
+                employees.Add(new Employee { RcpID = "1", LastName = "Nowak" });
+                var owner = new Employee { RcpID = "2", LastName = "Kowalski" };
+                employees.Add(owner);
+                new DataService<EmployeeCard>(p.Database).Add(new EmployeeCard { EmployeeID = owner.ID, Number = "1234567" });
+                p.Expect(v => { ((EmployeeCardFindView)v).FillValue("1234567"); AppFixture.Ok(v); });
+                p.Click("btnFindFactor");
+                Assert.Equal("Kowalski", p.Document<EmployeeDetailsView>().Controls.Find("txtLastName", true).Single().Text);
+            }
+        }
+
+        [Fact]
+        public void ACardEditMeetingAnotherUsersChangeShowsTheCardConflictView()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var owner = new Employee { RcpID = "1", LastName = "Nowak" };
+                p.Services.GetService<EmployeeDataService>().Add(owner);
+                var cards = new DataService<EmployeeCard>(p.Database);
+                var card = new EmployeeCard { EmployeeID = owner.ID, Number = "111" };
+                cards.Add(card);
+                p.Click("btnEmployees");
+                card.Number = "222";
+                cards.Update(card);
+                object[] rows = null;
+                p.Expect(v => { ((EmployeeCardEditView)v).Number = "333"; AppFixture.Ok(v); },
+                    v => { rows = ((System.Collections.IList)((EmployeeCardOptimisticConcurrencyView)v).DataSource).Cast<object>().ToArray(); AppFixture.Ok(v); });
+                p.Document<EmployeeCardListView>().OnEditCommand();
+                Assert.Equal(new[] { "111", "333", "222" }, rows.Cast<EmployeeCard>().Select(c => c.Number));
+            }
+        }
+
+        [Fact]
         public void GroupsCommandOpensTheirScreenWhereAnAddedGroupIsStoredAndShown()
         {
             using (var p = new JoinedProgram())
