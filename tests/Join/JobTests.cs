@@ -178,9 +178,11 @@ namespace Dratara.Tests.Join
                 var owner = new Employee { RcpID = "2", LastName = "Kowalski" };
                 employees.Add(owner);
                 new DataService<EmployeeCard>(p.Database).Add(new EmployeeCard { EmployeeID = owner.ID, Number = "1234567" });
-                p.Expect(v => { ((EmployeeCardFindView)v).FillValue("1234567"); AppFixture.Ok(v); });
+                string title = null;
+                p.Expect(v => { title = v.FindForm().Text; ((EmployeeCardFindView)v).FillValue("1234567"); AppFixture.Ok(v); });
                 p.Click("btnFindFactor");
                 Assert.Equal("Kowalski", p.Document<EmployeeDetailsView>().Controls.Find("txtLastName", true).Single().Text);
+                Assert.Equal("Find employee by card", title);
             }
         }
 

@@ -13,6 +13,7 @@ namespace Dratara.Presentation.WindowsForms.Common
             _view = view;
             ClientSize = view.Size;
             Text = view.Text;
+            view.TextChanged += (s, e) => Text = view.Text; // the presenter sets the caption as the view loads
             view.Dock = DockStyle.Fill;
             Controls.Add(view);
         }
