@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Dratara.Rcp.Domain.Entities;
@@ -52,6 +53,23 @@ namespace Dratara.Tests.Join
                 JoinedProgram.DoEvents();
 
                 Assert.IsType<GroupMasterDetailsView>(((Form)p.Main.ActiveMdiChild).Controls[0]);
+            }
+        }
+
+        [Fact]
+        public void EmployeesOpenedFirstFillTheirTabWithTheDetailsLaidOut()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Main.WindowState = FormWindowState.Normal;
+                p.Main.Bounds = new Rectangle(0, 0, 1200, 800);
+                p.Click("btnEmployees");
+                var screen = p.Document<EmployeeMasterDetailsView>().FindForm();
+                var lastName = ModalAnswers.All(screen).Single(c => c.Name == "txtLastName");
+
+                Assert.Equal(screen.Parent.ClientRectangle, screen.Bounds);
+                Assert.Equal(20, lastName.Height);
+                Assert.Contains(lastName.Parent.Controls.OfType<Label>(), l => l.Visible && l.Text != "" && l.Height >= 13 && l.Right <= lastName.Left && l.Top < lastName.Bottom && l.Bottom > lastName.Top);
             }
         }
 

@@ -96,12 +96,44 @@ namespace DevExpress.XtraLayout
         {
             if (items.Count == 0) return;
             int w = Math.Max(1, items.Max(i => i.Location.X + i.Size.Width)), h = Math.Max(1, items.Max(i => i.Location.Y + i.Size.Height));
-            double sx = (double)client.Width / w, sy = (double)client.Height / h;
+            double sx = (double)client.Width / w;
+            var rows = Rows(items, h, client.Height);
             foreach (var i in items)
             {
-                int x = client.X + (int)Math.Round(i.Location.X * sx), y = client.Y + (int)Math.Round(i.Location.Y * sy);
-                int r = client.X + (int)Math.Round((i.Location.X + i.Size.Width) * sx), b = client.Y + (int)Math.Round((i.Location.Y + i.Size.Height) * sy);
+                int x = client.X + (int)Math.Round(i.Location.X * sx), y = client.Y + rows[i.Location.Y];
+                int r = client.X + (int)Math.Round((i.Location.X + i.Size.Width) * sx), b = client.Y + rows[i.Location.Y + i.Size.Height];
                 Place(i, new Rectangle(x, y, Math.Max(0, r - x), Math.Max(0, b - y)), visible, depth + 1);
+            }
+        }
+
+        // Where each row edge of the design goes in a client of that height. Grown, rows scale alike; shrunk, as DevExpress keeps each item's minimum size,
+        // a row gives up only the height above what its items keep, and overflows the client once it has none left.
+        static Dictionary<int, int> Rows(IList<BaseLayoutItem> items, int h, int height)
+        {
+            var edges = Edges(items);
+            var keep = height < h ? Keep(items, edges) : edges.Skip(1).Select(e => 0.0).ToList();
+            double f = Math.Max(0, (height - keep.Sum()) / Math.Max(1, h - keep.Sum())), y = 0;
+            var rows = new Dictionary<int, int> { [0] = 0 };
+            for (int k = 1; k < edges.Count; k++) rows[edges[k]] = (int)Math.Round(y += keep[k - 1] + (edges[k] - edges[k - 1] - keep[k - 1]) * f);
+            return rows;
+        }
+
+        static List<int> Edges(IList<BaseLayoutItem> items) => items.SelectMany(i => new[] { i.Location.Y, i.Location.Y + i.Size.Height }).Append(0).Distinct().OrderBy(e => e).ToList();
+
+        // The height each row between two edges keeps: its share of the most any item across it keeps.
+        static List<double> Keep(IList<BaseLayoutItem> items, List<int> edges) => edges.Skip(1).Select((e, k) => items
+            .Where(i => i.Size.Height > 0 && i.Location.Y <= edges[k] && i.Location.Y + i.Size.Height >= e)
+            .Select(i => (double)MinHeight(i) * (e - edges[k]) / i.Size.Height).DefaultIfEmpty(0).Max()).ToList();
+
+        // The height an item keeps however small its layout: an editor of one line its row, any other control a toolbar's line, a group what its items keep.
+        static int MinHeight(BaseLayoutItem item)
+        {
+            switch (item)
+            {
+                case LayoutControlItem ci: return Math.Min(ci.Size.Height, Math.Max(ci.MinSize.Height, ci.Control == null ? 0 : FixedHeight(ci.Control) ? ci.Size.Height : 31));
+                case TabbedGroup t: return (t.ShowTabHeader != DevExpress.Utils.DefaultBoolean.False ? 28 : 0) + t.TabPages.Cast<LayoutGroup>().Select(p => (int)Keep(p.Items, Edges(p.Items)).Sum()).DefaultIfEmpty(0).Max();
+                case LayoutGroup g: return (g.GroupBordersVisible ? (g.TextVisible ? 26 : 14) : 0) + (int)Keep(g.Items, Edges(g.Items)).Sum();
+                default: return 0;
             }
         }
 

@@ -50,7 +50,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
             try
             {
                 var docs = Documents;
-                foreach (var f in docs.Select(d => d.Form)) { if (f.WindowState != FormWindowState.Maximized && !f.IsDisposed) { f.FormBorderStyle = FormBorderStyle.None; f.WindowState = FormWindowState.Maximized; } }
+                // A document fills the tab area, as DevExpress shows it (Mono maximizes an MDI child with room for the caption it had).
+                foreach (var f in docs.Select(d => d.Form)) { if (f.Dock != DockStyle.Fill && !f.IsDisposed) { f.FormBorderStyle = FormBorderStyle.None; f.Dock = DockStyle.Fill; } }
                 foreach (var f in docs.Select(d => d.Form)) { f.TextChanged -= OnText; f.TextChanged += OnText; f.FormClosed -= OnClosed; f.FormClosed += OnClosed; }
                 if (!tabs.TabPages.Cast<TabPage>().Select(p => p.Tag).SequenceEqual(docs))
                 {
