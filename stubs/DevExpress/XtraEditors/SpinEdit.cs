@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
             bool range = Properties.MinValue != 0 || Properties.MaxValue != 0;
             Num.Minimum = range ? Properties.MinValue : decimal.MinValue;
             Num.Maximum = range ? Properties.MaxValue : decimal.MaxValue;
-            Num.DecimalPlaces = Properties.IsFloatValue ? 2 : 0;
+            Num.DecimalPlaces = 0; // the default mask, "N00", shows whole numbers, and no view asks for another
             Num.ReadOnly = Properties.ReadOnly;
             Num.Increment = Properties.ReadOnly ? 0 : 1;
         }
