@@ -108,13 +108,15 @@ namespace Dratara.Tests.Reports
                 Field<RadioButton>(view, "radioMonth").Checked = true;
                 Field<SpinEdit>(view, "spinEditDateRangeYear").EditValue = 2024;
                 Field<LookUpEdit>(view, "lueDateRangeMonth").EditValue = 3;
-                view.OnGenerateResults();
+                Find<SimpleButton>(view, "btnGetResults").PerformClick();
 
                 var table = (DataTable)Field<GridControl>(view, "gridControlSource").DataSource;
                 Assert.Equal(new[] { "Date", "DayOfWeek", nowak.ID.ToString() }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
                 Assert.Equal(31, table.Rows.Count);
                 Assert.Equal("Office", table.Rows[0][nowak.ID.ToString()]);
                 Assert.Equal("", table.Rows[1][nowak.ID.ToString()]);
+                Assert.Equal("Nowak Anna", Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewSource").Columns[nowak.ID.ToString()].Caption);
+                Assert.True(Find<SimpleButton>(view, "btnReportGenerator").Enabled);
             }
         }
 

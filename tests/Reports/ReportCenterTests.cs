@@ -76,6 +76,9 @@ namespace Dratara.Tests.Reports
                     Assert.Equal(sums.LateEntries, row["LateEntries"]);
                 }
                 Assert.Equal(TimeSpan.FromHours(40) - TimeSpan.FromMinutes(40), rows.Single(r => (string)r["RcpId"] == "1")["WorkTime"]);
+                var grid = Field<GridControl>(view, "gridControl1");
+                var settings = Field<System.Windows.Forms.Control>(view, "dockPanelSettings");
+                Assert.False(grid.RectangleToScreen(grid.ClientRectangle).IntersectsWith(settings.RectangleToScreen(settings.ClientRectangle)));
             }
         }
 

@@ -60,6 +60,7 @@ namespace DevExpress.XtraBars.Docking
             foreach (var a in AutoHideContainers) { foreach (var p in a.Controls.OfType<DockPanel>().ToList()) { p.DockManager = this; form.Controls.Add(p); p.BringToFront(); p.Visibility = DockVisibility.Visible; } a.Visible = false; }
             foreach (var p in RootPanels) { p.DockManager = this; if (p.Parent == null) form.Controls.Add(p); p.BringToFront(); }
             foreach (var c in form.Controls.Cast<Control>().Where(c => TopZIndexControls.Contains(c.GetType().FullName) || c is ToolStrip || c is BarDockControl || c is Ribbon.RibbonControl).ToList()) c.BringToFront();
+            foreach (var c in form.Controls.Cast<Control>().Where(c => c.Dock == DockStyle.Fill).Reverse().ToList()) c.BringToFront(); // the fill control takes the room the panels leave
         }
     }
 }

@@ -161,7 +161,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var list = List;
             var props = list is ITypedList tl ? tl.GetItemProperties(null) : list.Count > 0 ? TypeDescriptor.GetProperties(list[0]) : new PropertyDescriptorCollection(null);
             int i = 0;
-            foreach (PropertyDescriptor p in props) Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, VisibleIndex = i++ });
+            foreach (PropertyDescriptor p in props) Columns.Add(new GridColumn { FieldName = p.Name, Caption = (list as DataView)?.Table.Columns[p.Name]?.Caption ?? p.DisplayName, VisibleIndex = i++ });
         }
     }
 }

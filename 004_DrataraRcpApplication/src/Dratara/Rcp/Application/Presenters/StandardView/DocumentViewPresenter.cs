@@ -27,10 +27,10 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public override GetDataFromDatasourceResult GetDataFromDatasource() => GetDataFromDatasourceResult.Ok;
 
-        /// <summary>The report screens' views enable their report button on command 7.</summary>
-        protected void EnableReportCommand()
+        /// <summary>The report screens' views enable their report button on command 7 (the work schedule's on Print).</summary>
+        protected void EnableReportCommand(int code = 7)
         {
-            var report = Services.GetService<ICommandManager>().GetCommand(7);
+            var report = Services.GetService<ICommandManager>().GetCommand(code);
             CommandTargetBindings.AddBinding(report, (s, e) => { }, (s, e) => { e.CommandState = CommandState.Enabled; e.Handled = true; });
             CommandSourceAdapter.AddBinding(report);
             ViewLoaded += (s, e) => ApplyCommandStatesToCommandSource();

@@ -18,7 +18,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         protected WorkScheduleListPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
         {
-            EnableReportCommand();
+            EnableReportCommand(Domain.Enumerations.CommandCodes.Print);
         }
 
         public override void LocalizeView()
