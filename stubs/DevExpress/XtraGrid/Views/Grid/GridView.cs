@@ -284,7 +284,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     {
                         var a = new RowHeightEventArgs(r.Index, RowHeight > 0 ? RowHeight : r.Height);
                         CalcRowHeight?.Invoke(this, a);
-                        r.Height = Math.Max(a.RowHeight, 2);
+                        r.Height = Math.Max(a.RowHeight, dgv.DefaultCellStyle.Font.Height + 7); // DevExpress draws clipped text in a low row, Mono's cell none
                     }
                 foreach (DataGridViewColumn dc in dgv.Columns)
                 {
