@@ -70,6 +70,8 @@ namespace Dratara.Tests.Join
                 Assert.Equal(screen.Parent.ClientRectangle, screen.Bounds);
                 Assert.Equal(20, lastName.Height);
                 Assert.Contains(lastName.Parent.Controls.OfType<Label>(), l => l.Visible && l.Text != "" && l.Height >= 13 && l.Right <= lastName.Left && l.Top < lastName.Bottom && l.Bottom > lastName.Top);
+                var tabs = ModalAnswers.All(screen).OfType<TabControl>().Single(t => t.TabPages[0].Text == "Details");
+                Assert.Same(tabs, tabs.Parent.GetChildAtPoint(new Point(tabs.Left + 10, tabs.Top + 10)));
             }
         }
 

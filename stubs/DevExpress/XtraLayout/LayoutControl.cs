@@ -48,7 +48,7 @@ namespace DevExpress.XtraLayout
             finally { ResumeLayout(false); placing = false; }
         }
 
-        static int Depth(BaseLayoutItem i) { int d = 0; for (var p = i.Parent; p != null; p = p.Parent) d++; return d + (i is TabbedGroup ? 0 : 1); }
+        static int Depth(BaseLayoutItem i) { int d = 0; for (var p = i.Parent; p != null; p = p.Parent) d++; return d + 1; }
 
         T Visual<T>(BaseLayoutItem item) where T : Control, new()
         {
