@@ -548,8 +548,12 @@ namespace Dratara.Tests.Employees
                 new DataService<EmployeeLeave>(f.Database).Add(new EmployeeLeave { EmployeeID = anna.ID, AbsenceTypeID = holiday, Year = year, DayCount = 26 });
                 foreach (var (type, date) in new[] { (holiday, new System.DateTime(year, 1, 2)), (sick, new System.DateTime(year, 1, 3)), (holiday, new System.DateTime(year - 1, 1, 2)) })
                     new DataService<EmployeeAbsenceDay>(f.Database).Add(new EmployeeAbsenceDay { EmployeeID = anna.ID, AbsenceTypeID = type, Date = date });
-                var leave = Child<EmployeeLeaveListView>(OpenEmployees(f)).SelectedLeave();
+                var leaves = Child<EmployeeLeaveListView>(OpenEmployees(f));
+                var leave = leaves.SelectedLeave();
                 Assert.Equal(new[] { 1, 25 }, new[] { leave.UsedLeaveDayCount, leave.RemainingLeaveDayCount });
+                f.Loader.Answers.Enqueue(v => { ((EmployeeLeaveAddView)v).AbsenceTypeID = sick; ((EmployeeLeaveAddView)v).DayCount = 10; AppFixture.Ok(v); });
+                leaves.OnAddCommand();
+                Assert.Equal(9, leaves.SelectedLeave().RemainingLeaveDayCount);
             }
         }
     }

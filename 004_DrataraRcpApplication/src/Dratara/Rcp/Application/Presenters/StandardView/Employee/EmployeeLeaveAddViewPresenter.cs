@@ -73,7 +73,10 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         {
             var result = base.Save();
             if (Entity != null)
+            {
                 Entity.AbsenceType = new DataService<AbsenceType>(Services.GetService<Database>()).Get(Entity.AbsenceTypeID);
+                Entity.UsedLeaveDayCount = EmployeeLeaveListViewPresenter.Load(Services, EmployeeId).Single(l => l.ID == Entity.ID).UsedLeaveDayCount;
+            }
             return result;
         }
     }
