@@ -556,5 +556,30 @@ namespace Dratara.Tests.Employees
                 Assert.Equal(9, leaves.SelectedLeave().RemainingLeaveDayCount);
             }
         }
+
+        [Fact]
+        public void ADayPickedOnTheWorkHistoryCalendarIsFocusedInItsListOfDays()
+        {
+            using (var p = new Dratara.Tests.Join.JoinedProgram())
+            {
+                var type = new CalendarDayType { Code = "D", Name = "Day", WorkTime = new Dratara.Rcp.Domain.WorkTime { Type = 1 } };
+                new DataService<CalendarDayType>(p.Database).Add(type);
+                var calendar = new Calendar { Name = "Standard", Year = 2024 };
+                new DataService<Calendar>(p.Database).Add(calendar);
+                for (var day = 1; day <= 5; day++)
+                    new DataService<CalendarDay>(p.Database).Add(new CalendarDay { CalendarID = calendar.ID, CalendarDayTypeID = type.ID, Date = new System.DateTime(2024, 7, day) });
+                p.Services.GetService<EmployeeDataService>().Add(new Employee { RcpID = "1", LastName = "Nowak", CalendarID = calendar.ID });
+                p.Click("btnEmployees");
+                var screen = p.Document<EmployeeMasterDetailsView>();
+                screen.SetTabAsActive(2);
+                screen.SetDateRange(new System.DateTime(2024, 7, 1), new System.DateTime(2024, 7, 5));
+                var absences = (EmployeeAbsenceDayDetailsView)screen.CurrentTabDetailsView;
+                absences.OnChangeDateRangeCommand();
+                All(absences).OfType<CustomDateNavigator>().Single().SelectedRanges.Add(new DevExpress.XtraEditors.Calendar.DateRange(new System.DateTime(2024, 7, 3)));
+                absences.OnNavigatorCalendatDataClikCommand();
+
+                Assert.Equal(new System.DateTime(2024, 7, 3), absences.SelectedRowFromHistoryListOfDays.WorkDayDate);
+            }
+        }
     }
 }

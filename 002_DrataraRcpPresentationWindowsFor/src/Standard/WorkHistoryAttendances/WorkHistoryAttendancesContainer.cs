@@ -11,6 +11,13 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttend
             InitializeComponent();
         }
 
+        /// <summary>The totals keep their designed height only while it leaves the tabs above them at least as much.</summary>
+        protected override void OnResize(EventArgs e)
+        {
+            totalSumsBottomContainer.Height = Math.Min(240, Height / 2);
+            base.OnResize(e);
+        }
+
         public int SelectedTabPageIndex => xtraTabControl1.SelectedTabPageIndex;
 
         public string LabelTabWholeDaysListCaption { set => tabDaysList.Text = value; }
