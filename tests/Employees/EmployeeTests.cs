@@ -558,6 +558,24 @@ namespace Dratara.Tests.Employees
         }
 
         [Fact]
+        public void EditingAnEmployeeAnotherUserDeletedMarksItsRow()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var employees = f.Services.GetService<EmployeeDataService>();
+                var anna = new Employee { RcpID = "1", LastName = "Nowak" };
+                employees.Add(anna);
+                var view = OpenEmployees(f);
+                employees.Delete(anna);
+                f.Loader.Answers.Enqueue(AppFixture.Ok);
+                ((EmployeeListView)view.ListView).OnEditCommand();
+
+                Assert.Equal(Dratara.Domain.Core.EntityState.Deleted, ((Employee)((EmployeeListView)view.ListView).FocusedRow).State);
+            }
+        }
+
+        [Fact]
         public void ADayPickedOnTheWorkHistoryCalendarIsFocusedInItsListOfDays()
         {
             using (var p = new Dratara.Tests.Join.JoinedProgram())

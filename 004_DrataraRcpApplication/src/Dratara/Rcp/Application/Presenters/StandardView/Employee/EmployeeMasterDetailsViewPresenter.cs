@@ -1,6 +1,7 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Views.Core;
+using Dratara.Domain.Core;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Domain.Enumerations;
@@ -35,6 +36,8 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             ListViewPresenter.SelectedRowChanged += (s, e) =>
             {
                 var employee = ListViewPresenter.SelectedEntity as Employee;
+                if (employee?.State == EntityState.Deleted || employee?.State == EntityState.DeletedByAnotherUser)
+                    employee = null;
                 _cards.ShowCards((IEmployeeCardListView)View.GetChildView(typeof(IEmployeeCardListView)), employee?.ID ?? 0);
                 _leaves.ShowLeaves((IEmployeeLeaveListView)View.GetChildView(typeof(IEmployeeLeaveListView)), employee?.ID ?? 0);
                 _absenceDays.ShowEntity(employee);
