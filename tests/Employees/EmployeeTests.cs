@@ -548,8 +548,55 @@ namespace Dratara.Tests.Employees
                 new DataService<EmployeeLeave>(f.Database).Add(new EmployeeLeave { EmployeeID = anna.ID, AbsenceTypeID = holiday, Year = year, DayCount = 26 });
                 foreach (var (type, date) in new[] { (holiday, new System.DateTime(year, 1, 2)), (sick, new System.DateTime(year, 1, 3)), (holiday, new System.DateTime(year - 1, 1, 2)) })
                     new DataService<EmployeeAbsenceDay>(f.Database).Add(new EmployeeAbsenceDay { EmployeeID = anna.ID, AbsenceTypeID = type, Date = date });
-                var leave = Child<EmployeeLeaveListView>(OpenEmployees(f)).SelectedLeave();
+                var leaves = Child<EmployeeLeaveListView>(OpenEmployees(f));
+                var leave = leaves.SelectedLeave();
                 Assert.Equal(new[] { 1, 25 }, new[] { leave.UsedLeaveDayCount, leave.RemainingLeaveDayCount });
+                f.Loader.Answers.Enqueue(v => { ((EmployeeLeaveAddView)v).AbsenceTypeID = sick; ((EmployeeLeaveAddView)v).DayCount = 10; AppFixture.Ok(v); });
+                leaves.OnAddCommand();
+                Assert.Equal(9, leaves.SelectedLeave().RemainingLeaveDayCount);
+            }
+        }
+
+        [Fact]
+        public void EditingAnEmployeeAnotherUserDeletedMarksItsRow()
+        {
+            using (var f = new AppFixture())
+            {
+                Register(f);
+                var employees = f.Services.GetService<EmployeeDataService>();
+                var anna = new Employee { RcpID = "1", LastName = "Nowak" };
+                employees.Add(anna);
+                var view = OpenEmployees(f);
+                employees.Delete(anna);
+                f.Loader.Answers.Enqueue(AppFixture.Ok);
+                ((EmployeeListView)view.ListView).OnEditCommand();
+
+                Assert.Equal(Dratara.Domain.Core.EntityState.Deleted, ((Employee)((EmployeeListView)view.ListView).FocusedRow).State);
+            }
+        }
+
+        [Fact]
+        public void ADayPickedOnTheWorkHistoryCalendarIsFocusedInItsListOfDays()
+        {
+            using (var p = new Dratara.Tests.Join.JoinedProgram())
+            {
+                var type = new CalendarDayType { Code = "D", Name = "Day", WorkTime = new Dratara.Rcp.Domain.WorkTime { Type = 1 } };
+                new DataService<CalendarDayType>(p.Database).Add(type);
+                var calendar = new Calendar { Name = "Standard", Year = 2024 };
+                new DataService<Calendar>(p.Database).Add(calendar);
+                for (var day = 1; day <= 5; day++)
+                    new DataService<CalendarDay>(p.Database).Add(new CalendarDay { CalendarID = calendar.ID, CalendarDayTypeID = type.ID, Date = new System.DateTime(2024, 7, day) });
+                p.Services.GetService<EmployeeDataService>().Add(new Employee { RcpID = "1", LastName = "Nowak", CalendarID = calendar.ID });
+                p.Click("btnEmployees");
+                var screen = p.Document<EmployeeMasterDetailsView>();
+                screen.SetTabAsActive(2);
+                screen.SetDateRange(new System.DateTime(2024, 7, 1), new System.DateTime(2024, 7, 5));
+                var absences = (EmployeeAbsenceDayDetailsView)screen.CurrentTabDetailsView;
+                absences.OnChangeDateRangeCommand();
+                All(absences).OfType<CustomDateNavigator>().Single().SelectedRanges.Add(new DevExpress.XtraEditors.Calendar.DateRange(new System.DateTime(2024, 7, 3)));
+                absences.OnNavigatorCalendatDataClikCommand();
+
+                Assert.Equal(new System.DateTime(2024, 7, 3), absences.SelectedRowFromHistoryListOfDays.WorkDayDate);
             }
         }
     }
