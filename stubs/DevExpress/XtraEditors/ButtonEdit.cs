@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
             var list = Properties.Buttons.Count == 0 && DefaultButton != null ? new[] { defaultButton ??= new EditorButton(DefaultButton.Value) } : Properties.Buttons.Where(b => b.Visible && !(OwnsComboButton && b.Kind == ButtonPredefines.Combo)).ToArray();
             foreach (var b in list)
             {
-                var btn = new Button { Text = b.Image == null ? b.Glyph : "", Image = b.Image, Width = b.Width > 0 ? b.Width : 20, Dock = DockStyle.Fill, Margin = Padding.Empty, Enabled = b.Enabled && Enabled, FlatStyle = FlatStyle.Flat, TabStop = false };
+                var btn = new Button { Text = b.Image == null ? b.Glyph : "", Image = b.Image, Width = b.Width > 0 ? b.Width : 20, Margin = Padding.Empty, Font = new System.Drawing.Font(Font.FontFamily, 7f), Enabled = b.Enabled && Enabled, FlatStyle = FlatStyle.Flat, TabStop = false };
                 if (!string.IsNullOrEmpty(b.Caption) && b.Image == null && b.Kind == ButtonPredefines.Glyph) btn.Width = TextRenderer.MeasureText(b.Caption, Font).Width + 10;
                 btn.Height = Height;
                 var eb = b;
