@@ -254,6 +254,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     dc.Tag = c;
                     dc.HeaderText = c.OptionsColumn.ShowCaption ? c.Caption : "";
                     dc.Width = Math.Max(c.Width, 20);
+                    dc.MinimumWidth = Math.Max(c.MinWidth, 2);
                     dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                     dc.ReadOnly = !editable || c.OptionsColumn.ReadOnly || !c.OptionsColumn.AllowEdit || !(c.ColumnEdit == null || c.ColumnEdit.GetType() == typeof(RepositoryItemTextEdit) || c.ColumnEdit is RepositoryItemCheckEdit) || c.UnboundType != UnboundColumnType.Bound;
                     dc.Frozen = c.Fixed == FixedStyle.Left;
