@@ -17,6 +17,8 @@ using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Infrastructure.Data;
 using Dratara.Rcp.Presentation.WindowsForms.Views;
 using Dratara.Tests.Support;
+using DevExpress.XtraLayout;
+using static Dratara.Tests.Reports.ReportsScreens;
 using Xunit;
 
 namespace Dratara.Tests.Calendars
@@ -282,6 +284,17 @@ namespace Dratara.Tests.Calendars
                 Events(md.ListView).OnEditCommand();
                 var type = new DataService<CalendarDayType>(f.Database).GetAll().Single();
                 Assert.Equal((1, 480, 1), (type.WorkTime.Type, type.WorkTime.DailyHoursLimit.Minutes, type.DayDefEndOffset));
+            }
+        }
+
+        [Fact]
+        public void DayTypeDetailsShowCaptionsNotControlNames()
+        {
+            using (var f = Start())
+            {
+                Open<ICalendarDayTypeMasterDetailsViewPresenter>(f);
+                var details = Document(f).GetChildView(typeof(ICalendarDayTypeDetailsView));
+                Assert.Equal(("Code:", "Name:"), (Field<LayoutControlItem>(details, "itemCode").Text, Field<LayoutControlItem>(details, "itemName").Text));
             }
         }
     }

@@ -22,6 +22,12 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new CalendarDayTypeAddViewPresenter(services, viewUID);
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            CalendarDayTypeForm.Localize(View);
+        }
+
         public override void FillView()
         {
             View.SetDefaultValues(new CalendarDayType());

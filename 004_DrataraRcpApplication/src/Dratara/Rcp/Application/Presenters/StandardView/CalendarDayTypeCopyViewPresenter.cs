@@ -31,6 +31,12 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             ShowDialog(resultCallback);
         }
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            CalendarDayTypeForm.Localize(View);
+        }
+
         public override void FillView()
         {
             CalendarDayTypeForm.FillLists(View);

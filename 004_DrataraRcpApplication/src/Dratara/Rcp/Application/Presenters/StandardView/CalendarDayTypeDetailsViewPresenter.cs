@@ -24,6 +24,8 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new CalendarDayTypeDetailsViewPresenter(services, viewUID);
 
+        public override void LocalizeView() => CalendarDayTypeForm.Localize(View);
+
         public override void FillView()
         {
             if (!_listsFilled)

@@ -17,6 +17,31 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
     /// <summary>What the add, edit and copy presenters of a calendar day type do alike with their views.</summary>
     public static class CalendarDayTypeForm
     {
+        /// <summary>The labels the details, add, edit and copy views share.</summary>
+        public static void Localize(ICalendarDayTypeLabels view)
+        {
+            view.LabelCode = "Code:";
+            view.LabelName = "Name:";
+            view.LabelColor = "Color:";
+            view.LabelDescription = "Description:";
+            view.LabelType = "Type:";
+            view.LabelWorkTimeType = "Work time:";
+            view.LabelSunAndHolidayBeginHour = "Sundays and holidays begin at:";
+            view.LabelIncludeEarlyStay = "Include early stay before:";
+            view.LabelIncludeLateStay = "Include late stay until:";
+            view.LabelMarkAsLateArrival = "Mark late arrival after:";
+            view.LabelMarkAsEarlyDeparture = "Mark early departure before:";
+            view.LabelNightHoursRange = "Night hours:";
+            view.LabelTypeOfOvertimeCalculation = "Overtime calculation:";
+            view.LabelCountStartEvery = "Count every:";
+            view.LabelAllowArrivalAfterStartLimit = "Allow arrival after start up to:";
+            view.LabelCountEndEvery = "Count every:";
+            view.LabelAllowDepartureBeforeEndLimit = "Allow departure before end up to:";
+            view.TabWorkTimeSettingsText = "Work time";
+            view.TabAdvancedSettingsText = "Advanced";
+            view.TabRoundingSettingsText = "Rounding";
+        }
+
         public static void FillLists(ICalendarDayTypeInputView view)
         {
             view.FillCalendarDayTypes(CalendarDayTypeLists.DayTypes);

@@ -14,6 +14,12 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new CalendarDayTypeOvertimeAddViewPresenter(services, viewUID);
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            CalendarDayTypeOvertimeEditViewPresenter.Localize(View);
+        }
+
         public override void FillView()
         {
             View.FillAttendanceTypes(Services.EntitySource<OvertimeType>().GetAll());

@@ -14,6 +14,21 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new CalendarDayTypeOvertimeEditViewPresenter(services, viewUID);
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            Localize(View);
+        }
+
+        /// <summary>The labels the add and edit views share.</summary>
+        internal static void Localize(ICalendarDayTypeOvertimeLabels view)
+        {
+            view.LabelAttendanceType = "Overtime type:";
+            view.LabelOvertimeCountType = "Counting:";
+            view.LabelFrom = "From:";
+            view.LabelTo = "To:";
+        }
+
         public override void FillView()
         {
             View.FillAttendanceTypes(Services.EntitySource<OvertimeType>().GetAll());

@@ -11,6 +11,13 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         {
         }
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.GridColumnStartEventTypeCaption = "Start event";
+            View.GridColumnIncludeInWorkingHoursCaption = "Include in working hours";
+        }
+
         public override void FillView()
         {
             View.FillEventTypes(TypeData.EventTypes(Services));

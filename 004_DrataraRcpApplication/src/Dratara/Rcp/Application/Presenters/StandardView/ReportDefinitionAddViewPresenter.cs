@@ -16,6 +16,25 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new ReportDefinitionAddViewPresenter(services, viewUID);
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            Localize(View);
+            View.LabelGroupTimeRange = "Time range";
+        }
+
+        /// <summary>The labels the add and details views share.</summary>
+        internal static void Localize(IReportDefinitionLabels view)
+        {
+            view.LabelName = "Name";
+            view.LabelDescription = "Description";
+            view.LabelDateStartOfPeriod = "Start of period";
+            view.LabelDateEndOfPeriod = "End of period";
+            view.LabelGroupReportHeader = "Group report header";
+            view.LabelEmployeeReportHeader = "Employee report header";
+            view.GroupHeadersText = "Headers";
+        }
+
         public override void FillView()
         {
             var start = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);

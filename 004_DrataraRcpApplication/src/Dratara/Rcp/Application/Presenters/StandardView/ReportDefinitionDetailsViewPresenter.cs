@@ -16,6 +16,8 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new ReportDefinitionDetailsViewPresenter(services, viewUID);
 
+        public override void LocalizeView() => ReportDefinitionAddViewPresenter.Localize(View);
+
         public override void FillView() => View.FillControls(Entity, new List<Operator>());
     }
 }

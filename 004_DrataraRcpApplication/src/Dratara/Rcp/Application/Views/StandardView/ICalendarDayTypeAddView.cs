@@ -7,7 +7,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeAddView : IAddView, ICalendarDayTypeInputView
+    public interface ICalendarDayTypeAddView : IAddView, ICalendarDayTypeInputView, ICalendarDayTypeLabels
     {
         void SetDefaultValues(CalendarDayType calendarDayType);
         void FillCalendarDayTypes(IList<ListItem> calendarDayTypes);

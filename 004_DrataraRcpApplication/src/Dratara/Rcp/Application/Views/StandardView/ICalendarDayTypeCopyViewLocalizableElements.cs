@@ -2,7 +2,7 @@ using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeCopyViewLocalizableElements : IAddViewLocalizableElements
+    public interface ICalendarDayTypeCopyViewLocalizableElements : IAddViewLocalizableElements, ICalendarDayTypeLabels
     {
         string LabelName { set; }
         string LabelCode { set; }

@@ -5,7 +5,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeDetailsView : IDetailsView
+    public interface ICalendarDayTypeDetailsView : IDetailsView, ICalendarDayTypeLabels
     {
         void FillControls(CalendarDayType calendarDayType);
         void FillCalendarDayTypes(IList<ListItem> calendarDayTypes);

@@ -7,7 +7,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeEditView : IEditView, ICalendarDayTypeInputView
+    public interface ICalendarDayTypeEditView : IEditView, ICalendarDayTypeInputView, ICalendarDayTypeLabels
     {
         void FillControls(CalendarDayType calendarDayType);
         void FillCalendarDayTypes(IList<ListItem> calendarDayTypes);

@@ -6,7 +6,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeOvertimeAddView : ITimeRangeAddView
+    public interface ICalendarDayTypeOvertimeAddView : ITimeRangeAddView, ICalendarDayTypeOvertimeLabels
     {
         void FillAttendanceTypes(IList<OvertimeType> types);
         void FillOvertimeCountTypes(IList<ListItem> overtimeCountTypes);

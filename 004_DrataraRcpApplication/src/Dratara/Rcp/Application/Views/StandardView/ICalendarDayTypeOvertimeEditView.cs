@@ -6,7 +6,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeOvertimeEditView : ITimeRangeEditView
+    public interface ICalendarDayTypeOvertimeEditView : ITimeRangeEditView, ICalendarDayTypeOvertimeLabels
     {
         void FillControls(CalendarDayTypeOvertime calendarDayTypeOvertime);
         void FillAttendanceTypes(IList<OvertimeType> types);

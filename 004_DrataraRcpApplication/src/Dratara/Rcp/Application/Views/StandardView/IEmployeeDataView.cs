@@ -28,6 +28,15 @@ namespace Dratara.Rcp.Application.Views.StandardView
         string LabelGroup { set; }
         string LabelCalendar { set; }
         string LabelEmail { set; }
+        string LabelBirthday { set; }
+        string LabelEmploymentDate { set; }
+        string LabelReleaseDate { set; }
+        string LabelPhone { set; }
+        string LabelCityCode { set; }
+        string LabelCity { set; }
+        string LabelAddress { set; }
+        string LabelAcceptationOfProcessingPersonalData { set; }
+        string LabelAccessToPersonalDataFor { set; }
         string GroupGeneralText { set; }
         string GroupContactInfoText { set; }
         string GroupEmploymentHistoryText { set; }

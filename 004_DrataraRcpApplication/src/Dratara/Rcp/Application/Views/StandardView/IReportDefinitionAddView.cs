@@ -4,7 +4,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface IReportDefinitionAddView : IAddView
+    public interface IReportDefinitionAddView : IAddView, IReportDefinitionLabels
     {
         void SetDefaultValues(ReportDefinition reportDefinition);
         string FullName { get; }

@@ -5,7 +5,7 @@ using Dratara.Rcp.Domain.Entities;
 
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    public interface IReportDefinitionDetailsView : IDetailsView
+    public interface IReportDefinitionDetailsView : IDetailsView, IReportDefinitionLabels
     {
         void FillControls(ReportDefinition reportDefinition, List<Operator> operators);
         string LabelName { set; }

@@ -29,6 +29,15 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             View.LabelGroup = "Group:";
             View.LabelCalendar = "Calendar:";
             View.LabelEmail = "E-mail:";
+            View.LabelBirthday = "Birthday:";
+            View.LabelEmploymentDate = "Employment date:";
+            View.LabelReleaseDate = "Release date:";
+            View.LabelPhone = "Phone:";
+            View.LabelCityCode = "Postcode:";
+            View.LabelCity = "City:";
+            View.LabelAddress = "Address:";
+            View.LabelAcceptationOfProcessingPersonalData = "Consents to processing of personal data:";
+            View.LabelAccessToPersonalDataFor = "Access to personal data for:";
             View.GroupGeneralText = "General";
             View.GroupContactInfoText = "Contact information";
             View.GroupEmploymentHistoryText = "Employment history";

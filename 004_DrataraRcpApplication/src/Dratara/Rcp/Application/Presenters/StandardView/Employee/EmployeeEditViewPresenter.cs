@@ -36,6 +36,15 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             view.LabelGroup = "Group:";
             view.LabelCalendar = "Calendar:";
             view.LabelEmail = "E-mail:";
+            view.LabelBirthday = "Birthday:";
+            view.LabelEmploymentDate = "Employment date:";
+            view.LabelReleaseDate = "Release date:";
+            view.LabelPhone = "Phone:";
+            view.LabelCityCode = "Postcode:";
+            view.LabelCity = "City:";
+            view.LabelAddress = "Address:";
+            view.LabelAcceptationOfProcessingPersonalData = "Consents to processing of personal data:";
+            view.LabelAccessToPersonalDataFor = "Access to personal data for:";
             view.GroupGeneralText = "General";
             view.GroupContactInfoText = "Contact information";
             view.GroupEmploymentHistoryText = "Employment history";

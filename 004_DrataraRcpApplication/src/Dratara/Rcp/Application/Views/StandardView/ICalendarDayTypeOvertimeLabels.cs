@@ -1,0 +1,11 @@
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    /// <summary>The labels the add and edit views of a day type overtime share (each declares them itself).</summary>
+    public interface ICalendarDayTypeOvertimeLabels
+    {
+        string LabelAttendanceType { set; }
+        string LabelOvertimeCountType { set; }
+        string LabelFrom { set; }
+        string LabelTo { set; }
+    }
+}

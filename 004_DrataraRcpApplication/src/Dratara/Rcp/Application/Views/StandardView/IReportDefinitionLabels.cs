@@ -1,0 +1,14 @@
+namespace Dratara.Rcp.Application.Views.StandardView
+{
+    /// <summary>The labels the add and details views of a report definition share (each declares them itself).</summary>
+    public interface IReportDefinitionLabels
+    {
+        string LabelName { set; }
+        string LabelDescription { set; }
+        string LabelDateStartOfPeriod { set; }
+        string LabelDateEndOfPeriod { set; }
+        string LabelGroupReportHeader { set; }
+        string LabelEmployeeReportHeader { set; }
+        string GroupHeadersText { set; }
+    }
+}
