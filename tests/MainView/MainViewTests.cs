@@ -255,6 +255,7 @@ namespace Dratara.Tests.MainView
                 Assert.Equal(new[] { "Employees", "Options" }, All(View<StartPageTileView>(f)).OfType<SimpleButton>().Select(t => t.Text));
                 var operators = Item(main, "btnOperators");
                 Assert.False(operators.Enabled);
+                Assert.False(Item(main, "barButtonCreateDatabaseBackup").Enabled);
                 Assert.Equal(BarItemVisibility.Always, operators.Visibility);
                 ((BarCheckItem)Item(main, "chkHideUnsupportedOptions")).Checked = true;
                 ((IMainViewEvents)((IMainView)main).EventsHandler).OnUnsupportedOptionsVisibleStyleChanged();

@@ -203,7 +203,7 @@ namespace Dratara.Tests.Operators
                 f.Loader.Answers.Enqueue(v => { Select(v, 0); AppFixture.Ok(v); });
                 ((IAssignedListViewEvents)roleList.EventsHandler).OnAssignCommand();
                 var groupList = operators.GetChildView(typeof(IOperatorGroupAssignedListView));
-                f.Loader.Answers.Enqueue(v => { Select(v, 0, 1); AppFixture.Ok(v); });
+                f.Loader.Answers.Enqueue(v => { Assert.Contains("Name", All(v).OfType<DataGridView>().First().Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)); Select(v, 0, 1); AppFixture.Ok(v); });
                 ((IAssignedListViewEvents)groupList.EventsHandler).OnAssignCommand();
                 Assert.Equal(new[] { "Clerks" }, ((IEnumerable<Role>)Rows(roleList)).Select(r => r.Name));
                 Assert.Equal(new[] { "Office", "Plant" }, ((IEnumerable<Group>)Rows(groupList)).Select(g => g.Name));

@@ -74,6 +74,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         protected abstract void InitGridColumns();
 
+        protected override void InitControls()
+        {
+            if (gridView.Columns.Count == 1)
+                InitGridColumns();
+        }
+
         protected void EnableMultiSelect(bool enable)
         {
             gridView.OptionsSelection.MultiSelect = enable;

@@ -48,6 +48,9 @@ namespace Dratara.Rcp.Application.Presenters.MainView
                 CommandTargetBindings.AddBinding(command, (s, e) => { Execute(code); e.Handled = true; }, (s, e) => { e.CommandState = GetState(code); e.Handled = true; });
                 CommandSourceAdapter.AddBinding(command);
             }
+            var dump = services.GetService<ICommandManager>().GetCommand((int)RcpCommands.ShowDatabaseDumpCommand);
+            CommandTargetBindings.AddBinding(dump, (s, e) => { OnDatabaseDumpCommand(); e.Handled = true; }, (s, e) => { e.CommandState = GetState((int)RcpCommands.ShowDatabaseDumpCommand); e.Handled = true; });
+            CommandSourceAdapter.AddBinding(dump);
             SetStartingState(new MainViewUnloadedState(this));
             StartStateMachine();
         }
