@@ -99,7 +99,11 @@ namespace Dratara.Tests.Join
                 ModalAnswers.Click(monitor, "Get results");
                 JoinedProgram.DoEvents();
 
-                Assert.Equal(1, ModalAnswers.All(monitor).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Count(r => r.Displayed));
+                var grid = ModalAnswers.All(monitor).OfType<DataGridView>().Single();
+                Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(r => r.Displayed));
+                // No event in the observed hours: no date or time shown, still counted absent.
+                Assert.Equal(new object[] { "", "" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Where(c => c.OwningColumn.HeaderText == "Date" || c.OwningColumn.HeaderText == "Time").Select(c => c.FormattedValue));
+                Assert.Equal("1", monitor.EmployeeAbsenteeCount);
             }
         }
     }

@@ -177,7 +177,9 @@ namespace DevExpress.XtraLayout
                 label.AutoSize = false;
                 label.Visible = visible;
                 if (ci.AppearanceItemCaption.Options.UseFont && ci.AppearanceItemCaption.Font != null) label.Font = ci.AppearanceItemCaption.Font;
-                if (ci.TextLocation == DevExpress.Utils.Locations.Top)
+                int tw = ci.TextSize.Width > 0 ? ci.TextSize.Width : label.PreferredWidth;
+                // An item too narrow for its caption beside its control shows the caption above the control, as its control's design bounds do.
+                if (ci.TextLocation == DevExpress.Utils.Locations.Top || tw + ci.TextToControlDistance >= inner.Width)
                 {
                     int th = Math.Max(ci.TextSize.Height, label.PreferredHeight);
                     label.Bounds = new Rectangle(inner.X, inner.Y, inner.Width, th);
@@ -185,7 +187,6 @@ namespace DevExpress.XtraLayout
                 }
                 else
                 {
-                    int tw = ci.TextSize.Width > 0 ? ci.TextSize.Width : label.PreferredWidth;
                     label.TextAlign = ContentAlignment.MiddleLeft;
                     label.Bounds = new Rectangle(inner.X, inner.Y, tw, Math.Min(inner.Height, Math.Max(20, ci.TextSize.Height)));
                     int dist = tw + ci.TextToControlDistance;

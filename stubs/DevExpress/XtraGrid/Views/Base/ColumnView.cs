@@ -65,6 +65,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (column.ColumnEdit != null) return column.ColumnEdit.GetDisplayText(column.DisplayFormat.FormatType != Utils.FormatType.None ? column.DisplayFormat : null, value);
             if (value is bool b) return b ? "✓" : "";
+            if (value is DateTime t && t == DateTime.MinValue) return "";
             return column.DisplayFormat.GetDisplayText(value);
         }
         internal static object GetValue(object row, string field)
