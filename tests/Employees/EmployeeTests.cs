@@ -599,5 +599,20 @@ namespace Dratara.Tests.Employees
                 Assert.Equal(new System.DateTime(2024, 7, 3), absences.SelectedRowFromHistoryListOfDays.WorkDayDate);
             }
         }
+
+        [Fact]
+        public void TheWorkHistoryTabNamesItsColumnsForTheUser()
+        {
+            using (var p = new Dratara.Tests.Join.JoinedProgram())
+            {
+                p.Services.GetService<EmployeeDataService>().Add(new Employee { RcpID = "1", LastName = "Nowak" });
+                p.Click("btnEmployees");
+                var screen = p.Document<EmployeeMasterDetailsView>();
+                screen.SetTabAsActive(2);
+                Dratara.Tests.Join.JoinedProgram.DoEvents();
+
+                Assert.Equal("Date", Grid((Control)screen.CurrentTabDetailsView).Columns["WorkDateStr"].Caption);
+            }
+        }
     }
 }

@@ -88,6 +88,7 @@ namespace Dratara.Rcp.Application.Presenters.MainView
         {
             View.StatusBarLabelServerText = "Server";
             View.StatusBarLabelDatabaseText = "Database";
+            View.StatusBarLabelExternalDatabaseText = "VISO database";
             View.StatusBarLabelOperatorText = "Operator";
             View.StatusBarLabelLicensingServiceStatus = "Licensing server";
             View.LabelLogoutOnWorkstationInactivityText = "Logout on inactivity";

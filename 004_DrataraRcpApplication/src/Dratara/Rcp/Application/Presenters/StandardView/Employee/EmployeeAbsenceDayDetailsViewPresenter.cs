@@ -39,6 +39,32 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new EmployeeAbsenceDayDetailsViewPresenter(services, viewUID);
 
+        public override void LocalizeView()
+        {
+            View.GroupCalendarText = "Calendar";
+            View.GridColumnWorkDateStr = View.WorkHistoryDaysListGridColumnWorkDateStr = View.WorkHistoryAttTypeSumsGridColumnWorkDateStr = View.WorkHistoryDiscrepanciesGridColumnWorkDateStr = "Date";
+            View.WorkHistoryDaysListGridColumnWorkDayName = View.WorkHistoryAttTypeSumsGridColumnWorkDayName = View.WorkHistoryDiscrepanciesGridColumnWorkDayName = "Day";
+            View.WorkHistoryDaysListGridColumnCalculatedTime = View.WorkHistoryAttTypeSumsGridColumnCalculatedTime = View.WorkHistoryDiscrepanciesGridColumnCalculatedTime = "Calculated time";
+            View.WorkHistoryDaysListGridColumnComment = View.GridColumnComment = "Comment";
+            View.WorkHistoryAttTypeSumsGridColumnTotalTime = View.WorkHistoryDiscrepanciesGridColumnTotalTime = View.GridColumnTotalTime = "Total time";
+            View.WorkHistoryAttTypeSumsGridColumnnightHours = "Night hours";
+            View.WorkHistoryAttTypeSumsGridColumnSundayAndHolidays = "Sundays and holidays";
+            View.WorkHistoryAttTypeSumsGridColumnOvertime = "Overtime";
+            View.GridColumnColorCode = "Status";
+            View.GridColumnCalculatedTime = "Calculated time";
+            View.GridColumnAttendanceTypeName = "Attendance type";
+            View.GridColumnEventName = "Event";
+            View.GridColumnAttendanceTerminalName = "Terminal";
+            View.GridColumnAddedFlag = "Added";
+            View.GridColumnColorCaption = "Color";
+            View.GridColumnCodeCaption = "Code";
+            View.GridColumnAttendanceTypeCaption = "Attendance type";
+            View.GridColumnTotalTimeCaption = "Total time";
+            View.GridColumnCalculatedWorktimeCaption = "Calculated time";
+            View.GridColumnSundaysCaption = "Sundays and holidays";
+            View.GridColumnNightHoursCaption = "Night hours";
+        }
+
         private DateTime From => View.SetDateTimeRange ? View.DateTimeRangeFrom.Date : new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
 
         private DateTime To => View.SetDateTimeRange ? View.DateTimeRangeTo.Date : From.AddMonths(1).AddDays(-1);
