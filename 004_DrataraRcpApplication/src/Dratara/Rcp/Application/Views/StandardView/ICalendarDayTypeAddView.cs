@@ -64,12 +64,6 @@ namespace Dratara.Rcp.Application.Views.StandardView
         int CountEndEvery { get; }
         int? OvertimeCalcType { get; }
         int AllowDepartureBeforeEndLimit { get; }
-        string LabelName { set; }
-        string LabelCode { set; }
-        string LabelColor { set; }
-        string LabelDescription { set; }
-        string LabelType { set; }
-        string LabelWorkTimeType { set; }
         string LabelWorkTimeFrom { set; }
         string LabelWorkTimeTo { set; }
         string LabelDayDefFrom { set; }
@@ -78,27 +72,13 @@ namespace Dratara.Rcp.Application.Views.StandardView
         string LabelToleranceNextDay { set; }
         string LabelTolerancePresentDay { set; }
         string LabelToleranceNotSet { set; }
-        string LabelSunAndHolidayBeginHour { set; }
         string LabelWorkTimeDailyHoursLimit { set; }
         string LabelWorkTimeShiftNumbers { set; }
         string LabelWorkTimeFirstShiftStartTime { set; }
-        string LabelIncludeEarlyStay { set; }
-        string LabelIncludeLateStay { set; }
-        string LabelMarkAsLateArrival { set; }
-        string LabelMarkAsEarlyDeparture { set; }
-        string LabelNightHoursRange { set; }
         string LabelStartWorkRounding { set; }
-        string LabelCountStartEvery { set; }
-        string LabelAllowArrivalAfterStartLimit { set; }
         string LabelEndWorkRounding { set; }
-        string LabelCountEndEvery { set; }
-        string LabelAllowDepartureBeforeEndLimit { set; }
         string FixedOvertimesNullValueText { set; }
         string ClearButtonTex { set; }
         string GroupGeneralText { set; }
-        string TabWorkTimeSettingsText { set; }
-        string TabAdvancedSettingsText { set; }
-        string TabRoundingSettingsText { set; }
-        string LabelTypeOfOvertimeCalculation { set; }
     }
 }

@@ -30,12 +30,6 @@ namespace Dratara.Rcp.Application.Views.StandardView
         void ShowTabAdvancedSettings();
         void ShowTabRounding();
         void SetWorkTimeTypeAs(byte workTimetype);
-        string LabelName { set; }
-        string LabelCode { set; }
-        string LabelColor { set; }
-        string LabelDescription { set; }
-        string LabelType { set; }
-        string LabelWorkTimeType { set; }
         string LabelWorkTimeFrom { set; }
         string LabelTolerancePreviewDay { set; }
         string LabelToleranceNextDay { set; }
@@ -45,26 +39,12 @@ namespace Dratara.Rcp.Application.Views.StandardView
         string LabelWorkTimeDailyHoursLimit { set; }
         string LabelWorkTimeShiftNumbers { set; }
         string LabelWorkTimeFirstShiftStartTime { set; }
-        string LabelIncludeEarlyStay { set; }
-        string LabelIncludeLateStay { set; }
-        string LabelMarkAsLateArrival { set; }
-        string LabelMarkAsEarlyDeparture { set; }
         string FixedOvertimesNullValueText { set; }
         string ClearButtonTex { set; }
-        string LabelNightHoursRange { set; }
         string LabelStartWorkRounding { set; }
-        string LabelCountStartEvery { set; }
-        string LabelAllowArrivalAfterStartLimit { set; }
         string LabelEndWorkRounding { set; }
-        string LabelCountEndEvery { set; }
-        string LabelAllowDepartureBeforeEndLimit { set; }
         string GroupGeneralText { set; }
-        string TabWorkTimeSettingsText { set; }
-        string TabAdvancedSettingsText { set; }
-        string TabRoundingSettingsText { set; }
         string LabelDayDefFrom { set; }
         string LabelDayDefTo { set; }
-        string LabelSunAndHolidayBeginHour { set; }
-        string LabelTypeOfOvertimeCalculation { set; }
     }
 }

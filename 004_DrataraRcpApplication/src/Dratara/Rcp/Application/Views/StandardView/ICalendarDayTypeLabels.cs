@@ -1,6 +1,6 @@
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    /// <summary>The labels the details, add, edit and copy views of a calendar day type share (each declares them itself).</summary>
+    /// <summary>The labels the details, add, edit and copy views of a calendar day type share.</summary>
     public interface ICalendarDayTypeLabels
     {
         string LabelName { set; }

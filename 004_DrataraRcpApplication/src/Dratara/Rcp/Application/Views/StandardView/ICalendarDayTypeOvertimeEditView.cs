@@ -15,10 +15,6 @@ namespace Dratara.Rcp.Application.Views.StandardView
         byte OvertimeCountType { get; }
         TimeValue From { get; }
         TimeValue To { get; }
-        string LabelAttendanceType { set; }
-        string LabelOvertimeCountType { set; }
-        string LabelFrom { set; }
-        string LabelTo { set; }
         string ComboBoxAttendanceTypeNullText { set; }
     }
 }

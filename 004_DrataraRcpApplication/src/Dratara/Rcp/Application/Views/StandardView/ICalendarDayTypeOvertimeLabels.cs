@@ -1,6 +1,6 @@
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    /// <summary>The labels the add and edit views of a day type overtime share (each declares them itself).</summary>
+    /// <summary>The labels the add and edit views of a day type overtime share.</summary>
     public interface ICalendarDayTypeOvertimeLabels
     {
         string LabelAttendanceType { set; }

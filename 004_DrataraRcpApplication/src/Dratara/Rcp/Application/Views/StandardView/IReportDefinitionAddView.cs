@@ -18,18 +18,11 @@ namespace Dratara.Rcp.Application.Views.StandardView
         string Description { get; }
         string GroupReportHeader { get; }
         string EmployeeReportHeader { get; }
-        string LabelName { set; }
-        string LabelDescription { set; }
-        string LabelDateStartOfPeriod { set; }
-        string LabelDateEndOfPeriod { set; }
         string LabelModificationInfo { set; }
         string LabelReportInfo { set; }
         string LabelReportGeneratedBy { set; }
         string LabelReportGeneratedDate { set; }
-        string LabelGroupReportHeader { set; }
-        string LabelEmployeeReportHeader { set; }
         string GroupGeneralText { set; }
-        string GroupHeadersText { set; }
         string LabelGroupTimeRange { set; }
         string LabelDateRangeMonth { set; }
         string LabelDateRangePeriod { set; }

@@ -8,21 +8,14 @@ namespace Dratara.Rcp.Application.Views.StandardView
     public interface IReportDefinitionDetailsView : IDetailsView, IReportDefinitionLabels
     {
         void FillControls(ReportDefinition reportDefinition, List<Operator> operators);
-        string LabelName { set; }
-        string LabelDescription { set; }
         string LabelGroupTimeRange { set; }
         string LabelDateRangeMonth { set; }
         string LabelDateRangePeriod { set; }
-        string LabelDateStartOfPeriod { set; }
-        string LabelDateEndOfPeriod { set; }
         string LabelModificationInfo { set; }
         string LabelReportInfo { set; }
         string LabelReportGeneratedBy { set; }
         string LabelReportGeneratedDate { set; }
-        string LabelGroupReportHeader { set; }
-        string LabelEmployeeReportHeader { set; }
         string LabelIsGenerated { set; }
         string GroupGeneralText { set; }
-        string GroupHeadersText { set; }
     }
 }

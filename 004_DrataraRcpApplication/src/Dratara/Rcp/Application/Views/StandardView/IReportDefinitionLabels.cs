@@ -1,6 +1,6 @@
 namespace Dratara.Rcp.Application.Views.StandardView
 {
-    /// <summary>The labels the add and details views of a report definition share (each declares them itself).</summary>
+    /// <summary>The labels the add and details views of a report definition share.</summary>
     public interface IReportDefinitionLabels
     {
         string LabelName { set; }
