@@ -169,6 +169,36 @@ namespace Dratara.Tests.Join
         }
 
         [Fact]
+        public void TheEmployeesScreenGoesIdleAfterEachAddAsItsListGrows()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Click("btnEmployees");
+                var list = (ListView)p.Document<EmployeeMasterDetailsView>().ListView;
+                var test = System.Threading.Thread.CurrentThread;
+                for (var i = 1; i <= 6; i++)
+                {
+                    p.Expect(v => { Text(v, "txtRcpID", i); Text(v, "txtFirstName", "Anna"); Text(v, "txtLastName", "Nowak" + i); AppFixture.Ok(v); });
+                    // A screen that never goes idle keeps DoEvents from returning: a watchdog aborts it so the test fails instead of hanging.
+                    using (new System.Threading.Timer(_ => test.Abort(), null, 30000, System.Threading.Timeout.Infinite))
+                    {
+                        try
+                        {
+                            list.OnAddCommand();
+                            JoinedProgram.DoEvents();
+                        }
+                        catch (System.Threading.ThreadAbortException)
+                        {
+                            System.Threading.Thread.ResetAbort();
+                            Assert.Fail("The Employees screen did not go idle after adding employee " + i + ".");
+                        }
+                    }
+                }
+                Assert.Equal(6, Grid(list).RowCount);
+            }
+        }
+
+        [Fact]
         public void FindFactorShowsTheCardsOwnerFocusedOnTheEmployeesScreen()
         {
             using (var p = new JoinedProgram())

@@ -262,6 +262,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     dgv.Columns.Add(dc);
                 }
                 dgv.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                // Columns that fill the grid show no horizontal scroll bar, as in DevExpress (Mono's rounded fill widths could toggle both bars without end).
+                dgv.ScrollBars = OptionsView.ColumnAutoWidth ? ScrollBars.Vertical : ScrollBars.Both;
             }
             finally { syncing = false; }
         }
