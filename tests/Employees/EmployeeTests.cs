@@ -614,5 +614,33 @@ namespace Dratara.Tests.Employees
                 Assert.Equal("Date", Grid((Control)screen.CurrentTabDetailsView).Columns["WorkDateStr"].Caption);
             }
         }
+
+        [Fact]
+        public void TheWorkHistoryListOfDaysShowsTheNameOfAnAbsenceDaysType()
+        {
+            using (var p = new Dratara.Tests.Join.JoinedProgram())
+            {
+                var type = new CalendarDayType { Code = "D", Name = "Day", WorkTime = new Dratara.Rcp.Domain.WorkTime { Type = 1 } };
+                new DataService<CalendarDayType>(p.Database).Add(type);
+                var calendar = new Calendar { Name = "Standard", Year = 2024 };
+                new DataService<Calendar>(p.Database).Add(calendar);
+                new DataService<CalendarDay>(p.Database).Add(new CalendarDay { CalendarID = calendar.ID, CalendarDayTypeID = type.ID, Date = new System.DateTime(2024, 7, 1) });
+                var holiday = new AbsenceType { Code = "UW", Name = "Holiday", Color = 1 };
+                new DataService<AbsenceType>(p.Database).Add(holiday);
+                var employee = new Employee { RcpID = "1", LastName = "Nowak", CalendarID = calendar.ID };
+                p.Services.GetService<EmployeeDataService>().Add(employee);
+                new DataService<EmployeeAbsenceDay>(p.Database).Add(new EmployeeAbsenceDay { EmployeeID = employee.ID, AbsenceTypeID = holiday.ID, Date = new System.DateTime(2024, 7, 1) });
+                p.Click("btnEmployees");
+                var screen = p.Document<EmployeeMasterDetailsView>();
+                screen.SetTabAsActive(2);
+                screen.SetDateRange(new System.DateTime(2024, 7, 1), new System.DateTime(2024, 7, 1));
+                ((EmployeeAbsenceDayDetailsView)screen.CurrentTabDetailsView).OnChangeDateRangeCommand();
+                Dratara.Tests.Join.JoinedProgram.DoEvents();
+
+                var days = All(All((Control)screen.CurrentTabDetailsView).OfType<Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.DaysList.WorkHistoryDaysListControl>().Single()).OfType<DataGridView>().Single();
+                // Date, Day and Absence columns.
+                Assert.Equal(new object[] { "2024-07-01", "Holiday", "Holiday" }, days.Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.FormattedValue));
+            }
+        }
     }
 }

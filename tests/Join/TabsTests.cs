@@ -6,6 +6,7 @@ using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Infrastructure.Data;
 using Dratara.Rcp.Presentation.WindowsForms.Views;
 using Dratara.Rcp.Presentation.WindowsForms.Views.Standard;
+using Dratara.Rcp.Presentation.WindowsForms.Views.Standard.CompleteCheckerOfEventLog;
 using Dratara.Rcp.Presentation.WindowsForms.Views.StartPage;
 using Dratara.Tests.Support;
 using Xunit;
@@ -39,6 +40,20 @@ namespace Dratara.Tests.Join
                 p.Click("barAttendanceMonitor");
 
                 Assert.IsType<AttendanceMonitorView>(p.Main.CurrentDocumentView);
+            }
+        }
+
+        [Fact]
+        public void ASecondCompleteDataCheckClickBringsItsOneTabForward()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Click("barButtonItemCompleteDataCheckOfEventLog");
+                p.Click("btnGroups");
+                p.Click("barButtonItemCompleteDataCheckOfEventLog");
+
+                Assert.Single(p.Main.MdiChildren.SelectMany(ModalAnswers.All).OfType<CompleteCheckerOfEventLogView>());
+                Assert.IsType<CompleteCheckerOfEventLogView>(p.Main.CurrentDocumentView);
             }
         }
 

@@ -4,7 +4,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.WorkHistoryAttend
     {
         public WorkHistoryDaysListControl()
         {
-            AddColumns("WorkDateStr", "WorkDayName", "AbsenceType", "NormTime", "FirstEntry", "LastExit", "CalculatedTime",
+            AddColumns("WorkDateStr", "WorkDayName", "AbsenceTypeName", "NormTime", "FirstEntry", "LastExit", "CalculatedTime",
                 "LateArrival", "EarlyDeparture", "Overtime", "NightHours", "SundaysAndHolidays", "Comment");
         }
 

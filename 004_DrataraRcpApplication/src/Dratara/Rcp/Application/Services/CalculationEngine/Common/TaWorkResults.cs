@@ -39,6 +39,7 @@ namespace Dratara.Rcp.Application.Services.CalculationEngine.Common
         public class TaDaysListItem : TaDayItem
         {
             public AbsenceType AbsenceType { get; set; }
+            public string AbsenceTypeName => AbsenceType?.Name;
             public TimeSpan NormTime { get; set; }
             public DateTime? FirstEntry { get; set; }
             public DateTime? LastExit { get; set; }

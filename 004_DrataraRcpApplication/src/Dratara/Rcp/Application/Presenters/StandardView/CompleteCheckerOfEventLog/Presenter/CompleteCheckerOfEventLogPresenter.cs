@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Presenters.StandardView;
 using Dratara.Rcp.Application.Services.CalculationEngine;
 using Dratara.Rcp.Application.Services.CalculationEngine.Common;
 using Dratara.Rcp.Application.Views.StandardView.CompleteCheckerOfEventLog;
@@ -12,19 +11,15 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Rcp.Application.Presenters.StandardView.CompleteCheckerOfEventLog.Presenter
 {
     /// <summary>Finds, over a date range, each employee's days whose events lack an entry or an exit.</summary>
-    public class CompleteCheckerOfEventLogPresenter : ViewPresenter<ICompleteCheckerOfEventLogView>, ICompleteCheckerOfEventLogPresenter, ICompleteCheckerOfEventLogViewEvents
+    public class CompleteCheckerOfEventLogPresenter : DocumentViewPresenter<ICompleteCheckerOfEventLogView>, ICompleteCheckerOfEventLogPresenter, ICompleteCheckerOfEventLogViewEvents
     {
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new CompleteCheckerOfEventLogPresenter(services, viewUID);
 
         protected CompleteCheckerOfEventLogPresenter(IServiceProvider services, string viewUID) : base(services, viewUID)
         {
-            SetStartingState(new SimpleDialogViewState(this, this));
-            StartStateMachine();
         }
 
         private ICompleteCheckerOfEventLogView CheckerView => (ICompleteCheckerOfEventLogView)View;
-
-        public override GetDataFromDatasourceResult GetDataFromDatasource() => GetDataFromDatasourceResult.Ok;
 
         public override void FillView()
         {
