@@ -33,7 +33,7 @@ namespace Dratara.Tests.Data
         {
             Schema.Upgrade(_db);
             Assert.Equal(Schema.CurrentVersion, Schema.GetVersion(_db));
-            Assert.Equal(1, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM [SchemaVersion]")));
+            Assert.Equal(Schema.CurrentVersion, Convert.ToInt32(_db.Scalar("SELECT COUNT(*) FROM [SchemaVersion]")));
         }
 
         [Fact]

@@ -241,6 +241,24 @@ namespace Dratara.Tests.Join
         }
 
         [Fact]
+        public void ANewDatabaseListsTheTwoOvertimeTypesAndADayTypeOvertimeIsSavedWithOne()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var screen = AddThrough(p, "btnCalendarDayTypes", v => { Text(v, "txtCode", "F"); Text(v, "txtName", "Full day"); });
+                p.Click("btnOvertimeTypes");
+                var overtimeTypes = Grid(p.Document<OvertimeTypeListView>());
+                Assert.Equal(new[] { "Overtime 50%", "Overtime 100%" }, Enumerable.Range(0, overtimeTypes.RowCount).Select(i => overtimeTypes.GetRowCellValue(i, "Name")));
+
+                p.Expect(v => { ModalAnswers.All(v).OfType<TimeEdit>().First(e => e.Name == "timeEditFrom").EditValue = DateTime.MinValue.AddHours(16); ModalAnswers.All(v).OfType<TimeEdit>().First(e => e.Name == "timeEditTo").EditValue = DateTime.MinValue.AddHours(18); Text(v, "lueAttendanceTypes", "100 - Overtime 100%"); AppFixture.Ok(v); });
+                ((IListViewEvents)((IView)screen.GetChildView(typeof(Dratara.Rcp.Application.Views.StandardView.ICalendarDayTypeOvertimeListView))).EventsHandler).OnAddCommand();
+
+                var overtime = new DataService<CalendarDayTypeOvertime>(p.Database).GetAll().Single();
+                Assert.Equal("100", new DataService<OvertimeType>(p.Database).Get(overtime.AttendanceTypeID.Value).Code);
+            }
+        }
+
+        [Fact]
         public void EventsCommandOpensTheEventLogWhereAnAddedEventIsStoredAndShown()
         {
             using (var p = new JoinedProgram())
@@ -289,6 +307,32 @@ namespace Dratara.Tests.Join
                 var screen = AddThrough(p, "btnReportDefinition", v => Text(v, "txtName", "March"));
                 Assert.Equal("March", new DataService<ReportDefinition>(p.Database).GetAll().Single().Name);
                 Assert.Equal("March", Focused(screen, "Name"));
+            }
+        }
+
+        [Fact]
+        public void ReportOnTheReportDefinitionsAndLeaveEntitlementsListsShowsThePrintPreviewOfTheirRows()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var screen = AddThrough(p, "btnReportDefinition", v => Text(v, "txtName", "March"));
+                string preview = null;
+                p.Expect(v => { preview = ModalAnswers.All(v).OfType<TextBox>().Single().Text; ((Form)v).Close(); });
+                ModalAnswers.All((Control)screen.ListView).OfType<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>().Single().btnReport.PerformClick();
+                Assert.Contains("March", preview);
+
+                var nowak = new Employee { RcpID = "1", LastName = "Nowak" };
+                p.Services.GetService<EmployeeDataService>().Add(nowak);
+                var leave = new AbsenceType { Code = "UW", Name = "Annual leave" };
+                new DataService<AbsenceType>(p.Database).Add(leave);
+                new DataService<EmployeeLeave>(p.Database).Add(new EmployeeLeave { EmployeeID = nowak.ID, AbsenceTypeID = leave.ID, Year = DateTime.Today.Year, DayCount = 26 });
+                p.Click("btnEmployees");
+                var tabs = ModalAnswers.All(p.Document<EmployeeMasterDetailsView>()).OfType<TabControl>().Single(t => t.TabPages[0].Text == "Details");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == "Leave entitlements");
+                JoinedProgram.DoEvents();
+                p.Expect(v => { preview = ModalAnswers.All(v).OfType<TextBox>().Single().Text; ((Form)v).Close(); });
+                ModalAnswers.All(p.Document<EmployeeLeaveListView>()).OfType<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>().Single().btnReport.PerformClick();
+                Assert.Contains("Annual leave", preview);
             }
         }
     

@@ -204,8 +204,7 @@ namespace Dratara.Tests.Types
                 events.Add(new EventType { Code = "IN", Name = "Entry" });
                 var exit = new EventType { Code = "OUT", Name = "Exit" };
                 events.Add(exit);
-                var overtime = new OvertimeType { Code = "50", Name = "Overtime 50%" };
-                new DataService<OvertimeType>(f.Database).Add(overtime);
+                var overtime = new DataService<OvertimeType>(f.Database).GetAll().First();
                 var screen = Open<IOvertimeTypeMasterDetailsViewPresenter>(f);
                 Select(screen.ListView, 0);
                 f.Loader.Answers.Enqueue(dialog =>

@@ -328,7 +328,10 @@ CREATE TABLE [EmailAccountConfig] (
 CREATE TABLE [SchemaVersion] (
     [ID] INT IDENTITY(1,1) PRIMARY KEY,
     [Version] INT NOT NULL
-);"
+);",
+            @"
+INSERT INTO [OvertimeType] ([Version], [Code], [Name], [Color], [IncludeIntoWorkingHours]) VALUES (@p7, @p8, @p9, @p10, @p11);
+INSERT INTO [OvertimeType] ([Version], [Code], [Name], [Color], [IncludeIntoWorkingHours]) VALUES (@p12, @p13, @p14, @p15, @p16);"
         };
 
         public static int CurrentVersion => Migrations.Length;
@@ -351,6 +354,9 @@ CREATE TABLE [SchemaVersion] (
         /// <summary>The operator a new database holds: login admin, first password admin.</summary>
         private static readonly object[] Administrator = { 1, "admin", "Administrator", true, 0, "PBKDF2$10000$AQIDBAUGBwgJCgsMDQ4PEA==$I6bxoKcqrDo14GArHWiH2Ee7JPuczTPzF5QyAvgc/Qc=" };
 
+        /// <summary>The overtime types a database holds from version 2: the two overtime rates of the Polish Labour Code.</summary>
+        private static readonly object[] OvertimeTypes = { 1, "50", "Overtime 50%", 0, false, 1, "100", "Overtime 100%", 0, false };
+
         /// <summary>Creates the schema or brings it up to the current version.</summary>
         public static void Upgrade(Database db)
         {
@@ -361,7 +367,7 @@ CREATE TABLE [SchemaVersion] (
                 {
                     foreach (var sql in statements.Concat(new[] { "INSERT INTO [SchemaVersion] ([Version]) VALUES (@p0)" }))
                     {
-                        using (var command = db.Command(connection, sql, new object[] { version }.Concat(Administrator).ToArray()))
+                        using (var command = db.Command(connection, sql, new object[] { version }.Concat(Administrator).Concat(OvertimeTypes).ToArray()))
                         {
                             command.Transaction = transaction;
                             command.ExecuteNonQuery();

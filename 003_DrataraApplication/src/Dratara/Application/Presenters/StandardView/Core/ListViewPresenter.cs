@@ -134,7 +134,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
         public void OnRefreshCommand() => CurrentState.OnRefreshCommand();
 
-        public void OnReportCommand() => CurrentState.OnReportCommand();
+        public virtual void OnReportCommand() => CurrentState.OnReportCommand();
 
         public virtual void OnTestCommand()
         {

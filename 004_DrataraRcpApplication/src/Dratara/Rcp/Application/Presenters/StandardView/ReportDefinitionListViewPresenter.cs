@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using DevExpress.XtraPrinting;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Domain.Security.Entities;
@@ -39,6 +40,8 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         protected override IAddViewPresenter CreateAddViewPresenter() => Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IReportDefinitionAddViewPresenter>();
 
         protected override IEditViewPresenter CreateEditViewPresenter() => Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IReportDefinitionEditViewPresenter>();
+
+        public override void OnReportCommand() => new PrintableComponentLink { Component = View.ReportGridControl }.ShowRibbonPreviewDialog(null);
 
         public void OnRegenerateReportCommand()
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using DevExpress.XtraPrinting;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Rcp.Application.Views.StandardView;
@@ -103,6 +104,8 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter() => Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeLeaveEditViewPresenter>();
+
+        public override void OnReportCommand() => new PrintableComponentLink { Component = View.GetReportView() }.ShowRibbonPreviewDialog(null);
 
         public void OnSelectedYearChanged()
         {
