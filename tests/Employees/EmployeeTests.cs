@@ -614,5 +614,31 @@ namespace Dratara.Tests.Employees
                 Assert.Equal("Date", Grid((Control)screen.CurrentTabDetailsView).Columns["WorkDateStr"].Caption);
             }
         }
+
+        [Fact]
+        public void TheLeaveEntitlementsToolbarShowsItsVisibleItemsOneAfterAnotherInLinkOrder()
+        {
+            using (var p = new Dratara.Tests.Join.JoinedProgram())
+            {
+                p.Services.GetService<EmployeeDataService>().Add(new Employee { RcpID = "1", LastName = "Nowak" });
+                p.Click("btnEmployees");
+                var screen = p.Document<EmployeeMasterDetailsView>();
+                screen.SetTabAsActive(3);
+                Dratara.Tests.Join.JoinedProgram.DoEvents();
+                var leaves = (Control)screen.CurrentTabDetailsView;
+                var shown = All(leaves).OfType<ToolStrip>().First().Items.Cast<ToolStripItem>().Where(i => i.Visible).ToList();
+                var links = All(leaves).OfType<Dratara.Presentation.WindowsForms.StandardView.Core.ListControlToolbar>().First().BarManager.Bars[0].ItemLinks;
+
+                Assert.Equal(links.Select(l => (object)l.Item).Where(item => shown.Any(i => i.Tag == item)), shown.Select(i => i.Tag));
+                Assert.All(shown.Skip(1).Zip(shown, (next, previous) => next.Bounds.Left >= previous.Bounds.Right), Assert.True);
+                var year = shown.OfType<ToolStripControlHost>().Single().Control;
+                using (var drawn = new System.Drawing.Bitmap(year.Width, year.Height))
+                {
+                    year.DrawToBitmap(drawn, new System.Drawing.Rectangle(System.Drawing.Point.Empty, year.Size));
+                    // Behind the Year editor only its own background: none of the other items' text drawn over again.
+                    Assert.Single(Enumerable.Range(0, drawn.Width * drawn.Height).Select(i => drawn.GetPixel(i % drawn.Width, i / drawn.Width)).Distinct());
+                }
+            }
+        }
     }
 }

@@ -166,5 +166,31 @@ namespace Dratara.Tests.Reports
                 Assert.StartsWith($"1;Nowak;Anna;2024-03-01;2024-03-31;{(int)sums.CalendarWorkingHours.TotalMinutes};{(int)sums.CalculatedWorkingHours.TotalMinutes};1;", lines.Single(l => l.StartsWith("1;")));
             }
         }
+
+        [Fact]
+        public void GeneratedIndividualAndGroupReportsNumberTheirRowsFromOne()
+        {
+            using (var p = new Dratara.Tests.Join.JoinedProgram())
+            {
+                var ids = new[] { "Nowak", "Kowalski" }.Select((name, i) => new Employee { RcpID = (i + 1).ToString(), LastName = name })
+                    .Select(employee => { p.Services.GetService<EmployeeDataService>().Add(employee); return employee.ID; }).ToArray();
+                p.Click("barButtonItemIndividualReports");
+                var individual = p.Document<ReportCenterIndividualReportView>();
+                individual.SetDefaultValues(false, March, March.AddDays(1), 0, ids);
+                individual.OnGenerateResultCommand();
+                p.Click("barButtonItemGroupReports");
+                var group = p.Document<ReportCenterGroupReportView>();
+                group.SetDefaultValues(false, March, EndOfMarch, 0, ids);
+                group.OnGenerateResultCommand();
+                Dratara.Tests.Join.JoinedProgram.DoEvents();
+
+                foreach (var grid in new[] { Field<GridControl>(individual, "gridControlReportDetails"), Field<GridControl>(group, "gridControl1") })
+                {
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                    Assert.True(view.RowCount >= 2);
+                    Assert.Equal(Enumerable.Range(1, view.RowCount).Cast<object>(), Enumerable.Range(0, view.RowCount).Select(row => view.GetRowCellValue(row, "lp")));
+                }
+            }
+        }
     }
 }

@@ -23,7 +23,7 @@ namespace DevExpress.XtraBars
             editor.Width = EditWidth;
             editor.EditValue = value;
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
-            var panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, BackColor = Color.Transparent, Margin = Padding.Empty };
+            var panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = Padding.Empty };
             panel.Controls.Add(new Label { AutoSize = true, Anchor = AnchorStyles.Left, Margin = new Padding(2, 6, 2, 0) });
             panel.Controls.Add(editor);
             return new ToolStripControlHost(panel) { AutoSize = true };

@@ -24,7 +24,7 @@ namespace DevExpress.XtraGrid
                 dataSource = value;
                 Hook(value);
                 if (mainView is ColumnView cv && cv.Columns.Count == 0) cv.PopulateColumns();
-                mainView?.OnDataSourceChanged();
+                mainView?.RefreshData();
             }
         }
         public string DataMember { get; set; }

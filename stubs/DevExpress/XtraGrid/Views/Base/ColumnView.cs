@@ -16,6 +16,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected List<int> Map = new List<int>();
         protected readonly HashSet<int> Selected = new HashSet<int>();
         int focused = InvalidRowHandle;
+        bool sorting;
         public ColumnView() { Columns = new GridColumnCollection(this); }
         public GridColumnCollection Columns { get; }
         public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
@@ -107,7 +108,15 @@ namespace DevExpress.XtraGrid.Views.Base
             if (updating > 0) return;
             BuildMap();
             Refresh();
-            EndSorting?.Invoke(this, EventArgs.Empty);
+            RaiseEndSorting();
+        }
+        // As the real View, data bound anew (DataSource set, RefreshData) is sorted again and so raises EndSorting; a handler that refreshes the data within it does not raise it again.
+        public override void RefreshData() { base.RefreshData(); if (updating == 0) RaiseEndSorting(); }
+        void RaiseEndSorting()
+        {
+            if (sorting) return;
+            sorting = true;
+            try { EndSorting?.Invoke(this, EventArgs.Empty); } finally { sorting = false; }
         }
         protected void BuildMap()
         {
