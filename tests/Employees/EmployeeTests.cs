@@ -354,7 +354,7 @@ namespace Dratara.Tests.Employees
                 focusEvent();
                 AnswerMessageBox("Yes");
                 absences.OnDeleteEventLogEntryCommand();
-                Assert.Empty(events.GetAll());
+                Assert.True(events.GetAll().Single().IsDeleted);
                 Assert.Empty(absences.EventLogEntryListView.EventLogListSource);
 
                 string preview = null;

@@ -108,7 +108,7 @@ namespace Dratara.Tests.Events
                 Focus(list, 0);
                 MessageBoxes.AnswerYes();
                 events.OnDeleteCommand();
-                Assert.Empty(new EventLogEntryDataService(f.Database).GetAll());
+                Assert.True(new EventLogEntryDataService(f.Database).GetAll().Single().IsDeleted);
                 Assert.Empty(list.EventLogListSource);
             }
         }

@@ -257,6 +257,36 @@ namespace Dratara.Tests.Join
         }
 
         [Fact]
+        public void DeletingAnEventOnTheEventsScreenMarksItDeletedAndUndeleteClearsTheMark()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var employee = new Employee { RcpID = "7", LastName = "Nowak" };
+                p.Services.GetService<EmployeeDataService>().Add(employee);
+                var entry = new EventType { Code = "IN", Name = "Entry" };
+                new DataService<EventType>(p.Database).Add(entry);
+                var terminal = new Terminal { Name = "Gate" };
+                new DataService<Terminal>(p.Database).Add(terminal);
+                var events = p.Services.GetService<EventLogEntryDataService>();
+                var read = new EventLogEntry { EmployeeID = employee.ID, EventTypeID = entry.ID, TerminalID = terminal.ID, LoggedOn = new DateTime(2026, 3, 2, 8, 0, 0) };
+                events.Add(read);
+                var list = (EventLogEntryListView)AddThrough(p, "btnEvents", v => { var add = (EventLogEntryAddView)v; add.LoggedOn = new DateTime(2026, 3, 2, 16, 0, 0); add.EmployeeID = employee.ID; add.EventTypeID = entry.ID; }).ListView;
+                Action<string> click = text => ModalAnswers.All(list).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == text).PerformClick();
+                foreach (var hour in new[] { 16, 8 })
+                {
+                    Grid(list).FocusedRowHandle = Enumerable.Range(0, Grid(list).RowCount).Single(i => ((EventLogEntry)Grid(list).GetRow(i)).LoggedOn.Hour == hour);
+                    p.Expect(box => ModalAnswers.Click(box, "Yes"));
+                    click("Delete");
+                }
+
+                Assert.True(events.Get(read.ID).IsDeleted);
+                Assert.Equal(new[] { read.ID }, list.EventLogListSource.Select(e => e.ID));
+                click("Undelete");
+                Assert.False(events.Get(read.ID).IsDeleted);
+            }
+        }
+
+        [Fact]
         public void TerminalsCommandOpensTheirScreenWhereATerminalOfAChosenTypeIsAdded()
         {
             using (var p = new JoinedProgram())

@@ -214,10 +214,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             painting++;
             try { CustomDrawCell(this, args); } finally { painting--; }
             if (args.Handled) { e.Handled = true; return; }
-            if (args.DisplayText == text || text == null) return;
+            // A cell drawn with its own text, font or colour (a deleted event struck out in grey) is drawn here.
+            if (text == null || args.DisplayText == text && Equals(a.Font, e.CellStyle.Font) && a.ForeColor == e.CellStyle.ForeColor) return;
             e.PaintBackground(e.CellBounds, true);
             bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
-            TextRenderer.DrawText(e.Graphics, args.DisplayText, a.Font ?? dgv.Font, e.CellBounds, sel ? e.CellStyle.SelectionForeColor : a.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            var font = a.Font ?? dgv.Font;
+            var color = sel ? e.CellStyle.SelectionForeColor : a.ForeColor;
+            TextRenderer.DrawText(e.Graphics, args.DisplayText, font, e.CellBounds, color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            // Mono's TextRenderer draws no strikeout: its line is drawn here.
+            if (font.Strikeout && args.DisplayText != "")
+                using (var pen = new Pen(color))
+                    e.Graphics.DrawLine(pen, e.CellBounds.Left + 2, e.CellBounds.Top + e.CellBounds.Height / 2, e.CellBounds.Left + Math.Min(TextRenderer.MeasureText(args.DisplayText, font).Width, e.CellBounds.Width - 2), e.CellBounds.Top + e.CellBounds.Height / 2);
             e.Handled = true;
         }
 

@@ -247,7 +247,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
             View.UpdateSelectedRow(_dialogEntity);
         }
 
-        public void RemoveSelectedRow()
+        public virtual void RemoveSelectedRow()
         {
             Items.Remove(SelectedEntity);
             View.RemoveSelectedRow();

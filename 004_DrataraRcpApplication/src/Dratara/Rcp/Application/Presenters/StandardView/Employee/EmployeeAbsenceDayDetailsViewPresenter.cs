@@ -7,6 +7,7 @@ using Dratara.Application.Commands;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Rcp.Application.Services.CalculationEngine;
 using Dratara.Rcp.Application.Services.CalculationEngine.Common;
@@ -93,11 +94,20 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             FillEvents();
         }
 
+        /// <summary>The event log tab's list sends its commands here.</summary>
+        protected override void SetView(IBaseView view)
+        {
+            base.SetView(view);
+            if (view != null)
+                View.EventLogEntryListView.EventsHandler = new EventLogListEvents(this);
+        }
+
         private EventLogEntryDataService Events => Services.GetService<EventLogEntryDataService>();
 
+        /// <summary>An event added by hand and deleted is not listed; one read from a terminal is, struck out.</summary>
         private void FillEvents()
         {
-            View.EventLogEntryListView.FillControls(Events.Find(new EventLogEntrySearchParameters { EmployeeID = Entity.ID, From = From, To = To.AddDays(1) }));
+            View.EventLogEntryListView.FillControls(Events.Find(new EventLogEntrySearchParameters { EmployeeID = Entity.ID, From = From, To = To.AddDays(1) }).Where(e => !(e.IsAdded && e.IsDeleted)).ToList());
             OnSelectedEventLogEntryChangedCommand();
         }
 
@@ -167,7 +177,15 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             var entry = SelectedEvent;
             if (entry == null || !View.EventLogEntryListView.ShowQueryMessage("Delete the selected event?"))
                 return;
-            new EntityDataSource<EventLogEntry>(Events).Delete(entry);
+            new EventLogEntryDataSource(Events).Delete(entry);
+            CurrentState.UpdateViewFromDatasource();
+        }
+
+        /// <summary>Clears the mark of the deleted events selected in the event log tab.</summary>
+        public void OnUndelEventLogCommand()
+        {
+            foreach (var entry in View.EventLogEntryListView.GetSelectedRows().Where(e => e != null && e.IsDeleted))
+                new EventLogEntryDataSource(Events).Undelete(entry);
             CurrentState.UpdateViewFromDatasource();
         }
 
@@ -177,6 +195,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
             var state = Entity != null && SelectedEventId > 0 ? CommandState.CanExecute : CommandState.CannotExecute;
             View.SetCommandState(commands.GetCommand((int)DetailsViewCommandCodes.UpdateEventLogEntry), state);
             View.SetCommandState(commands.GetCommand((int)DetailsViewCommandCodes.DeleteEventLogEntry), state);
+            View.EventLogEntryListView.SetCommandState(commands.GetCommand(EventLogEntryListViewPresenter.UndelEventLogCommandCode), EventLogEntryListViewPresenter.UndelEventLogCommandState(Services));
         }
 
         public void OnEventLogListSelectedCommand()
@@ -248,5 +267,33 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         }
 
         public void OnSaveSelectedDate() => View.SetLastSelectedDateRange(From, To, View.LastSelectedDateRange?.Type ?? EmployeeWorkHistoryDateRangeType.Month);
+
+        /// <summary>The event log tab's list commands: those of the employee's events above.</summary>
+        private class EventLogListEvents : IEventLogEntryListViewEvents
+        {
+            private readonly EmployeeAbsenceDayDetailsViewPresenter _presenter;
+
+            public EventLogListEvents(EmployeeAbsenceDayDetailsViewPresenter presenter)
+            {
+                _presenter = presenter;
+            }
+
+            public void OnAddCommand() => _presenter.OnAddEventLogEntryCommand();
+            public void OnEditCommand() => _presenter.OnUpdateEventLogEntryCommand();
+            public void OnDeleteCommand() => _presenter.OnDeleteEventLogEntryCommand();
+            public void OnUndelEventLogCommand() => _presenter.OnUndelEventLogCommand();
+            public void OnRefreshCommand() => _presenter.OnEventLogListSelectedCommand();
+            public void OnSelectedRowChanged() { }
+            public void OnSelectedEventLogEntryChanged() { }
+            public void OnReportCommand() { }
+            public void OnTestCommand() { }
+            public void OnExportCommand() { }
+            public void OnLoading() { }
+            public void OnLoaded() { }
+            public void OnActivated() { }
+            public void OnDeactive() { }
+            public bool OnClosing() => true;
+            public void OnClosed() { }
+        }
     }
 }
