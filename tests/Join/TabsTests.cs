@@ -121,5 +121,22 @@ namespace Dratara.Tests.Join
                 Assert.Equal("1", monitor.EmployeeAbsenteeCount);
             }
         }
+
+        [Fact]
+        public void TheReportCreatorsSettingsScrollToItsGenerateButtons()
+        {
+            using (var p = new JoinedProgram())
+            {
+                p.Click("btnReportsGenerator");
+                var generate = ModalAnswers.All(p.Document<ReportsCreatorView>()).Single(c => c.Name == "btnGenerateReportToFile");
+                var settings = (ScrollableControl)generate.Parent;
+                Assert.True(settings.VerticalScroll.Visible);
+                settings.ScrollControlIntoView(generate);
+                JoinedProgram.DoEvents();
+
+                Assert.True(settings.ClientRectangle.Contains(generate.Bounds), generate.Bounds + " outside " + settings.ClientRectangle);
+                Assert.True(generate.Visible && generate.Height > 10);
+            }
+        }
     }
 }

@@ -42,10 +42,22 @@ namespace DevExpress.XtraLayout
             SuspendLayout();
             try
             {
-                Place(root, ClientRectangle, true, 0);
+                // Mono's client area still holds the scroll bar that AutoScroll shows.
+                var size = new Size(ClientSize.Width - (AutoScroll && VerticalScroll.Visible ? SystemInformation.VerticalScrollBarWidth : 0), ClientSize.Height);
+                Place(root, new Rectangle(AutoScrollPosition, size), true, 0);
                 foreach (var v in visuals.OrderByDescending(v => Depth(v.Key))) v.Value.SendToBack();
             }
             finally { ResumeLayout(false); placing = false; }
+            ShowScrollBars();
+        }
+
+        // Items that keep more height than the control has are scrolled to, as DevExpress shows a scroll bar then.
+        void ShowScrollBars()
+        {
+            int bottom = visuals.Values.Concat(heights.Keys).Where(c => c.Visible && c.Parent == this).Select(c => c.Bottom - AutoScrollPosition.Y).DefaultIfEmpty(0).Max();
+            var min = bottom > ClientSize.Height ? new Size(0, bottom) : Size.Empty;
+            if (AutoScrollMinSize != min) AutoScrollMinSize = min;
+            if (AutoScroll != (min != Size.Empty)) { AutoScroll = min != Size.Empty; PerformLayout(); }
         }
 
         static int Depth(BaseLayoutItem i) { int d = 0; for (var p = i.Parent; p != null; p = p.Parent) d++; return d + 1; }
