@@ -27,7 +27,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public static IBaseViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewUID) => new EmployeeEditViewPresenter(services, viewUID);
 
-        /// <summary>The labels the add and edit views share (each declares them itself).</summary>
+        /// <summary>The labels the add and edit views share.</summary>
         internal static void Localize(IEmployeeDataView view)
         {
             view.LabelRcpID = "RCP number:";
