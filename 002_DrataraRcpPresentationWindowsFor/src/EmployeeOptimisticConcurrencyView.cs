@@ -9,6 +9,11 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 {
     public class EmployeeOptimisticConcurrencyView : OptimisticConcurrencyView, IEmployeeOptimisticConcurrencyView
     {
+        public EmployeeOptimisticConcurrencyView()
+        {
+            Size = new System.Drawing.Size(640, 220);
+        }
+
         protected override void InitGridColumns()
         {
             AddColumnToGrid(GridControlHelper.CreateColumn(nameof(Employee.RcpID), 1).Caption("RCP number").Width(80));

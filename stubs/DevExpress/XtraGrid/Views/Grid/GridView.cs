@@ -216,8 +216,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (args.Handled) { e.Handled = true; return; }
             // A cell drawn with its own text, font or colour (a deleted event struck out in grey) is drawn here.
             if (text == null || args.DisplayText == text && Equals(a.Font, e.CellStyle.Font) && a.ForeColor == e.CellStyle.ForeColor) return;
-            e.PaintBackground(e.CellBounds, true);
             bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
+            // Mono's PaintBackground paints no selection colour: the cell's background is filled here.
+            using (var back = new SolidBrush(sel ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
+                e.Graphics.FillRectangle(back, e.CellBounds);
+            e.Paint(e.CellBounds, DataGridViewPaintParts.Border);
             var font = a.Font ?? dgv.Font;
             var color = sel ? e.CellStyle.SelectionForeColor : a.ForeColor;
             TextRenderer.DrawText(e.Graphics, args.DisplayText, font, e.CellBounds, color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);

@@ -45,19 +45,24 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         protected override void SetView(IBaseView view)
         {
             base.SetView(view);
-            if (view == null)
-                return;
-            View.GridColumnLoggedOnCaption = "Time";
-            View.GridColumnEmployeeFirstNameCaption = "First name";
-            View.GridColumnEmployeeLastNameCaption = "Last name";
-            View.GridColumnEmployeeTAIdCaption = "RCP ID";
-            View.GridColumnEmployeeGroupCaption = "Group";
-            View.GridColumnGroupRepositoryColumnNameCaption = "Name";
-            View.GridColumnTerminalCaption = "Terminal";
-            View.GridColumnEventTypeCodeCaption = "Code";
-            View.GridColumnEventTypeNameCaption = "Event type";
-            View.GridColumnIsAddedCaption = "Added";
-            View.GridColumnIsDeletedCaption = "Deleted";
+            if (view != null)
+                LocalizeColumns(View);
+        }
+
+        /// <summary>The list's column captions, also where another screen shows this list.</summary>
+        public static void LocalizeColumns(IEventLogEntryListView view)
+        {
+            view.GridColumnLoggedOnCaption = "Time";
+            view.GridColumnEmployeeFirstNameCaption = "First name";
+            view.GridColumnEmployeeLastNameCaption = "Last name";
+            view.GridColumnEmployeeTAIdCaption = "RCP ID";
+            view.GridColumnEmployeeGroupCaption = "Group";
+            view.GridColumnGroupRepositoryColumnNameCaption = "Name";
+            view.GridColumnTerminalCaption = "Terminal";
+            view.GridColumnEventTypeCodeCaption = "Code";
+            view.GridColumnEventTypeNameCaption = "Event type";
+            view.GridColumnIsAddedCaption = "Added";
+            view.GridColumnIsDeletedCaption = "Deleted";
         }
 
         /// <summary>An event added by hand and deleted is not listed; one read from a terminal is, struck out.</summary>

@@ -98,8 +98,10 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         protected override void SetView(IBaseView view)
         {
             base.SetView(view);
-            if (view != null)
-                View.EventLogEntryListView.EventsHandler = new EventLogListEvents(this);
+            if (view == null)
+                return;
+            View.EventLogEntryListView.EventsHandler = new EventLogListEvents(this);
+            EventLogEntryListViewPresenter.LocalizeColumns(View.EventLogEntryListView);
         }
 
         private EventLogEntryDataService Events => Services.GetService<EventLogEntryDataService>();
