@@ -146,9 +146,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 					ftStatus = myFtdiDevice.OpenByIndex((uint)i);
 					if (ftStatus == FTD2XX_NET.FTDI.FT_STATUS.FT_DEVICE_NOT_OPENED)
 					{
-						// If that open fails, the whole scan starts over with a new FTDI instance,
-						// and it keeps repeating until the open succeeds.
-						return SerialPortNames();
+						// If that open fails, the device is skipped and the scan moves on to the
+						// next one.
+						continue;
 					}
 				}
 
