@@ -361,32 +361,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
                     foreColor = info.Cache.GetSolidBrush(Color.Crimson);
 
 
-                // UseLikeHoliday rewrites BackColor on the shared day info during painting, so the
-                // change persists into later repaints and into GetCellBackColor for the same day.
-                // The text brush is already chosen by then, so only later background fills see it.
-                if (calendarDay.Appearance.UseLikeHoliday)
-                {
-                    if (cell.Holiday)
-                    {
-                        // Color.Name is compared as the hex string an ARGB-built color reports; a
-                        // color made from a known name reports that name instead and would not
-                        // match.
-                        if (calendarDay.Appearance.BackColor.Name.Equals("ffff0000"))
-                            calendarDay.Appearance.BackColor = Color.White;
-                    }
-                    else
-                    {
-                        if (cell.Date.DayOfWeek == DayOfWeek.Saturday)
-                        {
-                            calendarDay.Appearance.BackColor = Color.White;
-                        }
-                        else
-                        {
-                            if (calendarDay.Appearance.BackColor.Name.Equals("ffff0000"))
-                                calendarDay.Appearance.BackColor = Color.White;
-                        }
-                    }
-                }
+                // Holiday-like days get their background color in GetCellBackColor.
 
                 
                 var dnCell = cell as DateNavigatorDayNumberCellInfo;
@@ -462,7 +437,38 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             {
                CustomDataNavigatorDayInfo calendarDay = GetCalendarDayInfo(cell.ViewInfo.Date);
                // Days without their own back color fall back to the look-and-feel highlight color.
-               return calendarDay.Appearance.UseBackColor ? calendarDay.Appearance.BackColor : LookAndFeelHelper.GetSystemColor(cell.PaintStyle.LookAndFeel, SystemColors.Highlight);
+               return calendarDay.Appearance.UseBackColor ? GetHolidayBackColor(calendarDay.Appearance, cell.ViewInfo.Holiday, cell.ViewInfo.Date) : LookAndFeelHelper.GetSystemColor(cell.PaintStyle.LookAndFeel, SystemColors.Highlight);
+            }
+
+            // UseLikeHoliday yields white instead of BackColor for the cases below, without
+            // changing the shared day info.
+            private static Color GetHolidayBackColor(CustomDataNavigatorDayAppearance appearance, bool holiday, DateTime date)
+            {
+                var backColor = appearance.BackColor;
+                if (appearance.UseLikeHoliday)
+                {
+                    if (holiday)
+                    {
+                        // Color.Name is compared as the hex string an ARGB-built color reports; a
+                        // color made from a known name reports that name instead and would not
+                        // match.
+                        if (backColor.Name.Equals("ffff0000"))
+                            backColor = Color.White;
+                    }
+                    else
+                    {
+                        if (date.DayOfWeek == DayOfWeek.Saturday)
+                        {
+                            backColor = Color.White;
+                        }
+                        else
+                        {
+                            if (backColor.Name.Equals("ffff0000"))
+                                backColor = Color.White;
+                        }
+                    }
+                }
+                return backColor;
             }
             
             private CustomDataNavigatorDayInfo GetCalendarDayInfo(DateTime date)
