@@ -722,6 +722,11 @@ namespace Dratara.Rcp.Presentation.WindowsForms
                 identView = this.GetViewIdentifier("EventLogEntry", viewPresenter);
             }
 
+            if (viewPresenter.ViewType == typeof(Dratara.Rcp.Application.Views.StandardView.IEventLogEntryMonitorMasterDetailsView))
+            {
+                identView = this.GetViewIdentifier("EventLogEntryMonitor", viewPresenter);
+            }
+
             if (viewPresenter.ViewType == typeof(Dratara.Rcp.Application.Views.StandardView.IEventTypeMasterDetailsView))
             {
                 identView = this.GetViewIdentifier("EventType", viewPresenter);
