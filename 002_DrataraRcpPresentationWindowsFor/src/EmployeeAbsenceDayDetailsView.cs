@@ -922,6 +922,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         private TaDaysDetailsItem GetPrevTaDaysDetailsItem(int rowIndexId)
         {
             int i = workHistoryAttendancesContainer1.workHistoryDaysDetailsControl1.gridView1.GetPrevVisibleRow(rowIndexId);
+            if (i < 0)
+                return null;
             object row = workHistoryAttendancesContainer1.workHistoryDaysDetailsControl1.gridView1.GetRow(i);
             if (row is TaDaysDetailsItem && ((TaDaysDetailsItem)row).IsSummary)
             {
@@ -929,7 +931,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             }
             else
             {
-                return GetPrevTaDaysDetailsItem(workHistoryAttendancesContainer1.workHistoryDaysDetailsControl1.gridView1.GetPrevVisibleRow(i));
+                return GetPrevTaDaysDetailsItem(i);
             }
         }
 
@@ -940,6 +942,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         private TaDaysDetailsItem GetNextTaDaysDetailsItem(int rowIndexId)
         {
             int i = workHistoryAttendancesContainer1.workHistoryDaysDetailsControl1.gridView1.GetNextVisibleRow(rowIndexId);
+            if (i < 0)
+                return null;
             object row = workHistoryAttendancesContainer1.workHistoryDaysDetailsControl1.gridView1.GetRow(i);
             if (row is TaDaysDetailsItem && ((TaDaysDetailsItem)row).IsSummary)
             {
@@ -947,7 +951,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             }
             else
             {
-                return GetNextTaDaysDetailsItem(workHistoryAttendancesContainer1.workHistoryDaysDetailsControl1.gridView1.GetNextVisibleRow(i));
+                return GetNextTaDaysDetailsItem(i);
             }
         }
 
