@@ -135,6 +135,20 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             this.txtDescription.Text = string.Empty;
 
             this.pictureEdit.EditValue = null;
+
+            this.dateBirthday.EditValue = null;
+
+            this.textPhone.Text = string.Empty;
+
+            this.txtCityCode.Text = string.Empty;
+
+            this.txtCity.Text = string.Empty;
+
+            this.txtAddress.Text = string.Empty;
+
+            this.chxAcceptationOfProcessingPersonalData.Checked = false;
+
+            this.txtAccessToPersonDataFor.Text = string.Empty;
         }
 
         /// <summary>
