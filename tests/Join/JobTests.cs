@@ -169,6 +169,21 @@ namespace Dratara.Tests.Join
         }
 
         [Fact]
+        public void DeletingTheShownEmployeeClearsEveryFieldOfItsDetails()
+        {
+            using (var p = new JoinedProgram())
+            {
+                var screen = AddThrough(p, "btnEmployees", v => { Text(v, "txtRcpID", "7"); Text(v, "txtLastName", "Nowak"); Text(v, "textPhone", "600100200"); Text(v, "txtCity", "Opole"); });
+                Func<string, string> shown = name => p.Document<EmployeeDetailsView>().Controls.Find(name, true).Single().Text;
+                Assert.Equal("600100200", shown("textPhone"));
+                p.Expect(box => ModalAnswers.Click(box, "Yes"));
+                ((IListViewEvents)((IView)screen.ListView).EventsHandler).OnDeleteCommand();
+                Assert.Empty(p.Services.GetService<EmployeeDataService>().GetAll());
+                Assert.Equal(new[] { "", "", "" }, new[] { "txtLastName", "textPhone", "txtCity" }.Select(shown));
+            }
+        }
+
+        [Fact]
         public void TheEmployeesScreenGoesIdleAfterEachAddAsItsListGrows()
         {
             using (var p = new JoinedProgram())
