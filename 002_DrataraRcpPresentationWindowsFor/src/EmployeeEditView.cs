@@ -82,8 +82,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         }
 
         /// <summary>
-        /// Birthday, phone, city code, city, address, consent and access-to-data fields are not
-        /// reset here.
+        /// Resets every editable field of the form.
         /// </summary>
         public override void ClearControls()
         {
@@ -98,6 +97,13 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             this.dateEditRelease.EditValue = null;
             this.txtDescription.Text = string.Empty;
             this.pictureEdit.EditValue = null;
+            this.dateBirthday.EditValue = null;
+            this.textPhone.EditValue = null;
+            this.txtCityCode.EditValue = null;
+            this.txtCity.EditValue = null;
+            this.txtAddress.EditValue = null;
+            this.chxAcceptationOfProcessingPersonalData.Checked = false;
+            this.txtAccessToPersonDataFor.EditValue = null;
         }
 
         protected override void SetActiveControl()
