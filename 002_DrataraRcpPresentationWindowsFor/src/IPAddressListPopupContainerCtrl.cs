@@ -197,9 +197,24 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 			        // A controller that replies again is listed only once. Because the MAC text is
 			        // part of the entry, the same address with a different MAC result, such as an
 			        // empty one after a failed ARP, is listed twice.
-			        if (_tempSource.All(x => x != answ))
+			        // The list is bound to the list box, so it is changed on the UI thread only.
+			        Action addEntry = () =>
 			        {
-			            _tempSource.Add(answ);
+			            if (_tempSource.All(x => x != answ))
+			            {
+			                _tempSource.Add(answ);
+			            }
+			        };
+			        if (this.InvokeRequired)
+			        {
+			            this.BeginInvoke(addEntry);
+			        }
+			        else
+			        {
+			            lock (_tempSource)
+			            {
+			                addEntry();
+			            }
 			        }
 			    }
 			    catch (Exception ex)
