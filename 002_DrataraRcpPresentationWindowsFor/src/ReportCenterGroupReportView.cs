@@ -929,14 +929,14 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         }
 
         /// <summary>
-        /// Columns whose footer summary is None are skipped, and the method returns the shared list
-        /// itself, so callers see later changes to it.
+        /// Columns whose footer summary is None are skipped unless they already have an entry, and
+        /// the method returns the shared list itself, so callers see later changes to it.
         /// </summary>
         public IList<RcpColumnInfo> GetCurrentColumnsInfo()
         {
             foreach (GridColumn column in gridView1.Columns)
             {
-                if (column.SummaryItem.SummaryType == SummaryItemType.None)
+                if (column.SummaryItem.SummaryType == SummaryItemType.None && GetColumnInfo(column.FieldName) == null)
                     continue;
 
                 bool showSummary = column.SummaryItem.SummaryType == SummaryItemType.Custom;
