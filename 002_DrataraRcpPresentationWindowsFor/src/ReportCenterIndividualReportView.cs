@@ -1193,14 +1193,15 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         }
 
         /// <summary>
-        /// Records ShowSummary only for columns whose footer summary type is not None, which means
-        /// Custom here. The same list instance is returned and keeps growing across calls.
+        /// Adds new entries only for columns whose footer summary type is not None, which means
+        /// Custom here, and updates ShowSummary on existing entries for every column. The same list
+        /// instance is returned and keeps growing across calls.
         /// </summary>
         public IList<RcpColumnInfo> GetCurrentColumnsInfo()
         {
             foreach (GridColumn column in gridViewReportDetails.Columns)
             {
-                if (column.SummaryItem.SummaryType != SummaryItemType.None)
+                if (column.SummaryItem.SummaryType != SummaryItemType.None || GetColumnInfo(column.FieldName) != null)
                 {
                     RcpColumnInfo rcpColumnInfo = GetColumnInfo(column.FieldName);
                     var showSummary = column.SummaryItem.SummaryType == SummaryItemType.Custom;
