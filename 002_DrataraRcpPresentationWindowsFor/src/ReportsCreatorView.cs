@@ -1083,7 +1083,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             {
                 // This branch expects DocumentSource to be a PrintingSystem whose first link is a
                 // PrintableComponentLink, as set up by the first branch.
-                link = (reportPreviewCtrl.documentViewer1.DocumentSource as DevExpress.XtraPrinting.PrintingSystem).Links[0] as DevExpress.XtraPrinting.PrintableComponentLink;
+                link = (reportPreviewCtrl.documentViewer1.DocumentSource as DevExpress.XtraPrinting.PrintingSystem)?.Links[0] as DevExpress.XtraPrinting.PrintableComponentLink;
             }
 
             // If the cast above gives null, the viewer keeps its current document.
