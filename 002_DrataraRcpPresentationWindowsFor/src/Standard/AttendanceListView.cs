@@ -156,14 +156,17 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 
             if (rowCellEmployee.IsWarning)
             {
-                var warningIcon = ResizeImage(Resources.WarningIcon, 16, 16);
-                // The default text and background are drawn first, and the icon goes on top.
-                // Handled stops the grid from drawing the cell again over it.
-                e.DefaultDraw();
-                // The 17 px offset is the 16 px icon plus a 1 px gap. For example, with X=100 and
-                // Width=80, the icon covers 163 to 178 and leaves pixel 179 free.
-                Point loc = new Point(e.Bounds.X + e.Bounds.Width - 17, e.Bounds.Y);
-                e.Graphics.DrawImage(warningIcon, loc);
+                using (var sourceIcon = Resources.WarningIcon)
+                using (var warningIcon = ResizeImage(sourceIcon, 16, 16))
+                {
+                    // The default text and background are drawn first, and the icon goes on top.
+                    // Handled stops the grid from drawing the cell again over it.
+                    e.DefaultDraw();
+                    // The 17 px offset is the 16 px icon plus a 1 px gap. For example, with X=100 and
+                    // Width=80, the icon covers 163 to 178 and leaves pixel 179 free.
+                    Point loc = new Point(e.Bounds.X + e.Bounds.Width - 17, e.Bounds.Y);
+                    e.Graphics.DrawImage(warningIcon, loc);
+                }
 
                 e.Handled = true;
             }
