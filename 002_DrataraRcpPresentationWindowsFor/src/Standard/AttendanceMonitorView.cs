@@ -50,8 +50,13 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
         {
             if (e.Column.FieldName.Equals("LP"))
             {
-                gridViewSource.BeginDataUpdate();
                 GridView view = sender as GridView;
+                var lpRow = (EventLogEntry)view.GetRow(e.RowHandle);
+                int lpValue = view.GroupedColumns.Count != 0 && !view.IsGroupRow(e.RowHandle)
+                    ? view.GetRowGroupIndexByRowHandle(e.RowHandle) + 1
+                    : e.RowHandle + 1;
+                bool lpChanged = lpRow != null && lpRow.LP != lpValue;
+                if (lpChanged) gridViewSource.BeginDataUpdate();
 
                 // With grouping active, a data row takes the 1-based index of its group instead of
                 // its own position, so every row in the same group shows the same LP.
@@ -70,7 +75,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
                     e.DisplayText = (e.RowHandle + 1).ToString();
                     e.CellValue = (e.RowHandle + 1).ToString();
                 }
-                gridViewSource.EndDataUpdate();
+                if (lpChanged) gridViewSource.EndDataUpdate();
             }
         }
 
