@@ -7,7 +7,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
     {
         public override object EditValue
         {
-            get { return this; }
+            get { return base.EditValue; }
             set
             {
                 // The base editor only ever receives a TimeSpan; anything that is neither a date
