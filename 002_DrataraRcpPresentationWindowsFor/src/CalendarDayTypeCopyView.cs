@@ -153,7 +153,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         // B3. C" on the label.
         string str = string.Empty;
         for (int index = 0; index < list.Count; ++index)
-          str += string.Format("{0}. {1}", (object) (index + 1), (object) list[index]);
+          str += string.Format("{0}. {1}", index + 1, list[index]);
         this.lblError.Text = str;
         // Grows the dialog by the label's height after the text is set, so the label's current
         // height is what gets added. This runs even when the list is empty and the label text is
@@ -250,10 +250,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
       {
         this.txtCode.Text = string.Empty;
         this.txtName.Text = string.Empty;
-        this.colorEdit.EditValue = (object) null;
+        this.colorEdit.EditValue = null;
         this.txtDescription.Text = string.Empty;
-        this.cmbCalendarDayTypes.EditValue = (object) null;
-        this.cmbWorkTimeType.EditValue = (object) null;
+        this.cmbCalendarDayTypes.EditValue = null;
+        this.cmbWorkTimeType.EditValue = null;
         // The hidden work-time controls are cleared too, not just the one docked in the panel, so
         // switching the model later shows no stale values.
         this._fixedTimeControl.From = new TimeSpan?();
@@ -266,23 +266,23 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         this.checkMarkAsLateArrival.Checked = false;
         this.checkMarkAsEarlyDeparture.Checked = false;
         this.checkMarkAsNightHours.Checked = false;
-        this.timeEditEarlyStay.EditValue = (object) null;
-        this.timeEditLateStay.EditValue = (object) null;
-        this.timeEditLateArrival.EditValue = (object) null;
-        this.timeEditEarlyDeparture.EditValue = (object) null;
-        this.timeEditSunAndHolidayBeginHour.EditValue = (object) 10;
-        this.timeEditNightShiftFrom.EditValue = (object) null;
-        this.timeEditNightShiftTo.EditValue = (object) null;
+        this.timeEditEarlyStay.EditValue = null;
+        this.timeEditLateStay.EditValue = null;
+        this.timeEditLateArrival.EditValue = null;
+        this.timeEditEarlyDeparture.EditValue = null;
+        this.timeEditSunAndHolidayBeginHour.EditValue = 10;
+        this.timeEditNightShiftFrom.EditValue = null;
+        this.timeEditNightShiftTo.EditValue = null;
         this.checkStartOfWork.Checked = false;
         this.checkEndOfWork.Checked = false;
-        this.cmbCountStartEvery.EditValue = (object) null;
-        this.spinArrivalAfterStartLimit.EditValue = (object) null;
-        this.cmbCountEndEvery.EditValue = (object) null;
-        this.spinArrivalBeforeEndLimit.EditValue = (object) null;
-        this.lueTypeOfOvertimeCalculation.EditValue = (object) null;
+        this.cmbCountStartEvery.EditValue = null;
+        this.spinArrivalAfterStartLimit.EditValue = null;
+        this.cmbCountEndEvery.EditValue = null;
+        this.spinArrivalBeforeEndLimit.EditValue = null;
+        this.lueTypeOfOvertimeCalculation.EditValue = null;
       }
 
-      protected override void SetActiveControl() => this.ActiveControl = (Control) this.txtCode;
+      protected override void SetActiveControl() => this.ActiveControl = this.txtCode;
 
       /// <summary>
       /// The order of this list sets the order of the numbered messages, because ShowErrors walks
@@ -291,7 +291,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
       /// </summary>
       public override void ShowValidatingErrors(ValidationResult validationResult)
       {
-        this.ShowErrors(validationResult, (Control) this.txtCode, (Control) this.txtName, (Control) this.colorEdit, (Control) this.lueTypeOfOvertimeCalculation, (Control) this.timeEditSunAndHolidayBeginHour, (Control) this._fixedTimeControl.timeEditFrom, (Control) this._fixedTimeControl.timeEditTo, (Control) this._dayDefBoundaryControl.timeEditDefFrom, (Control) this._dayDefBoundaryControl.timeEditDefTo, (Control) this.timeEditEarlyStay, (Control) this.timeEditLateStay, (Control) this.timeEditLateArrival, (Control) this.timeEditEarlyDeparture, (Control) this.timeEditNightShiftFrom, (Control) this.timeEditNightShiftTo, (Control) this.cmbCountStartEvery, (Control) this.spinArrivalAfterStartLimit, (Control) this.cmbCountEndEvery, (Control) this.spinArrivalBeforeEndLimit);
+        this.ShowErrors(validationResult, this.txtCode, this.txtName, this.colorEdit, this.lueTypeOfOvertimeCalculation, this.timeEditSunAndHolidayBeginHour, this._fixedTimeControl.timeEditFrom, this._fixedTimeControl.timeEditTo, this._dayDefBoundaryControl.timeEditDefFrom, this._dayDefBoundaryControl.timeEditDefTo, this.timeEditEarlyStay, this.timeEditLateStay, this.timeEditLateArrival, this.timeEditEarlyDeparture, this.timeEditNightShiftFrom, this.timeEditNightShiftTo, this.cmbCountStartEvery, this.spinArrivalAfterStartLimit, this.cmbCountEndEvery, this.spinArrivalBeforeEndLimit);
       }
 
       /// <summary>
@@ -304,16 +304,16 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
       {
         this.txtCode.Text = calendarDayType.Code;
         this.txtName.Text = calendarDayType.Name;
-        this.colorEdit.EditValue = (object) calendarDayType.Color;
+        this.colorEdit.EditValue = calendarDayType.Color;
         this.txtDescription.Text = calendarDayType.Description;
-        this.cmbCalendarDayTypes.EditValue = (object) calendarDayType.Type;
+        this.cmbCalendarDayTypes.EditValue = calendarDayType.Type;
         // The sun and holiday begin hour is first given TimeForExit and then overwritten with
         // SunAndHolidayBeginHour further down, so the later value is what stays shown.
-        this.timeEditSunAndHolidayBeginHour.EditValue = (object) calendarDayType.TimeForExit.ToTimeSpan();
-        this.lueTypeOfOvertimeCalculation.EditValue = (object) calendarDayType.OvertimeCalcType;
+        this.timeEditSunAndHolidayBeginHour.EditValue = calendarDayType.TimeForExit.ToTimeSpan();
+        this.lueTypeOfOvertimeCalculation.EditValue = calendarDayType.OvertimeCalcType;
         if (calendarDayType.WorkTime != null)
         {
-          this.cmbWorkTimeType.EditValue = (object) calendarDayType.WorkTime.Type;
+          this.cmbWorkTimeType.EditValue = calendarDayType.WorkTime.Type;
           // Values for all three work-time models are loaded whatever the type is, and the panel
           // shows only the control matching the chosen model.
           this._fixedTimeControl.From = calendarDayType.WorkTime.From;
@@ -329,47 +329,47 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         this.checkMarkAsLateArrival.Checked = calendarDayType.MarkAsLateArrival;
         this.checkMarkAsEarlyDeparture.Checked = calendarDayType.MarkAsEarlyDeparture;
         if (calendarDayType.EarlyStayBeforeTime == null)
-          this.timeEditEarlyStay.EditValue = (object) null;
+          this.timeEditEarlyStay.EditValue = null;
         else
-          this.timeEditEarlyStay.EditValue = (object) calendarDayType.EarlyStayBeforeTime.ToTimeSpan();
+          this.timeEditEarlyStay.EditValue = calendarDayType.EarlyStayBeforeTime.ToTimeSpan();
         if (calendarDayType.LateStayUntilTime == null)
-          this.timeEditLateStay.EditValue = (object) null;
+          this.timeEditLateStay.EditValue = null;
         else
-          this.timeEditLateStay.EditValue = (object) calendarDayType.LateStayUntilTime.ToTimeSpan();
+          this.timeEditLateStay.EditValue = calendarDayType.LateStayUntilTime.ToTimeSpan();
         if (calendarDayType.LateArrivalAfterTime == null)
-          this.timeEditLateArrival.EditValue = (object) null;
+          this.timeEditLateArrival.EditValue = null;
         else
-          this.timeEditLateArrival.EditValue = (object) calendarDayType.LateArrivalAfterTime.ToTimeSpan();
+          this.timeEditLateArrival.EditValue = calendarDayType.LateArrivalAfterTime.ToTimeSpan();
         if (calendarDayType.EarlyDepartureBeforeTime == null)
-          this.timeEditEarlyDeparture.EditValue = (object) null;
+          this.timeEditEarlyDeparture.EditValue = null;
         else
-          this.timeEditEarlyDeparture.EditValue = (object) calendarDayType.EarlyDepartureBeforeTime.ToTimeSpan();
+          this.timeEditEarlyDeparture.EditValue = calendarDayType.EarlyDepartureBeforeTime.ToTimeSpan();
         this.checkMarkAsNightHours.Checked = calendarDayType.MarkAsNightHours;
         if (calendarDayType.NightHoursRange != null)
         {
           if (calendarDayType.NightHoursRange.From == null)
-            this.timeEditNightShiftFrom.EditValue = (object) null;
+            this.timeEditNightShiftFrom.EditValue = null;
           else
-            this.timeEditNightShiftFrom.EditValue = (object) calendarDayType.NightHoursRange.From.ToTimeSpan();
+            this.timeEditNightShiftFrom.EditValue = calendarDayType.NightHoursRange.From.ToTimeSpan();
           if (calendarDayType.NightHoursRange.To == null)
-            this.timeEditNightShiftTo.EditValue = (object) null;
+            this.timeEditNightShiftTo.EditValue = null;
           else
-            this.timeEditNightShiftTo.EditValue = (object) calendarDayType.NightHoursRange.To.ToTimeSpan();
+            this.timeEditNightShiftTo.EditValue = calendarDayType.NightHoursRange.To.ToTimeSpan();
         }
         this.checkStartOfWork.Checked = calendarDayType.StartWorkRounding;
         this.checkEndOfWork.Checked = calendarDayType.EndWorkRounding;
-        this.cmbCountStartEvery.EditValue = (object) calendarDayType.CountStartEvery;
-        this.spinArrivalAfterStartLimit.EditValue = (object) calendarDayType.AllowArrivalAfterStartLimit;
-        this.cmbCountEndEvery.EditValue = (object) calendarDayType.CountEndEvery;
-        this.spinArrivalBeforeEndLimit.EditValue = (object) calendarDayType.AllowDepartureBeforeEndLimit;
+        this.cmbCountStartEvery.EditValue = calendarDayType.CountStartEvery;
+        this.spinArrivalAfterStartLimit.EditValue = calendarDayType.AllowArrivalAfterStartLimit;
+        this.cmbCountEndEvery.EditValue = calendarDayType.CountEndEvery;
+        this.spinArrivalBeforeEndLimit.EditValue = calendarDayType.AllowDepartureBeforeEndLimit;
         this._dayDefBoundaryControl.DefFrom = calendarDayType.DayDefBegin;
         this._dayDefBoundaryControl.DefTo = calendarDayType.DayDefEnd;
         // The offsets are narrowed to short, so a stored value outside the range -32768 to 32767
         // would wrap.
         this._dayDefBoundaryControl.DefBeginOffset = (short) calendarDayType.DayDefBeginOffset;
         this._dayDefBoundaryControl.DefEndOffset = (short) calendarDayType.DayDefEndOffset;
-        this.timeEditSunAndHolidayBeginHour.EditValue = (object) calendarDayType.SunAndHolidayBeginHour.ToTimeSpan();
-        this.lueTypeOfOvertimeCalculation.EditValue = (object) calendarDayType.OvertimeCalcType;
+        this.timeEditSunAndHolidayBeginHour.EditValue = calendarDayType.SunAndHolidayBeginHour.ToTimeSpan();
+        this.lueTypeOfOvertimeCalculation.EditValue = calendarDayType.OvertimeCalcType;
       }
 
       public void FillCalendarDayTypes(IList<ListItem> calendarDayTypes)
@@ -459,7 +459,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
       public void SetWorkTimeTypeAs(byte workTimetype)
       {
-        this.cmbWorkTimeType.EditValue = (object) workTimetype;
+        this.cmbWorkTimeType.EditValue = workTimetype;
       }
 
       public void ShowTabAdvancedSettings()
@@ -486,9 +486,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         this.panelWorkTimeControl.Controls.Clear();
         this.panelDayDefBoundaryControl.Controls.Clear();
         this._fixedTimeControl.Dock = DockStyle.Fill;
-        this.panelWorkTimeControl.Controls.Add((Control) this._fixedTimeControl);
+        this.panelWorkTimeControl.Controls.Add(this._fixedTimeControl);
         this._dayDefBoundaryControl.Dock = DockStyle.Fill;
-        this.panelDayDefBoundaryControl.Controls.Add((Control) this._dayDefBoundaryControl);
+        this.panelDayDefBoundaryControl.Controls.Add(this._dayDefBoundaryControl);
         this.checkIncludeEarlyStay.Enabled = true;
         this.checkIncludeLateStay.Enabled = true;
         this.checkMarkAsLateArrival.Enabled = true;
@@ -505,9 +505,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         this.panelWorkTimeControl.Controls.Clear();
         this.panelDayDefBoundaryControl.Controls.Clear();
         this._flexibleTimeControl.Dock = DockStyle.Fill;
-        this.panelWorkTimeControl.Controls.Add((Control) this._flexibleTimeControl);
+        this.panelWorkTimeControl.Controls.Add(this._flexibleTimeControl);
         this._dayDefBoundaryControl.Dock = DockStyle.Fill;
-        this.panelDayDefBoundaryControl.Controls.Add((Control) this._dayDefBoundaryControl);
+        this.panelDayDefBoundaryControl.Controls.Add(this._dayDefBoundaryControl);
         this.checkIncludeEarlyStay.Checked = false;
         this.checkIncludeLateStay.Checked = false;
         this.checkMarkAsLateArrival.Checked = false;
@@ -525,7 +525,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         // The shifts control is docked to the top rather than filling the panel, so it keeps its
         // own height inside the panel.
         this._shiftsTimeControl.Dock = DockStyle.Top;
-        this.panelWorkTimeControl.Controls.Add((Control) this._shiftsTimeControl);
+        this.panelWorkTimeControl.Controls.Add(this._shiftsTimeControl);
         this.checkIncludeEarlyStay.Checked = false;
         this.checkIncludeLateStay.Checked = false;
         this.checkMarkAsLateArrival.Checked = false;

@@ -179,7 +179,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
             {
                 g.DrawImage(img, 0, 0, width, height);
             }
-            return (Image)b;
+            return b;
         }
 
         /// <summary>
