@@ -165,22 +165,22 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
     protected virtual ICommand GetOpenCommand()
     {
-      return Services.GetService<ICommandManager>().GetCommand(12);
+      return Services.GetService<ICommandManager>().GetCommand(AppCommandID.OpenDocument);
     }
 
     protected virtual ICommand GetAddCommand()
     {
-      return Services.GetService<ICommandManager>().GetCommand(3);
+      return Services.GetService<ICommandManager>().GetCommand(AppCommandID.Add);
     }
 
     protected virtual ICommand GetEditCommand()
     {
-      return Services.GetService<ICommandManager>().GetCommand(4);
+      return Services.GetService<ICommandManager>().GetCommand(AppCommandID.Edit);
     }
 
     protected virtual ICommand GetDeleteCommand()
     {
-      return Services.GetService<ICommandManager>().GetCommand(5);
+      return Services.GetService<ICommandManager>().GetCommand(AppCommandID.Delete);
     }
 
     #region CommandHandlers
