@@ -37,7 +37,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public override void FillView()
         {
-            View.FillGroups(Services.GetService<GroupDataService>().GetAll().Cast<Group>().ToList());
+            View.FillGroups(Services.GetService<GroupDataService>().GetAll());
             View.FillCalendars(new DataService<Calendar>(Services.GetService<Database>()).GetAll());
             _cards.ShowCards(View.EmployeeCardListView, 0);
         }

@@ -97,7 +97,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
 
         public override void FillView()
         {
-            View.FillGroups(Services.GetService<GroupDataService>().GetAll().Cast<Group>().ToList());
+            View.FillGroups(Services.GetService<GroupDataService>().GetAll());
             View.FillCalendars(new DataService<Calendar>(Services.GetService<Database>()).GetAll());
             View.FillWorkMode(WorkMode.RcpMasterWorkModeTypes.Standalone);
             View.FillControls(Entity);

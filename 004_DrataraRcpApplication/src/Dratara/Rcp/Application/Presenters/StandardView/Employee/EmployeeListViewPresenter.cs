@@ -46,7 +46,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView
         public override void FillView()
         {
             View.FillWorkMode(WorkMode.RcpMasterWorkModeTypes.Standalone);
-            View.FillGroups(Services.GetService<GroupDataService>().GetAll().Cast<Group>().ToList());
+            View.FillGroups(Services.GetService<GroupDataService>().GetAll());
             View.FillControls(Items);
         }
 

@@ -19,7 +19,7 @@ namespace Dratara.Rcp.Application.Presenters.StandardView.CompleteCheckerOfEvent
         {
         }
 
-        private ICompleteCheckerOfEventLogView CheckerView => (ICompleteCheckerOfEventLogView)View;
+        private ICompleteCheckerOfEventLogView CheckerView => View;
 
         public override void FillView()
         {
