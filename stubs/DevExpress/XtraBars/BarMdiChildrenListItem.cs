@@ -14,9 +14,8 @@ namespace DevExpress.XtraBars
             var form = Manager?.Form as Form ?? Form.ActiveForm;
             foreach (var child in form?.MdiChildren ?? new Form[0])
             {
-                var c = child;
-                var m = new ToolStripMenuItem(c.Text) { Checked = c == form.ActiveMdiChild };
-                m.Click += (s, e) => c.Activate();
+                var m = new ToolStripMenuItem(child.Text) { Checked = child == form.ActiveMdiChild };
+                m.Click += (s, e) => child.Activate();
                 items.Add(m);
             }
         }

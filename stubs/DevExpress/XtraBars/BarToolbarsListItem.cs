@@ -12,9 +12,8 @@ namespace DevExpress.XtraBars
         {
             foreach (var bar in Manager?.Bars.ToList() ?? new System.Collections.Generic.List<Bar>())
             {
-                var b = bar;
-                var m = new ToolStripMenuItem(b.Text ?? b.BarName) { Checked = b.Visible };
-                m.Click += (s, e) => b.Visible = !b.Visible;
+                var m = new ToolStripMenuItem(bar.Text ?? bar.BarName) { Checked = bar.Visible };
+                m.Click += (s, e) => bar.Visible = !bar.Visible;
                 items.Add(m);
             }
         }

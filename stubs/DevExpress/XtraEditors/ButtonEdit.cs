@@ -26,8 +26,7 @@ namespace DevExpress.XtraEditors
                 var btn = new Button { Text = b.Image == null ? b.Glyph : "", Image = b.Image, Width = b.Width > 0 ? b.Width : 20, Margin = Padding.Empty, Font = new System.Drawing.Font(Font.FontFamily, 7f), Enabled = b.Enabled && Enabled, FlatStyle = FlatStyle.Flat, TabStop = false };
                 if (!string.IsNullOrEmpty(b.Caption) && b.Image == null && b.Kind == ButtonPredefines.Glyph) btn.Width = TextRenderer.MeasureText(b.Caption, Font).Width + 10;
                 btn.Height = Height;
-                var eb = b;
-                btn.Click += (s, e) => PerformClick(eb);
+                btn.Click += (s, e) => PerformClick(b);
                 buttons.Controls.Add(btn);
             }
         }

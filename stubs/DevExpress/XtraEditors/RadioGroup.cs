@@ -24,9 +24,8 @@ namespace DevExpress.XtraEditors
             for (int c = 0; c < cols; c++) Panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / cols));
             foreach (var item in Properties.Items)
             {
-                var it = item;
-                var rb = new RadioButton { Text = it.Description, Enabled = it.Enabled && !Properties.ReadOnly, AutoSize = true, Tag = it };
-                rb.CheckedChanged += (s, e) => { if (rb.Checked && !Pushing) SetValueFromInner(it.Value); };
+                var rb = new RadioButton { Text = item.Description, Enabled = item.Enabled && !Properties.ReadOnly, AutoSize = true, Tag = item };
+                rb.CheckedChanged += (s, e) => { if (rb.Checked && !Pushing) SetValueFromInner(item.Value); };
                 Panel.Controls.Add(rb);
             }
             Panel.ResumeLayout();

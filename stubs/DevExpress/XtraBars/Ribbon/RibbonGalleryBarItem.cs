@@ -22,9 +22,8 @@ namespace DevExpress.XtraBars
                 foreach (var g in Gallery.Groups)
                     foreach (var i in g.Items.Where(x => x.Visible))
                     {
-                        var it = i;
                         var m = new ToolStripMenuItem(i.Caption, i.Image) { Checked = i.Checked };
-                        m.Click += (x, y) => Gallery.Click(it);
+                        m.Click += (x, y) => Gallery.Click(i);
                         b.DropDownItems.Add(m);
                     }
             };
