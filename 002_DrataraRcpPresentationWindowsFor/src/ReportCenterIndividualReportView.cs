@@ -645,12 +645,12 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             // Does nothing when the "lp" column is missing or hidden, or when there is no data.
             // The DataSource is expected to be the ObservableCollection passed to FillReportData.
             if (column == null || !column.Visible || gridViewReportDetails.DataSource == null) return;
-            ObservableCollection<object> row = (ObservableCollection<object>)gridViewReportDetails.DataSource;
+            ObservableCollection<object> rows = (ObservableCollection<object>)gridViewReportDetails.DataSource;
             GridView view = gridViewReportDetails;
             // BeginDataUpdate and EndDataUpdate wrap the writes, so the grid re-reads the rows
             // once rather than after every assignment.
             gridViewReportDetails.BeginDataUpdate();
-            for (int r = 0; r < row.Count; r++)
+            for (int r = 0; r < rows.Count; r++)
             {
                 // The loop walks visible positions 0 to Count - 1 and maps each to a row handle.
                 // Rows that are not dictionaries are skipped.
@@ -955,19 +955,19 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             get
             {
                 string sortColumnName = string.Empty;
-                short sortCountOrder = 0;
-                GridColumn sorting = GetColumnWhichIsSort(gridViewReportDetails);
-                if (sorting != null)
+                short sortColumnOrder = 0;
+                GridColumn sortedColumn = GetColumnWhichIsSort(gridViewReportDetails);
+                if (sortedColumn != null)
                 {
-                    sortColumnName = sorting.FieldName;
-                    sortCountOrder = (short)sorting.SortOrder;
+                    sortColumnName = sortedColumn.FieldName;
+                    sortColumnOrder = (short)sortedColumn.SortOrder;
                 }
 
                 return new OperatorViewFilter
                 {
                     Filter = gridViewReportDetails.ActiveFilterString,
                     SortColumnName = sortColumnName,
-                    SortColumnOrder = sortCountOrder
+                    SortColumnOrder = sortColumnOrder
                 };
             }
         }
@@ -1096,17 +1096,17 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
         private GridColumn GetColumnWhichIsSort(GridView grid)
         {
-            GridColumn sorting = null;
+            GridColumn sortedColumn = null;
             foreach (GridColumn column in grid.Columns)
             {
                 if (column.SortOrder != ColumnSortOrder.None)
                 {
-                    sorting = column;
+                    sortedColumn = column;
                     break;
                 }
             }
 
-            return sorting;
+            return sortedColumn;
         }
 
         /// <summary>
@@ -1172,9 +1172,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         /// </summary>
         public Dictionary<string, Tuple<int, int>> GetCurrentLayoutSortInfo()
         {
-            var sort = gridViewReportDetails.SortInfo.View.GroupedColumns;
-            Dictionary<string, Tuple<int, int>> candidate = new Dictionary<string, Tuple<int, int>>();
-            if (sort.Count > 0)
+            var groupedColumns = gridViewReportDetails.SortInfo.View.GroupedColumns;
+            Dictionary<string, Tuple<int, int>> sortInfo = new Dictionary<string, Tuple<int, int>>();
+            if (groupedColumns.Count > 0)
             {
                 foreach (GridColumn column in gridViewReportDetails.Columns)
                 {
@@ -1185,11 +1185,11 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
                         direction = 1;
                     else if (column.SortOrder == ColumnSortOrder.Descending)
                         direction = 2;
-                    candidate.Add(column.FieldName, new Tuple<int, int>(column.GroupIndex, direction));
+                    sortInfo.Add(column.FieldName, new Tuple<int, int>(column.GroupIndex, direction));
                 }
             }
 
-            return candidate;
+            return sortInfo;
         }
 
         /// <summary>
@@ -1314,26 +1314,26 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
                 gridViewReportDetails.ClearGrouping();
             else
             {
-                Dictionary<string, Tuple<int, int>> candidate = new Dictionary<string, Tuple<int, int>>();
+                Dictionary<string, Tuple<int, int>> sortAndGroupInfo = new Dictionary<string, Tuple<int, int>>();
                 if (sortAndGroup is Dictionary<string, int>)
                 {
-                    Dictionary<string, int> old = (Dictionary<string, int>)sortAndGroup;
-                    foreach (string fieldName in old.Keys)
+                    Dictionary<string, int> groupIndexes = (Dictionary<string, int>)sortAndGroup;
+                    foreach (string fieldName in groupIndexes.Keys)
                     {
-                        candidate.Add(fieldName, new Tuple<int, int>(old[fieldName], 0));
+                        sortAndGroupInfo.Add(fieldName, new Tuple<int, int>(groupIndexes[fieldName], 0));
                     }
                 }
                 else if (sortAndGroup is Dictionary<string, Tuple<int, int>>)
                 {
-                    candidate = (Dictionary<string, Tuple<int, int>>)sortAndGroup;
+                    sortAndGroupInfo = (Dictionary<string, Tuple<int, int>>)sortAndGroup;
                 }
 
-                if (candidate.Count > 0)
+                if (sortAndGroupInfo.Count > 0)
                 {
                     // Entries are applied in ascending group index, so lower levels are grouped
                     // first. An index of -1 means the column is not grouped, but it can still be
                     // sorted.
-                    foreach (var pair in from x in candidate orderby x.Value.Item1 select x)
+                    foreach (var pair in from x in sortAndGroupInfo orderby x.Value.Item1 select x)
                     {
                         if (pair.Value.Item1 > -1)
                         {
@@ -1361,8 +1361,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         /// </summary>
         private void SetGridSummaryItems(IList<RcpColumnInfo> gridSummaryItems)
         {
-            var tmpTemplate = _reportIndividualTemplates?.FirstOrDefault(f => f.ID.Equals(_selectedTemplate));
-            if (tmpTemplate != null && tmpTemplate.IsDefaultTemplate())
+            var selectedTemplate = _reportIndividualTemplates?.FirstOrDefault(f => f.ID.Equals(_selectedTemplate));
+            if (selectedTemplate != null && selectedTemplate.IsDefaultTemplate())
                 AddDisplaySummaryToAllColumns();
             else if (gridSummaryItems == null || !gridSummaryItems.Any())
                 RemoveDisplaySummaryFromAllColumns();

@@ -104,61 +104,61 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.ReportCenter.Repo
             // inner list, including empty ones. Such a group still prints a caption, using the
             // fallback text in place of an employee name.
             List<MainSource> source = new List<MainSource>();
-            foreach (List<Dratara.Rcp.Domain.Entities.EmployeeLeave> s1 in input)
+            foreach (List<Dratara.Rcp.Domain.Entities.EmployeeLeave> employeeLeaves in input)
             {
-                MainSource ms = new MainSource();
-                ms.Source.AddRange(s1);
-                source.Add(ms);
+                MainSource mainSource = new MainSource();
+                mainSource.Source.AddRange(employeeLeaves);
+                source.Add(mainSource);
 
             }
 
             // Only the keys listed below are used, and other keys are ignored. A missing key
             // leaves the designer text or the default in place. For example, without
             // "LabelPrintingDate" the footer reads "Data wydruku: 2024-03-05".
-            foreach (string lp in languagePack.Keys)
+            foreach (string key in languagePack.Keys)
             {
-                switch (lp)
+                switch (key)
                 {
                     case "WorkTimeSummaryCaption":
-                        _worktimeCaptionString = languagePack[lp];
+                        _worktimeCaptionString = languagePack[key];
                         break;
                     case "EmployeeLeaveReportAllInOneReportHeaderCaption":
-                        reportName = languagePack[lp];
+                        reportName = languagePack[key];
                         break;
                     case "EmployeeLeaveReportGridColumnAbsenceTypeCodeCaption":
-                        xrTableCellHeaderCode.Text = languagePack[lp];
+                        xrTableCellHeaderCode.Text = languagePack[key];
                         break;
                     case "EmployeeLeaveReportridColumnAbsenceTypeColorCaption":
-                        xrTableCellHeaderColor.Text = languagePack[lp];
+                        xrTableCellHeaderColor.Text = languagePack[key];
                         break;
                     case "EmployeeLeaveReportGridColumnAbsenceTypeNameCaption":
-                        xrTableCellHeaderLeaveTypeName.Text = languagePack[lp];
+                        xrTableCellHeaderLeaveTypeName.Text = languagePack[key];
                         break;
                     case "EmployeeLeaveReportGridColumnLeftFromPreviousCaption":
-                        xrTableCellHeaderPreviousYearLeaveDayCount.Text = languagePack[lp];
+                        xrTableCellHeaderPreviousYearLeaveDayCount.Text = languagePack[key];
                         break;
                     case "EmployeeLeaveReportGridColumnRemainingCaption":
-                        xrTableCellHeaderRemainingLeaveDayCount.Text = languagePack[lp];
+                        xrTableCellHeaderRemainingLeaveDayCount.Text = languagePack[key];
                         break;
                     case "EmployeeLeaveReportGridColumnUsedCaption":
-                        xrTableCellHeaderUsedLeaveDayCount.Text = languagePack[lp];
+                        xrTableCellHeaderUsedLeaveDayCount.Text = languagePack[key];
                         break;
                     case "EmployeeLeaveReportGridColumnDayCountCaption":
-                        xrTableCellHeaderDayCount.Text = languagePack[lp];
+                        xrTableCellHeaderDayCount.Text = languagePack[key];
                         break;
                     case "EmployeeLeaveReportGridColumnIncludeIntoWorkingHoursCaption":
-                        xrTableCellHeaderIncludeIntoWorkingHours.Text = languagePack[lp];
+                        xrTableCellHeaderIncludeIntoWorkingHours.Text = languagePack[key];
                         break;
                     case "LabelPrintingDate":
-                        label_printDate = languagePack[lp];
+                        label_printDate = languagePack[key];
                         break;
                     case "LabelCopyright":
-                        xrLabelCopyright.Text = languagePack[lp];
+                        xrLabelCopyright.Text = languagePack[key];
                         break;
                     case "LabelCreatedBy":
                         // The operator login is added only when this key is present. Otherwise the
                         // label keeps its designer text.
-                        xrLabelCreatorLabel.Text = languagePack[lp] + ": " + operatorLogin;
+                        xrLabelCreatorLabel.Text = languagePack[key] + ": " + operatorLogin;
                         break;
                 }
             }
