@@ -193,8 +193,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 				// when its name exactly matches a UT-2 port's COM name.
 				if (ut2ftdiss != null && ut2ftdiss.Count > 0)
 				{
-					var cutStream = ut2ftdiss.FirstOrDefault(ut => ut.COMPort == srport);
-					if (cutStream == null)
+					var ut2Port = ut2ftdiss.FirstOrDefault(ut => ut.COMPort == srport);
+					if (ut2Port == null)
 					{
 						var device = new RACSControllersSDK.SerialPortDescriptor("RS485 Converter", "RS485 Converter", srport, string.Empty, string.Empty);
 						ports.Add(device);

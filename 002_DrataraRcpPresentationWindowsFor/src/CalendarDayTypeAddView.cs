@@ -208,18 +208,18 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
                     // Tag holds the validated property name. A control passed in without a Tag
                     // throws a NullReferenceException here.
                     var propertyName = control.Tag.ToString();
-                    var v1 = validationResult.GetPropertyValidationErrorMessage(propertyName);
-                    var v2 = validationResult.GetPropertyValidationWarningMessage(propertyName);
-                    var v3 = validationResult.GetPropertyValidationInformationMessage(propertyName);
+                    var error = validationResult.GetPropertyValidationErrorMessage(propertyName);
+                    var warning = validationResult.GetPropertyValidationWarningMessage(propertyName);
+                    var information = validationResult.GetPropertyValidationInformationMessage(propertyName);
 
                     // A message is skipped when it contains any message already collected, at any
                     // level. Identical texts reported for several fields therefore show only once.
-                    if (v1.IsNullOrEmpty() == false && messages.Any(v1.Contains) == false)
-                        messages.Add(v1);
-                    if (v2.IsNullOrEmpty() == false && messages.Any(v2.Contains) == false)
-                        messages.Add(v2);
-                    if (v3.IsNullOrEmpty() == false && messages.Any(v3.Contains) == false)
-                        messages.Add(v3);
+                    if (error.IsNullOrEmpty() == false && messages.Any(error.Contains) == false)
+                        messages.Add(error);
+                    if (warning.IsNullOrEmpty() == false && messages.Any(warning.Contains) == false)
+                        messages.Add(warning);
+                    if (information.IsNullOrEmpty() == false && messages.Any(information.Contains) == false)
+                        messages.Add(information);
                 }
             }
 
@@ -555,7 +555,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         /// From can be later than To when the range crosses midnight, as with the 22:00–06:00
         /// default.
         /// </summary>
-        public TimeRange NightHoursRange { get { var t1 = TimeValue.FromTimeSpan(timeEditNightShiftFrom.Time.TimeOfDay); var t2 = TimeValue.FromTimeSpan(timeEditNightShiftTo.Time.TimeOfDay); return new TimeRange() { From = t1, To = t2 }; } }
+        public TimeRange NightHoursRange { get { var from = TimeValue.FromTimeSpan(timeEditNightShiftFrom.Time.TimeOfDay); var to = TimeValue.FromTimeSpan(timeEditNightShiftTo.Time.TimeOfDay); return new TimeRange() { From = from, To = to }; } }
         public TimeValue DayDefBegin { get { return _dayDefBoundaryControl.DefFrom; } }
         public TimeValue DayDefEnd { get { return _dayDefBoundaryControl.DefTo; } }
         public int DayDefBeginOffset { get { return _dayDefBoundaryControl.DefBeginOffset; } }

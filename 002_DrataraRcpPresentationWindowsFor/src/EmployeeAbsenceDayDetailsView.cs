@@ -459,7 +459,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             // per day.
             absenceDayDetailsControl.DateNavigator.BeginUpdate();
 
-            List<CustomDataNavigatorDayInfo> calendarDays2 = new List<CustomDataNavigatorDayInfo>();
+            List<CustomDataNavigatorDayInfo> dayInfos = new List<CustomDataNavigatorDayInfo>();
             if (calendarDays != null && calendarDays.Any())   
             {
                 foreach (DayBase calendarDay in calendarDays)
@@ -468,26 +468,26 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
                     // isWarning parameter and the second to isError, so swapping either the calls
                     // or the argument order changes which days get a red border and which get a
                     // yellow one.
-                    bool error = IsItWarning(calendarDay, calculationResults);
-                    bool warning = IsItError(calendarDay, calculationResults);
+                    bool warning = IsItWarning(calendarDay, calculationResults);
+                    bool error = IsItError(calendarDay, calculationResults);
                     // Each day's look is built from one chain. The back colour comes from the day
                     // itself, and the extra flag marks absence days. Holiday styling, the bold
                     // font, the border and the font colour all come from the helpers below.
                     CustomDataNavigatorDayAppearance appearance = CustomDataNavigatorDayAppearance.Default.UseBackColor(GetBackColor(calendarDay), calendarDay is EmployeeAbsenceDay).
                         UseLikeHoliday(IsItHoliday(calendarDay)).UseBoldFont(ValuesCheckerForBoldFont(calendarDay)).
-                        UserBorder(ValuesCheckerForBorder(calendarDay, error, warning),GetBorderColor(calendarDay,error,warning),GetBorderWidth(error,warning)).
+                        UserBorder(ValuesCheckerForBorder(calendarDay, warning, error),GetBorderColor(calendarDay,warning,error),GetBorderWidth(warning,error)).
                         UseForeColor(GetFontColor(calendarDay));
 
                     CustomDataNavigatorDayInfo customDataNavigatorDayInfo = new CustomDataNavigatorDayInfo(calendarDay.Date,appearance);
 
-                    calendarDays2.Add(customDataNavigatorDayInfo);
+                    dayInfos.Add(customDataNavigatorDayInfo);
                 }
             }
 
             
             // The whole day set is replaced with the new list. Days missing from calendarDays lose
             // their colouring.
-            absenceDayDetailsControl.DateNavigator.UpdateCalendarDays(calendarDays2);
+            absenceDayDetailsControl.DateNavigator.UpdateCalendarDays(dayInfos);
             absenceDayDetailsControl.DateNavigator.EndUpdate();
             absenceDayDetailsControl.DateNavigator.Refresh();
             // The selection is cleared last, after the refresh, so no old date stays highlighted
@@ -548,7 +548,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         /// Gives the border colour for days with no error or warning. An absence on a holiday is
         /// crimson; every other day is black.
         /// </summary>
-        private Color IsCorrectedDay(DayBase calendarDay)
+        private Color GetDefaultBorderColor(DayBase calendarDay)
         {
             if (calendarDay is EmployeeAbsenceDay)
                 return IsItHoliday(calendarDay) ? Color.Crimson : Color.Black;
@@ -587,7 +587,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             else if (isWarning)
                 return Color.Yellow;
             else
-                return IsCorrectedDay(calendarDay);
+                return GetDefaultBorderColor(calendarDay);
         }
 
         /// <summary>
@@ -631,12 +631,12 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         {
             if ((endDate - startDate).TotalDays <= 31 && endDate.Month == startDate.Month && endDate.Year == startDate.Year)
             {
-                int correctYear = startDate.Year;
-                int correctMonth = startDate.Month;
-                int correctDays = DateTime.DaysInMonth(correctYear, correctMonth);
+                int year = startDate.Year;
+                int month = startDate.Month;
+                int daysInMonth = DateTime.DaysInMonth(year, month);
 
-                DateTime monthStart = new DateTime(correctYear, correctMonth, 1);
-                DateTime monthEnd = new DateTime(correctYear, correctMonth, correctDays);
+                DateTime monthStart = new DateTime(year, month, 1);
+                DateTime monthEnd = new DateTime(year, month, daysInMonth);
 
                 absenceDayDetailsControl.DateNavigator.StartDate = monthStart;
                 absenceDayDetailsControl.DateNavigator.EndDate = monthEnd;

@@ -310,8 +310,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
           //if not, do nothing
           if (_eventLogEntryCollection.Any(x => x.ID == focusedRow.ID))
           {
-            var rrr = _eventLogEntryCollection.FirstOrDefault(ap => ap.ID == focusedRow.ID);
-            var index = _eventLogEntryCollection.IndexOf(rrr);
+            var existingEntry = _eventLogEntryCollection.FirstOrDefault(ap => ap.ID == focusedRow.ID);
+            var index = _eventLogEntryCollection.IndexOf(existingEntry);
             ((IList<EventLogEntry>)_eventLogEntryCollection)[index] = eventLogEntry;
           }
         }
@@ -370,8 +370,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
               }
               else
               {
-                var rrr = _eventLogEntryCollection.FirstOrDefault(ap => ap.ID == eventLogEntry.ID);
-                var index = _eventLogEntryCollection.IndexOf(rrr);
+                var existingEntry = _eventLogEntryCollection.FirstOrDefault(ap => ap.ID == eventLogEntry.ID);
+                var index = _eventLogEntryCollection.IndexOf(existingEntry);
                 ((IList<EventLogEntry>)_eventLogEntryCollection)[index] = eventLogEntry;
               }
             }

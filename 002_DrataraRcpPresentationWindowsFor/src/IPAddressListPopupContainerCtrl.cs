@@ -55,8 +55,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 				{
 					// Entries have the form "address (mac)", so the address is the text before the
 					// first space.
-					var tempParcel = this.listBoxControl1.SelectedItem.ToString().Split(' ');
-					return (tempParcel != null && tempParcel.Length > 0) ? tempParcel[0] : "";
+					var parts = this.listBoxControl1.SelectedItem.ToString().Split(' ');
+					return (parts != null && parts.Length > 0) ? parts[0] : "";
 				}
 				return "";
 			}

@@ -101,11 +101,11 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             if (!(data is Group))
                 throw new System.ArgumentException("Invalid param type", "data");
 
-            var newDeviceAuthorizationPeriod = data as Group;
+            var group = data as Group;
 
             // Replaces the row whose ID matches, keeping its position. Single throws if no group,
             // or more than one, has that ID.
-            _groupCollection[_groupCollection.IndexOf(_groupCollection.Single(ap => ap.ID == newDeviceAuthorizationPeriod.ID))] = newDeviceAuthorizationPeriod;
+            _groupCollection[_groupCollection.IndexOf(_groupCollection.Single(ap => ap.ID == group.ID))] = group;
         }
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()

@@ -107,10 +107,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
         public override object GetSelectedRowId()
         {
-            OvertimeType c = FocusedRow as OvertimeType;
-            if (c != null)
+            OvertimeType overtimeType = FocusedRow as OvertimeType;
+            if (overtimeType != null)
             {
-                return c.ID;
+                return overtimeType.ID;
             }
             // Returned when no row is focused, or when the focused row is not an OvertimeType.
             return -7000;
@@ -147,10 +147,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            OvertimeType c = FocusedRow as OvertimeType;
+            OvertimeType overtimeType = FocusedRow as OvertimeType;
             // The focused row must not be null here, or this throws. ResetBindings refreshes the
             // bound grid so the changed State shows.
-            c.State = 4;
+            overtimeType.State = 4;
             _overtimeTypeCollection.ResetBindings();
         }
         #endregion

@@ -83,9 +83,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
         public override object GetSelectedRowId()
         {
-            var ReportDefinition = FocusedRow as ReportDefinition;
-            if (ReportDefinition != null)
-                return ReportDefinition.ID;
+            var reportDefinition = FocusedRow as ReportDefinition;
+            if (reportDefinition != null)
+                return reportDefinition.ID;
 
             // Returned whenever the focused row is not a ReportDefinition, including when no row
             // is focused.
@@ -97,11 +97,11 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             if (!(data is ReportDefinition))
                 throw new ArgumentException("Invalid param type", "data");
 
-            var ReportDefinition = data as ReportDefinition;
+            var reportDefinition = data as ReportDefinition;
             // Replaces the entry whose ID matches the passed definition, keeping its position in
             // the list. Single throws InvalidOperationException when no entry, or more than one
             // entry, has that ID.
-            _reportDefinitionCollection[(_reportDefinitionCollection.IndexOf(_reportDefinitionCollection.Single(ap => ap.ID == ReportDefinition.ID)))] = ReportDefinition;
+            _reportDefinitionCollection[(_reportDefinitionCollection.IndexOf(_reportDefinitionCollection.Single(ap => ap.ID == reportDefinition.ID)))] = reportDefinition;
         }
 
         public override void AddRowAndSelectIt(object data)
@@ -124,10 +124,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            var oProducts = FocusedRow as ReportDefinition;
+            var reportDefinition = FocusedRow as ReportDefinition;
             // The entry stays in the list and is only marked Deleted. ResetBindings makes the grid
             // redraw it with its new state.
-            oProducts.State = (byte)ReportDefinitionState.Deleted;
+            reportDefinition.State = (byte)ReportDefinitionState.Deleted;
             _reportDefinitionCollection.ResetBindings();
         }
 

@@ -508,7 +508,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
                     // i counts every column in order, including Date, DayOfWeek and the summary
                     // columns. So "first 12" means column positions, not the first 12 employee
                     // columns.
-                    var isEmployee = i <= 12;
+                    var isInFirst12Columns = i <= 12;
                     if (IsEmployeeColumn(column.FieldName))
                     {
                         // The width is split by integer division into
@@ -516,7 +516,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
                         // 860/7 = 122, or 680/7 = 97 when showSummary is set and the column is
                         // among the first 12 positions.
                         var sumWidth = 860;
-                        if (isEmployee && showSummary)
+                        if (isInFirst12Columns && showSummary)
                             sumWidth = 680;
                         var width = sumWidth / COUNT_COLUMNS_IN_REPORT_ON_PAGE;
 

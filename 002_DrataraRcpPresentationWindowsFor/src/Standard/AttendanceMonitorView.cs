@@ -480,15 +480,15 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
         }
         GridColumn CreateGridColumn(string fieldName, string caption, Type type, int width)
         {
-            var colEmployee = CreateGridColumn(fieldName, caption, type);
-            colEmployee.Width = width;
-            return colEmployee;
+            var column = CreateGridColumn(fieldName, caption, type);
+            column.Width = width;
+            return column;
         }
 
         GridColumn CreateGridColumn(string fieldName, string caption, Type type)
         {
 
-            var colEmployee = new GridColumn()
+            var column = new GridColumn()
             {
                 Caption = caption,
                 FieldName = fieldName,
@@ -496,18 +496,18 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
             };
 
             // Cells are display-only. They cannot be edited or focused.
-            colEmployee.OptionsColumn.AllowEdit = false;
-            colEmployee.OptionsColumn.AllowFocus = false;
-            colEmployee.OptionsColumn.ReadOnly = true;
+            column.OptionsColumn.AllowEdit = false;
+            column.OptionsColumn.AllowFocus = false;
+            column.OptionsColumn.ReadOnly = true;
 
             if (type == typeof(DateTime))
             {
-                colEmployee.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-                colEmployee.GroupFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+                column.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+                column.GroupFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
                 // Both display and group headers use the same pattern, so grouping by this column
                 // shows dates the same way as the cells.
-                colEmployee.DisplayFormat.FormatString = @"yyyy\-MM\-dd";
-                colEmployee.GroupFormat.FormatString = @"yyyy\-MM\-dd";
+                column.DisplayFormat.FormatString = @"yyyy\-MM\-dd";
+                column.GroupFormat.FormatString = @"yyyy\-MM\-dd";
 
 
             }
@@ -515,14 +515,14 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
             // column still binds to LoggedOn but shows just the time.
             if (type == typeof(TimeValue))
             {
-                colEmployee.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-                colEmployee.GroupFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+                column.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+                column.GroupFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
                 // The escaped colon stays literal even where the culture uses a different time
                 // separator, so 7:05 always shows as "07:05".
-                colEmployee.DisplayFormat.FormatString = @"HH\:mm";
-                colEmployee.GroupFormat.FormatString = @"HH\:mm";
+                column.DisplayFormat.FormatString = @"HH\:mm";
+                column.GroupFormat.FormatString = @"HH\:mm";
             }
-            return colEmployee;
+            return column;
         }
 
         #endregion

@@ -571,15 +571,15 @@ namespace Dratara.Rcp.Presentation.WindowsForms
             this.MainView.documentManager.BeginUpdate();
             // A null control (from a failed "as" cast in LoadDocument) reaches this constructor
             // unchanged.
-            var view = new BaseControlContainer(control);
-            view.FormBorderStyle = FormBorderStyle.Sizable;
+            var container = new BaseControlContainer(control);
+            container.FormBorderStyle = FormBorderStyle.Sizable;
             // MdiParent must be set before Show, so the form opens as a document of the main view
             // and not as a separate top-level window.
-            view.MdiParent = this.MainView;
-            view.Show();
+            container.MdiParent = this.MainView;
+            container.Show();
             // Set before EndUpdate, so the last loaded view is already recorded when layout
             // resumes.
-            base.LastLoadedView = view;
+            base.LastLoadedView = container;
             this.MainView.documentManager.EndUpdate();
         }
         #endregion
