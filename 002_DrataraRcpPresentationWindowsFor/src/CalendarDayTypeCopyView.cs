@@ -421,7 +421,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
       public void ShowDetails()
       {
         this.tabbedControlGroup1.Visibility = LayoutVisibility.Always;
-        this.ParentHeight = 500;
+        this.ParentHeight = INITIAL_HEIGHT;
         this.ShowWorkTimeType();
         this.ShowCalendarDayTypeFixedTimeControl();
         this.ShowTabAdvancedSettings();
@@ -431,7 +431,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
       public void HideDetails()
       {
         this.tabbedControlGroup1.Visibility = LayoutVisibility.Never;
-        this.ParentHeight = 300;
+        this.ParentHeight = HEIGHT_WITHOUT_DETAILS;
       }
 
       public void HideWorkTimeType() => this.itemWorkTime.Visibility = LayoutVisibility.Never;

@@ -79,7 +79,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            ((EmployeeCard)FocusedRow).State = 4;
+            ((EmployeeCard)FocusedRow).State = Dratara.Domain.Core.EntityState.Deleted;
             _cards.ResetBindings();
         }
     }

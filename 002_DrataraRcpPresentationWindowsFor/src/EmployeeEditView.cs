@@ -47,7 +47,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             {
                 case 1:
                     break;
-                case 4:
+                case (int)StandardViewCommands.Edit:
                     // The base call runs first, and the read-only settings below are applied after
                     // it, so they are the last word on these editors.
                     base.SetCommandState(command, commandState);

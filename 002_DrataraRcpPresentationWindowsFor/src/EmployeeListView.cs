@@ -224,7 +224,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
       var employee = (FocusedRow as Employee);
       // An Employee row must be focused here, or this line throws. The grid's image combo items
       // map the value 4 to image index 3.
-      employee.State = 4;
+      employee.State = Dratara.Domain.Core.EntityState.Deleted;
       // Changing State does not notify the grid on its own. ResetBindings makes it re-read the
       // rows so the new state is drawn.
       _employees.ResetBindings();

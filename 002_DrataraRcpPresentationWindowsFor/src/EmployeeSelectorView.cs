@@ -90,7 +90,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             // handles it. All other codes go to the base.
             switch (command.CommandCode)
             {
-                case 1036:
+                case CommandCode.CommandOK:
                     btnOK.Enabled = IsEnabled(commandState);
                     // Only Unavailable hides the button. Any other state keeps it visible, and
                     // IsEnabled decides whether it can be clicked.
@@ -192,7 +192,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             // With no focused employee, only the binding reset runs.
             Employee selectedEmployee = FocusedRow as Employee;
             if (selectedEmployee != null)
-                selectedEmployee.State = 4;
+                selectedEmployee.State = EntityState.Deleted;
 
             // The reset makes the grid redraw the row after its State changed.
             _employees.ResetBindings();

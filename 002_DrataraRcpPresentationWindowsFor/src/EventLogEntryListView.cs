@@ -194,7 +194,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
       {
         // Code 1 is handled here so it never reaches the base class. Code 2019 sets the toolbar
         // and popup undelete items together, which keeps them in step.
-        case 1:
+        case (int)Commands.BeginData:
           break;
         case 2019:
           _toolbarItemUndelEvent.Enabled = IsEnabled(commandState);

@@ -47,7 +47,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             // handles it, and every other code falls through to the base.
             switch ((int)command.CommandCode)
             {
-                case 1036:
+                case CommandCode.CommandOK:
                     btnOK.Enabled = IsEnabled(commandState);
                     // The button is hidden only for CommandState.Invisible; a disabled command
                     // still shows the button greyed out.
@@ -148,7 +148,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
             var employee = FocusedRow as Employee;
-            if (employee != null) employee.State = 4;
+            if (employee != null) employee.State = Dratara.Domain.Core.EntityState.Deleted;
             // ResetBindings makes the grid re-read every row so the changed State shows.
             // FillControls must have run first, or _employees is null.
             _employees.ResetBindings();

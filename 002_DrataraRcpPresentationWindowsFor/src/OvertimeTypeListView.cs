@@ -150,7 +150,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             OvertimeType overtimeType = FocusedRow as OvertimeType;
             // The focused row must not be null here, or this throws. ResetBindings refreshes the
             // bound grid so the changed State shows.
-            overtimeType.State = 4;
+            overtimeType.State = Dratara.Domain.Core.EntityState.Deleted;
             _overtimeTypeCollection.ResetBindings();
         }
         #endregion

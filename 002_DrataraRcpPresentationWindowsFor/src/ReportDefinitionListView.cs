@@ -64,7 +64,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             switch (command.CommandCode)
             {
                 // Command code 1 is ignored entirely: the base handler is not called for it.
-                case 1:
+                case (int)Commands.BeginData:
                     break;
 
                 // Applies the base state, then copies the enabled and visible state onto the

@@ -87,7 +87,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             {
                 // Command 1036 drives the OK button. It stays visible in every state except
                 // Hidden, and it is enabled only as IsEnabled decides.
-                case 1036:
+                case CommandCode.CommandOK:
                     this.btnOK.Enabled = IsEnabled(commandState);
                     this.btnOK.Visible = commandState != CommandState.Hidden;
                     break;
@@ -206,7 +206,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             // Only the focused Terminal is marked. The bindings are still reset when no row is
             // focused.
             if (this.FocusedRow is Terminal selected)
-                selected.State = 4;
+                selected.State = Dratara.Domain.Core.EntityState.Deleted;
             // This needs FillControls to have run first, since _terminals is only created there.
             this._terminals.ResetBindings();
         }

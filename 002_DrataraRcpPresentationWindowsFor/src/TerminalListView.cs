@@ -71,7 +71,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
             if (FocusedRow is Terminal selected)
-                selected.State = 4;
+                selected.State = Dratara.Domain.Core.EntityState.Deleted;
             _terminals.ResetBindings();
         }
 

@@ -45,7 +45,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            ((T)FocusedRow).State = 4;
+            ((T)FocusedRow).State = Dratara.Domain.Core.EntityState.Deleted;
             _items.ResetBindings();
         }
     }

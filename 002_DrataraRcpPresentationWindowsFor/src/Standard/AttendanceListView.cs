@@ -20,6 +20,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Helpers;
+using Dratara.Rcp.Application.Presenters.StandardView;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Domain.Helpers;
@@ -84,12 +85,12 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
             {
                 // 1024 and 1025 are the values of the Employees and Groups radio items set in the
                 // designer. Any other value leaves the list untouched.
-                case 1024:
+                case WorkHistorySelection.Employees:
                     {
                         FillEmployees();
                         break;
                     }
-                case 1025:
+                case WorkHistorySelection.Groups:
                     {
                         FillGroups();
                         break;

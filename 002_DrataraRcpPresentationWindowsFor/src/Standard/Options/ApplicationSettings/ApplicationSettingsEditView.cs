@@ -92,7 +92,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Options.Applicati
                     break;
                 // The command state is ignored for code 4, which always enables both check boxes
                 // and never disables them.
-                case 4:
+                case (int)StandardViewCommands.Edit:
                     applicationSettingsCommonCtr1.SetControlState(true);
                     break;
                 default:

@@ -183,7 +183,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard.Options.EmailAcco
                     break;
                 // The command state is ignored for code 4. The fields are always enabled here and
                 // never disabled.
-                case 4:
+                case (int)StandardViewCommands.Edit:
                     this.emailAccountConfigCommonCtrl1.SetControlsState(true);
                     break;
                 // Every other command code keeps the base view's behaviour.

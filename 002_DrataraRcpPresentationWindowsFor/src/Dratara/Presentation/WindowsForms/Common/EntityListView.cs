@@ -50,7 +50,7 @@ namespace Dratara.Presentation.WindowsForms.Common
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
             if (FocusedRow is T row)
-                row.State = 4;
+                row.State = Dratara.Domain.Core.EntityState.Deleted;
             Rows.ResetBindings();
         }
     }

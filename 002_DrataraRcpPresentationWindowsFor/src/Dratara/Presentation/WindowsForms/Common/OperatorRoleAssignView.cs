@@ -38,7 +38,7 @@ namespace Dratara.Presentation.WindowsForms.Common
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
             if (FocusedRow is Role role)
-                role.State = 4;
+                role.State = Dratara.Domain.Core.EntityState.Deleted;
             _roles.ResetBindings();
         }
     }

@@ -64,7 +64,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.OptionsBehavior.Editable = false;
             gridControl.MainView = gridView;
             var stateItem = new RepositoryItemImageComboBox { SmallImages = imageList };
-            stateItem.Items.Add(new ImageComboBoxItem("", (byte)4, 3));
+            stateItem.Items.Add(new ImageComboBoxItem("", Dratara.Domain.Core.EntityState.Deleted, 3));
             gridControl.RepositoryItems.Add(stateItem);
             notificationColumn = new GridColumn { Name = "notificationColumn", FieldName = "State", ColumnEdit = stateItem, VisibleIndex = 0, Width = 20 };
             gridView.Columns.Add(notificationColumn);
