@@ -185,9 +185,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 		{
 			System.Collections.Generic.List<RACSControllersSDK.SerialPortDescriptor> ports = new System.Collections.Generic.List<RACSControllersSDK.SerialPortDescriptor>();
 
-			string[] tempSerials = null;
-			tempSerials = System.IO.Ports.SerialPort.GetPortNames();
-			foreach (var srport in tempSerials)
+			foreach (var srport in System.IO.Ports.SerialPort.GetPortNames())
 			{
 				// With no UT-2 ports, every system port is listed. Otherwise a port is left out
 				// when its name exactly matches a UT-2 port's COM name.

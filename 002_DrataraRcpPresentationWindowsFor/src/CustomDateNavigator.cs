@@ -336,8 +336,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
                 // Cells are walked from the end so RemoveAt does not shift the indices still to be
                 // visited; inactive cells are dropped before the base drawing so days of
                 // neighbouring months stay blank.
-                int i = e.ViewInfo.DayCells.Count;
-                for (int j = i - 1; j >= 0; j--)
+                for (int j = e.ViewInfo.DayCells.Count - 1; j >= 0; j--)
                 {
                     if (!e.ViewInfo.DayCells[j].IsActive) 
                         e.ViewInfo.DayCells.RemoveAt(j);

@@ -859,38 +859,31 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             {
                 if (oneControl is WorkPeriodTotalSumsControl)
                 {
-                    WorkPeriodTotalSumsControl workPeriodTotalSumsControl = oneControl as WorkPeriodTotalSumsControl;
-                    controlsForRemove.Add(workPeriodTotalSumsControl);
+                    controlsForRemove.Add(oneControl);
                 }
                 else if (oneControl is WorkHistoryDaysDetailsControl)
                 {
-                    WorkHistoryDaysDetailsControl workHistoryDaysDetailsControl = oneControl as WorkHistoryDaysDetailsControl;
-                    controlsForRemove.Add(workHistoryDaysDetailsControl);
+                    controlsForRemove.Add(oneControl);
                 }
                 else if (oneControl is WorkHistoryDaysListControl)
                 {
-                    WorkHistoryDaysListControl workHistoryDaysListControl = oneControl as WorkHistoryDaysListControl;
-                    controlsForRemove.Add(workHistoryDaysListControl);
+                    controlsForRemove.Add(oneControl);
                 }
                 else if (oneControl is WorkHistoryAttTypeSumsControl)
                 {
-                    WorkHistoryAttTypeSumsControl workHistoryAttTypeSumsControl = oneControl as WorkHistoryAttTypeSumsControl;
-                    controlsForRemove.Add(workHistoryAttTypeSumsControl);
+                    controlsForRemove.Add(oneControl);
                 }
                 else if (oneControl is WorkHistoryDiscrepanciesControl)
                 {
-                    WorkHistoryDiscrepanciesControl workHistoryDiscrepanciesControl = oneControl as WorkHistoryDiscrepanciesControl;
-                    controlsForRemove.Add(workHistoryDiscrepanciesControl);
+                    controlsForRemove.Add(oneControl);
                 }
                 else if (oneControl is EmployeeLeaveListView)
                 {
-                    EmployeeLeaveListView employeeLeaveListView = oneControl as EmployeeLeaveListView;
-                    controlsForRemove.Add(employeeLeaveListView);
+                    controlsForRemove.Add(oneControl);
                 }
                 else if (oneControl is TotalSumsBottomContainer)
                 {
-                    TotalSumsBottomContainer totalSumsBottomContainer = oneControl as TotalSumsBottomContainer;
-                    controlsForRemove.Add(totalSumsBottomContainer);
+                    controlsForRemove.Add(oneControl);
                 }
             }
             // Removal happens after the loop, so layoutControl1.Controls is not changed while it

@@ -299,8 +299,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
                 // Tab index 0 is groupAuthenticationFactor, which holds the card list. The other
                 // four tabs are contact info, employment history, description and personal-data
                 // access, in that order.
-                int nIndex = tabbedControlGroup1.SelectedTabPageIndex;
-                switch (nIndex)
+                switch (tabbedControlGroup1.SelectedTabPageIndex)
                 {
                     case 0: return this.employeeCardListView1;
                 }

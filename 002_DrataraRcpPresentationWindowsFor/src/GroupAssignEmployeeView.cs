@@ -120,11 +120,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             int[] selectedRowsHandles = GetSelectedRowsHandles();
             // Each selected handle must resolve to an Employee, since ar.ID is read without a null
             // check.
-            object[] selectedRowsIds = selectedRowsHandles.Select(rowHandle => GetRow(rowHandle) as Employee)
+            return selectedRowsHandles.Select(rowHandle => GetRow(rowHandle) as Employee)
                 .Select(ar => ar.ID)
                 .Cast<object>()
                 .ToArray();
-            return selectedRowsIds;
         }
 
         public Employee[] GetSelectedRows()
@@ -132,10 +131,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             int[] selectedRowsHandles = GetSelectedRowsHandles();
             // A selected row that is not an Employee comes back as a null entry rather than being
             // skipped.
-            Employee[] selectedRows = selectedRowsHandles.Select(rowHandle => GetRow(rowHandle) as Employee)
+            return selectedRowsHandles.Select(rowHandle => GetRow(rowHandle) as Employee)
                 .Select(ar => ar)
                 .ToArray();
-            return selectedRows;
         }
 
         public override void UpdateSelectedRow(object data)

@@ -1215,11 +1215,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             {
                 // Only fully Checked items count, and the values are the designer item values 0 to
                 // 5. Because of the single-check handler, this list holds zero or one element.
-                List<int> typesReports = checkedListBoxControlReportTypes.CheckedItems
+                return checkedListBoxControlReportTypes.CheckedItems
                      .Cast<CheckedListBoxItem>()
                      .Where(selectedItem => selectedItem.CheckState == CheckState.Checked)
                      .Select(selectedItem => Convert.ToInt32(selectedItem.Value)).ToList();
-                return typesReports;
             }
         }
         /// <summary>

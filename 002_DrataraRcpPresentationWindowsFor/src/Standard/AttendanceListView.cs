@@ -203,15 +203,13 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
         private string GetDateOfTheDay(object sender, RowCellStyleEventArgs e)
         {
             var view = sender as GridView;
-            var day = (string)view?.GetRowCellValue(e.RowHandle, COLUMN_NAME_DATE);
-            return day;
+            return (string)view?.GetRowCellValue(e.RowHandle, COLUMN_NAME_DATE);
         }
 
         private string GetDateOfTheDay(object sender, RowCellCustomDrawEventArgs e)
         {
             var view = sender as GridView;
-            var day = (string)view?.GetRowCellValue(e.RowHandle, COLUMN_NAME_DATE);
-            return day;
+            return (string)view?.GetRowCellValue(e.RowHandle, COLUMN_NAME_DATE);
         }
 
         private bool IsEmployeeColumn(string fieldName)

@@ -155,8 +155,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 			var view = sender as GridView;
 			// Reads the plain Date column. In report mode every date column of a row holds the
 			// same day, so the first is enough.
-			string day = (string)view?.GetRowCellValue(e.RowHandle, COLUMN_DATE);
-			return day;
+			return (string)view?.GetRowCellValue(e.RowHandle, COLUMN_DATE);
 		}
 
 		private bool IsEmployeeColumn(string fieldName)
@@ -656,15 +655,13 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 		{
 			// Matches on exact equality, so an entry whose Date has a time part other than
 			// midnight is not found.
-			EmployeeCalendarDay result = _resultEmployeesCalendarDays.FirstOrDefault(f => f.EmployeeID == employee.ID && f.Date == day.Date);
-			return result;
+			return _resultEmployeesCalendarDays.FirstOrDefault(f => f.EmployeeID == employee.ID && f.Date == day.Date);
 		}
 
 		private EmployeeAbsenceDay GetEmployeeAbsenceDay(DateTime day, Domain.Entities.Employee employee)
 		{
 			// Same exact-date rule as GetEmployeeCorrectDay.
-			EmployeeAbsenceDay result = _resultAbsenceDays.FirstOrDefault(f => f.EmployeeID == employee.ID && f.Date == day.Date);
-			return result;
+			return _resultAbsenceDays.FirstOrDefault(f => f.EmployeeID == employee.ID && f.Date == day.Date);
 		}
 
 		/// <summary>

@@ -2273,8 +2273,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms
                                            string copyright,
                                            string releaseDate)
         {
-            Form view = parentView as Form;
-            Dratara.Rcp.Presentation.WindowsForms.Views.AboutView.ShowAbout(view,
+            Dratara.Rcp.Presentation.WindowsForms.Views.AboutView.ShowAbout(parentView as Form,
                                                         productVersion,
                                                         configurationFormatVersion,
                                                         productDescription,
