@@ -185,16 +185,14 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 		{
 			System.Collections.Generic.List<RACSControllersSDK.SerialPortDescriptor> ports = new System.Collections.Generic.List<RACSControllersSDK.SerialPortDescriptor>();
 
-			string[] tempSerials = null;
-			tempSerials = System.IO.Ports.SerialPort.GetPortNames();
-			foreach (var srport in tempSerials)
+			foreach (var srport in System.IO.Ports.SerialPort.GetPortNames())
 			{
 				// With no UT-2 ports, every system port is listed. Otherwise a port is left out
 				// when its name exactly matches a UT-2 port's COM name.
 				if (ut2ftdiss != null && ut2ftdiss.Count > 0)
 				{
-					var cutStream = ut2ftdiss.FirstOrDefault(ut => ut.COMPort == srport);
-					if (cutStream == null)
+					var ut2Port = ut2ftdiss.FirstOrDefault(ut => ut.COMPort == srport);
+					if (ut2Port == null)
 					{
 						var device = new RACSControllersSDK.SerialPortDescriptor("RS485 Converter", "RS485 Converter", srport, string.Empty, string.Empty);
 						ports.Add(device);

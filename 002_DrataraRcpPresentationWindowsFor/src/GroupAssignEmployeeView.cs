@@ -47,7 +47,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             // handles it, and every other code falls through to the base.
             switch ((int)command.CommandCode)
             {
-                case 1036:
+                case CommandCode.CommandOK:
                     btnOK.Enabled = IsEnabled(commandState);
                     // The button is hidden only for CommandState.Invisible; a disabled command
                     // still shows the button greyed out.
@@ -120,11 +120,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             int[] selectedRowsHandles = GetSelectedRowsHandles();
             // Each selected handle must resolve to an Employee, since ar.ID is read without a null
             // check.
-            object[] selectedRowsIds = selectedRowsHandles.Select(rowHandle => GetRow(rowHandle) as Employee)
+            return selectedRowsHandles.Select(rowHandle => GetRow(rowHandle) as Employee)
                 .Select(ar => ar.ID)
                 .Cast<object>()
                 .ToArray();
-            return selectedRowsIds;
         }
 
         public Employee[] GetSelectedRows()
@@ -132,10 +131,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             int[] selectedRowsHandles = GetSelectedRowsHandles();
             // A selected row that is not an Employee comes back as a null entry rather than being
             // skipped.
-            Employee[] selectedRows = selectedRowsHandles.Select(rowHandle => GetRow(rowHandle) as Employee)
+            return selectedRowsHandles.Select(rowHandle => GetRow(rowHandle) as Employee)
                 .Select(ar => ar)
                 .ToArray();
-            return selectedRows;
         }
 
         public override void UpdateSelectedRow(object data)
@@ -148,7 +146,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         public override void ShowSelectedRowInfoDeletedByAnotherUser()
         {
             var employee = FocusedRow as Employee;
-            if (employee != null) employee.State = 4;
+            if (employee != null) employee.State = Dratara.Domain.Core.EntityState.Deleted;
             // ResetBindings makes the grid re-read every row so the changed State shows.
             // FillControls must have run first, or _employees is null.
             _employees.ResetBindings();

@@ -20,6 +20,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Helpers;
+using Dratara.Rcp.Application.Presenters.StandardView;
 using Dratara.Rcp.Application.Views.StandardView;
 using Dratara.Rcp.Domain.Entities;
 using Dratara.Rcp.Domain.Helpers;
@@ -84,12 +85,12 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
             {
                 // 1024 and 1025 are the values of the Employees and Groups radio items set in the
                 // designer. Any other value leaves the list untouched.
-                case 1024:
+                case WorkHistorySelection.Employees:
                     {
                         FillEmployees();
                         break;
                     }
-                case 1025:
+                case WorkHistorySelection.Groups:
                     {
                         FillGroups();
                         break;
@@ -202,15 +203,13 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
         private string GetDateOfTheDay(object sender, RowCellStyleEventArgs e)
         {
             var view = sender as GridView;
-            var day = (string)view?.GetRowCellValue(e.RowHandle, COLUMN_NAME_DATE);
-            return day;
+            return (string)view?.GetRowCellValue(e.RowHandle, COLUMN_NAME_DATE);
         }
 
         private string GetDateOfTheDay(object sender, RowCellCustomDrawEventArgs e)
         {
             var view = sender as GridView;
-            var day = (string)view?.GetRowCellValue(e.RowHandle, COLUMN_NAME_DATE);
-            return day;
+            return (string)view?.GetRowCellValue(e.RowHandle, COLUMN_NAME_DATE);
         }
 
         private bool IsEmployeeColumn(string fieldName)
@@ -508,7 +507,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
                     // i counts every column in order, including Date, DayOfWeek and the summary
                     // columns. So "first 12" means column positions, not the first 12 employee
                     // columns.
-                    var isEmployee = i <= 12;
+                    var isInFirst12Columns = i <= 12;
                     if (IsEmployeeColumn(column.FieldName))
                     {
                         // The width is split by integer division into
@@ -516,7 +515,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
                         // 860/7 = 122, or 680/7 = 97 when showSummary is set and the column is
                         // among the first 12 positions.
                         var sumWidth = 860;
-                        if (isEmployee && showSummary)
+                        if (isInFirst12Columns && showSummary)
                             sumWidth = 680;
                         var width = sumWidth / COUNT_COLUMNS_IN_REPORT_ON_PAGE;
 
