@@ -4,7 +4,7 @@
 # stops the server when the program ends.
 set -uo pipefail
 cd "$(dirname "$0")"
-EXE=002_DrataraRcpPresentationWindowsFor/bin/Release/net48/Dratara.Rcp.Presentation.WindowsForms.exe
+EXE=Dratara.Rcp.Presentation.WindowsForms/bin/Release/net48/Dratara.Rcp.Presentation.WindowsForms.exe
 SERVER=stubs/LicensingServer/bin/Release/net48/LicensingServer.exe
 
 if [ ! -f "$EXE" ] || [ ! -f "$SERVER" ] || [ -n "$(find 00* stubs Directory.Build.props -newer "$EXE" \( -name '*.cs' -o -name '*.csproj' -o -name '*.resx' -o -name '*.props' \) -not -path '*/obj/*' -print -quit)" ]; then
