@@ -547,7 +547,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             _fixedTimeControl.From = new TimeValue().AddMinutes(480);
             _fixedTimeControl.To = new TimeValue().AddMinutes(960);
 
-            _dayDefBoundaryControl.DefFrom = new TimeValue().AddMinutes(HEIGHT_WITHOUT_DETAILS);
+            _dayDefBoundaryControl.DefFrom = new TimeValue().AddMinutes(300);
             // 1140 is 19:00.
             _dayDefBoundaryControl.DefTo = new TimeValue().AddMinutes(1140);
             _dayDefBoundaryControl.DefBeginOffset = 0;
@@ -585,8 +585,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             // Here 480 minutes is a duration of 8 hours per day, not a clock time.
             _flexibleTimeControl.DailyHoursLimit = new TimeValue().AddMinutes(480);
 
-            _dayDefBoundaryControl.DefFrom = new TimeValue().AddMinutes(HEIGHT_WITHOUT_DETAILS);
-            _dayDefBoundaryControl.DefTo = new TimeValue().AddMinutes(HEIGHT_WITHOUT_DETAILS);
+            _dayDefBoundaryControl.DefFrom = new TimeValue().AddMinutes(300);
+            _dayDefBoundaryControl.DefTo = new TimeValue().AddMinutes(300);
             _dayDefBoundaryControl.DefBeginOffset = 0;
             // Unlike the fixed defaults, the end offset here is 1 while the begin offset stays 0.
             // Both boundary times are set to the same value.

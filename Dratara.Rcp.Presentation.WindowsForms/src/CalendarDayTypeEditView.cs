@@ -607,8 +607,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         public void SetDefaultValuesForFlexibleWorkTime()
         {
             _flexibleTimeControl.DailyHoursLimit = new TimeValue().AddMinutes(480);
-            _dayDefBoundaryControl.DefFrom = new TimeValue().AddMinutes(HEIGHT_WITHOUT_DETAILS);
-            _dayDefBoundaryControl.DefTo = new TimeValue().AddMinutes(HEIGHT_WITHOUT_DETAILS);
+            _dayDefBoundaryControl.DefFrom = new TimeValue().AddMinutes(300);
+            _dayDefBoundaryControl.DefTo = new TimeValue().AddMinutes(300);
             _dayDefBoundaryControl.DefBeginOffset = 0;
             _dayDefBoundaryControl.DefEndOffset = 1;
             timeEditSunAndHolidayBeginHour.EditValue = new TimeValue().AddMinutes(360);
