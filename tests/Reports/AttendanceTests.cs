@@ -99,6 +99,8 @@ namespace Dratara.Tests.Reports
                 f.Presenters.AddPresenterCreator<IWorkScheduleListPresenter>(WorkScheduleListPresenter.PresenterCreatorCallback);
                 f.Loader.Map<IWorkScheduleListView>(() => new WorkScheduleListView());
                 var (nowak, _, office) = SeedMarch(f);
+                var empty = new Group { Name = "Empty" };
+                f.Services.GetService<GroupDataService>().Add(empty);
                 var schedule = f.Presenters.CreatePresenterInstance<IWorkScheduleListPresenter>();
                 schedule.ShowView();
                 var view = (WorkScheduleListView)schedule.View;
@@ -117,6 +119,10 @@ namespace Dratara.Tests.Reports
                 Assert.Equal("", table.Rows[1][nowak.ID.ToString()]);
                 Assert.Equal("Nowak Anna", Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewSource").Columns[nowak.ID.ToString()].Caption);
                 Assert.True(Find<SimpleButton>(view, "btnReportGenerator").Enabled);
+
+                Check(Field<CheckedComboBoxEdit>(view, "lookUpEditSelectedObjectsId"), empty.ID);
+                Find<SimpleButton>(view, "btnGetResults").PerformClick();
+                Assert.Empty(((DataTable)Field<GridControl>(view, "gridControlSource").DataSource).Rows);
             }
         }
 

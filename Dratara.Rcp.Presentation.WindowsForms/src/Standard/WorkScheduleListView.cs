@@ -416,8 +416,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 				case Dratara.Rcp.Domain.Enumerations.CommandCodes.Connect:
 					break;
 				case Dratara.Rcp.Domain.Enumerations.CommandCodes.Print:
-					// Only the Print command sets this permission, and nothing shown resets it.
-					_hasPermissionToShowReport = true;
+					// Only the Print command's state sets this permission.
+					_hasPermissionToShowReport = commandState == CommandState.Enabled;
 					break;
 			}
 		}
@@ -476,10 +476,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
 		/// </summary>
 		private void CreateGridColumns(bool report = false)
 		{
+			_employeesDataSourceForReport = new DataTable();
+
 			if (_resultEmployees.Any())
 			{
-				_employeesDataSourceForReport = new DataTable();
-
 				// Starting at the page size means the first employee always gets the first date
 				// pair.
 				int counter = COUNT_COLUMNS_IN_REPORT_ON_PAGE;
