@@ -418,10 +418,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views.Standard
         {
             switch (command.CommandCode)
             {
-                // Command code 7 switches the report button on in EnableAllButtons. Nothing here
-                // sets it back to false, and commandState is not read.
+                // Command code 7, when enabled, lets EnableAllButtons switch the report button on.
                 case 7:
-                    _hasPermissionToShowReport = true;
+                    _hasPermissionToShowReport = commandState == CommandState.Enabled;
                     break;
             }
         }
