@@ -41,8 +41,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         private int _lastSelectedFilterId;
         private List<OperatorViewFilter> _operatorViewFilters;
         private int _collapseGroupLevel;
-        private double _summaryCalculateTotalSum;
-        private Type _summaryCalculateDataType;
+        private readonly Dictionary<object, double> _summaryCalculateTotalSum = new Dictionary<object, double>();
+        private readonly Dictionary<object, Type> _summaryCalculateDataType = new Dictionary<object, Type>();
         private List<ReportGroupTemplate> _reportGroupTemplates;
         private int _selectedTemplate;
 
@@ -134,9 +134,8 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         }
 
         /// <summary>
-        /// The running sum and type live in fields shared by every summary item. This works because
-        /// each Start, Calculate and Finalize pass for one summary finishes before the next summary
-        /// begins.
+        /// The running sum and type are kept per summary item, since the grid may run the Start,
+        /// Calculate and Finalize passes of several summaries together.
         /// </summary>
         private void GridViewReportDetails_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
         {
@@ -146,7 +145,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             switch (e.SummaryProcess)
             {
                 case CustomSummaryProcess.Start:
-                    SummaryProcessStart();
+                    SummaryProcessStart(e);
                     break;
                 case CustomSummaryProcess.Calculate:
                     SummaryProcessCalculate(e);
@@ -157,10 +156,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             }
         }
 
-        private void SummaryProcessStart()
+        private void SummaryProcessStart(CustomSummaryEventArgs e)
         {
-            _summaryCalculateDataType = null;
-            _summaryCalculateTotalSum = 0d;
+            _summaryCalculateDataType[e.Item] = null;
+            _summaryCalculateTotalSum[e.Item] = 0d;
         }
 
         /// <summary>
@@ -175,12 +174,12 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
             // The type of the last non-null value decides how Finalize formats the total, so a
             // column is expected to hold a single value type.
-            _summaryCalculateDataType = value.GetType();
+            _summaryCalculateDataType[e.Item] = value.GetType();
 
             if (value is TimeSpan timeSpan)
-                _summaryCalculateTotalSum += timeSpan.TotalMinutes;
+                _summaryCalculateTotalSum[e.Item] += timeSpan.TotalMinutes;
             else if (value is int number)
-                _summaryCalculateTotalSum += number;
+                _summaryCalculateTotalSum[e.Item] += number;
         }
 
         /// <summary>
@@ -189,20 +188,20 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         /// </summary>
         private void SummaryProcessFinalize(CustomSummaryEventArgs e)
         {
-            if (_summaryCalculateDataType == null)
+            if (_summaryCalculateDataType[e.Item] == null)
                 return;
 
-            if (_summaryCalculateDataType == typeof(TimeSpan))
+            if (_summaryCalculateDataType[e.Item] == typeof(TimeSpan))
             {
                 // Adding up in minutes and converting back lets totals go past 24 hours. For
                 // example, 1500 minutes becomes a 25-hour span, which is then written out as hours
                 // and minutes with ":".
-                TimeSpan total = TimeSpan.FromMinutes(_summaryCalculateTotalSum);
+                TimeSpan total = TimeSpan.FromMinutes(_summaryCalculateTotalSum[e.Item]);
                 e.TotalValue = Rcp.Infrastructure.Utils.Helpers.TimeHelper.ConvertToHoursAndMinutes(total, ":");
             }
-            else if (_summaryCalculateDataType == typeof(int))
+            else if (_summaryCalculateDataType[e.Item] == typeof(int))
             {
-                e.TotalValue = _summaryCalculateTotalSum;
+                e.TotalValue = _summaryCalculateTotalSum[e.Item];
             }
         }
 

@@ -57,9 +57,9 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
         private const string GRID_EMPLOYEES_COLUMN_FIELD_NAME_RCP_ID = "RcpID";
 
-        private double _summaryCalculateTotalSum;
+        private readonly Dictionary<object, double> _summaryCalculateTotalSum = new Dictionary<object, double>();
 
-        private Type _summaryCalculateDataType;
+        private readonly Dictionary<object, Type> _summaryCalculateDataType = new Dictionary<object, Type>();
 
         private List<ReportIndividualTemplate> _reportIndividualTemplates;
 
@@ -252,7 +252,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
 
         /// <summary>
         /// Group and total summaries marked Custom are computed here in three phases. The running
-        /// state lives in fields, so one summary must finish before the next starts.
+        /// state is kept per summary item, so summaries computed together stay apart.
         /// </summary>
         private void GridViewReportDetails_CustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
         {
@@ -260,7 +260,7 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
                 switch (e.SummaryProcess)
                 {
                     case CustomSummaryProcess.Start:
-                        SummaryProcessStart();
+                        SummaryProcessStart(e);
                         break;
                     case CustomSummaryProcess.Calculate:
                         SummaryProcessCalculate(e);
@@ -275,10 +275,10 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         /// Resets the accumulator at the start of each group or total summary, so sums never carry
         /// over from the previous group.
         /// </summary>
-        private void SummaryProcessStart()
+        private void SummaryProcessStart(CustomSummaryEventArgs e)
         {
-            _summaryCalculateDataType = null;
-            _summaryCalculateTotalSum = 0;
+            _summaryCalculateDataType[e.Item] = null;
+            _summaryCalculateTotalSum[e.Item] = 0;
         }
 
         /// <summary>
@@ -291,16 +291,16 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
             if (fieldValue == null) return;
             // The type of the last non-null value decides how the result is formatted in the
             // finalize phase.
-            _summaryCalculateDataType = fieldValue.GetType();
+            _summaryCalculateDataType[e.Item] = fieldValue.GetType();
             switch (fieldValue)
             {
                 // TimeSpan values are summed as total minutes. For example, 1:30 plus 2:45 gives
                 // 90 + 165 = 255.
                 case TimeSpan timeSpan:
-                    _summaryCalculateTotalSum += timeSpan.TotalMinutes;
+                    _summaryCalculateTotalSum[e.Item] += timeSpan.TotalMinutes;
                     return;
                 case int i:
-                    _summaryCalculateTotalSum += i;
+                    _summaryCalculateTotalSum[e.Item] += i;
                     break;
             }
         }
@@ -310,17 +310,17 @@ namespace Dratara.Rcp.Presentation.WindowsForms.Views
         /// </summary>
         private void SummaryProcessFinalize(CustomSummaryEventArgs e)
         {
-            if (_summaryCalculateDataType == null) return;
+            if (_summaryCalculateDataType[e.Item] == null) return;
             // Converts the minutes back to a TimeSpan and formats it as hours and minutes. For
             // example, 255 minutes becomes 4:15. Hours are not capped at 24, assuming the helper
             // keeps total hours.
-            if (_summaryCalculateDataType == typeof(TimeSpan))
+            if (_summaryCalculateDataType[e.Item] == typeof(TimeSpan))
             {
-                var customTotalTime = TimeSpan.FromMinutes(_summaryCalculateTotalSum);
+                var customTotalTime = TimeSpan.FromMinutes(_summaryCalculateTotalSum[e.Item]);
                 e.TotalValue = TimeHelper.ConvertToHoursAndMinutes(customTotalTime, ":");
             }
-            else if (_summaryCalculateDataType == typeof(int))
-                e.TotalValue = _summaryCalculateTotalSum;
+            else if (_summaryCalculateDataType[e.Item] == typeof(int))
+                e.TotalValue = _summaryCalculateTotalSum[e.Item];
         }
 
         /// <summary>

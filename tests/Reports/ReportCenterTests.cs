@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using DevExpress.Data;
 using DevExpress.XtraGrid;
 using Dratara.Rcp.Application.Presenters.StandardView;
 using Dratara.Rcp.Application.Services.CalculationEngine;
@@ -79,6 +80,21 @@ namespace Dratara.Tests.Reports
                 var grid = Field<GridControl>(view, "gridControl1");
                 var settings = Field<System.Windows.Forms.Control>(view, "dockPanelSettings");
                 Assert.False(grid.RectangleToScreen(grid.ClientRectangle).IntersectsWith(settings.RectangleToScreen(settings.ClientRectangle)));
+
+                // The grid may run the passes of two custom summaries together: each keeps its own total.
+                var handler = typeof(ReportCenterGroupReportView).GetMethod("GridViewReportDetails_CustomSummaryCalculate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                object Summary(CustomSummaryProcess process, object item, object value = null)
+                {
+                    var e = new CustomSummaryEventArgs(process, value, 0, item, false);
+                    handler.Invoke(view, new object[] { null, e });
+                    return e.TotalValue;
+                }
+                var (work, late) = (new object(), new object());
+                Summary(CustomSummaryProcess.Start, work);
+                Summary(CustomSummaryProcess.Start, late);
+                Summary(CustomSummaryProcess.Calculate, work, TimeSpan.FromHours(8));
+                Summary(CustomSummaryProcess.Calculate, late, 2);
+                Assert.Equal(new object[] { "8:00", 2d }, new[] { Summary(CustomSummaryProcess.Finalize, work), Summary(CustomSummaryProcess.Finalize, late) });
             }
         }
 
