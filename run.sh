@@ -7,7 +7,7 @@ cd "$(dirname "$0")"
 EXE=Dratara.Rcp.Presentation.WindowsForms/bin/Release/net48/Dratara.Rcp.Presentation.WindowsForms.exe
 SERVER=stubs/LicensingServer/bin/Release/net48/LicensingServer.exe
 
-if [ ! -f "$EXE" ] || [ ! -f "$SERVER" ] || [ -n "$(find 00* stubs Directory.Build.props -newer "$EXE" \( -name '*.cs' -o -name '*.csproj' -o -name '*.resx' -o -name '*.props' \) -not -path '*/obj/*' -print -quit)" ]; then
+if [ ! -f "$EXE" ] || [ ! -f "$SERVER" ] || [ -n "$(find Dratara.* stubs Directory.Build.props -newer "$EXE" \( -name '*.cs' -o -name '*.csproj' -o -name '*.resx' -o -name '*.props' \) -not -path '*/obj/*' -print -quit)" ]; then
   dotnet build Dratara.sln -c Release -nologo -v q || exit 1
 fi
 
